@@ -1,0 +1,1198 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.Threading;
+using syneLin;
+using System.Diagnostics;
+
+namespace SyreMex
+{
+    public partial class frmLinkScout : Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
+    {
+        /// <summary>
+        /// Remote configs (gateway or node checker) refresh through RC_RefreshInfo and need no
+        /// local port. Standalone needs an open port and otherwise returns false without showing
+        /// the dialog.
+        /// </summary>
+        private bool RefreshInfo_BusyWait()
+        {
+            if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
+            {
+                // ShowDialog blocks, so bRefreshing is true only while the busy dialog runs the
+                // refresh.
+                bRefreshing = true;
+                busyWait = new frmBusyWait(this, RC_RefreshInfo);
+                busyWait.ShowDialog();
+                bRefreshing = false;
+                return busyWait.WasSuccessful;
+            }
+            else if (null != serialPort && serialPort.IsOpen)
+            {
+                bRefreshing = true;
+                busyWait = new frmBusyWait(this, RefreshInfo);
+                busyWait.ShowDialog();
+                bRefreshing = false;
+                return busyWait.WasSuccessful;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Reads every setting from the node in a fixed order and stops at the first failed
+        /// command. Fields not reached yet keep the "Unknown" set below. Returns false when the
+        /// port is closed.
+        /// </summary>
+        public bool RefreshInfo()
+        {
+            if (null != serialPort && serialPort.IsOpen)
+            {
+                for (int i = 0; i < configlist.Items.Count; i++)
+                {
+                    configlist.Items[i].SubItems[1].Text = "Unknown";   //do this so we can tell what has nad has not been set
+                }
+
+                cryptoOn.Enabled = true;  //will be disabled if radio is a 136
+
+                foundBadFirmware = false;
+                sffs_supported = false;
+                SendString("");
+
+                //get the base version of the firmware
+                statuslabel.Text = "Getting version numbers...";
+                // Only an abort gets its own status text. Any other failure returns with whatever
+                // status the failed command left.
+                if (false == SendCommand(SerialCommand.INFO, "info", 5))
+                {
+                    if (SerialCommand.ABORT == curCommand)
+                    {
+                        statuslabel.Text = "Failed: Process was aborted";
+                        return false;
+                    }
+                    return false;
+                }
+
+                //get HART settings
+                if (false == GET_settingsModbusId())
+                {
+                    return false;
+                }
+                FILL_modbusId();
+
+                if (false == GET_settingsNodeName())
+                {
+                    return false;
+                }
+                FILL_nodename();
+
+                if (false == GET_settingsCheckinInterval())
+                {
+                    return false;
+                }
+                FILL_checkinInterval();
+
+                if (false == GET_settingsHARTSelect())
+                {
+                    return false;
+                }
+                FILL_hartdevices();
+
+                // Must come after FILL_checkinInterval and FILL_hartdevices, because the estimate
+                // reads checkinbox and the hart0-hart15 checkboxes those calls fill.
+                updateBatteryLife();
+
+                //read the radio status
+                statuslabel.Text = "Checking Radio Connection...";
+                if (false == SendCommand(SerialCommand.RADIO, "radio", 5))
+                {
+                    return false;
+                }
+
+                // Radio calibration is queried only when the unlocked setting is on. Otherwise the
+                // step is skipped, not failed.
+                if (SyreMex.Properties.Settings.Default.unlockedFenleTec)
+                {
+                    statuslabel.Text = "Checking Radio Calibration...";
+                    if (false == SendCommand(SerialCommand.RADIO_CAL, "radio cal", 5))
+                    {
+                        return false;
+                    }
+                }
+
+                //get radio settings
+                if (false == GET_settingsRadio())
+                {
+                    return false;
+                }
+                FILL_radioNetwork();
+                FILL_radioGroup();
+                FILL_settingsEncryption();
+
+                if (false == GET_settingsEncryption())
+                {
+                    return false;
+                }
+                FILL_settingsEncryption();
+
+                return true;
+            }
+            return false;
+        }
+
+        private void btnForceCheckin_Click(object sender, EventArgs e)
+        {
+            forceCheckin();
+        }
+
+        /// <summary>
+        /// In standalone mode one button both starts and cancels a report. When idle it runs
+        /// check-in and then "hart show". While any command is running it sets ABORT instead. In
+        /// remote mode only a CHECKIN command is acted on; any other does nothing.
+        /// </summary>
+        private void forceCheckin()
+        {
+            if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
+            {
+                // Currently, only command supported is checkin
+                if (syneLin.NCConfigCommand.CHECKIN == curOtaCommand)
+                {
+                    RC_Checkin();
+                    return;
+                }
+            }
+            else
+            {
+                //update sensors
+                if (null != serialPort && serialPort.IsOpen) //if the serial port is open
+                {
+                    // Any command in progress, not only a report, makes this press a cancel.
+                    if (SerialCommand.NOTHING == curCommand)
+                    {
+                        btnUpdateRegisters.Text = "Cancel report";
+                        btnUpdateRegisters.Enabled = true;
+                        // Clears every register value and the HART masks, so values from the
+                        // previous report don't stay shown if this one fails.
+                        ClearCurrentHartDevices();
+                        curHARTDeviceIndex = 0;
+
+                        if (false == SendCommand(SerialCommand.CHECKIN, "checkin", 30))
+                        {
+                            btnUpdateRegisters.Text = "Update Reported HART Values";
+                            return;
+                        }
+
+                        // Emptied after check-in succeeds and before "hart show", so the sink
+                        // holds nothing from before this report.
+                        hartDetails.hartSink.Clear();
+
+                        if (false == SendCommand(SerialCommand.HART_SHOW, "hart show", 10))
+                        {
+                            btnUpdateRegisters.Text = "Update Reported HART Values";
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        // Only flags the running command. Whatever is waiting on curCommand is
+                        // expected to see ABORT and stop.
+                        curCommand = SerialCommand.ABORT;
+                        btnUpdateRegisters.Text = "Update Reported Sensor Values";
+                    }
+                }
+            }
+        }
+
+        private void debugTerminalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // In remote mode the node is reached through the parent, so its terminal is used
+            // instead of the local debug window.
+            if (PARENT_CONFIG.GATEWAY == parentConfig)
+            {
+                parentGW.debugTerminalToolStripMenuItem_Click(this, null);
+            }
+            else if (PARENT_CONFIG.NODECHECKER == parentConfig)
+            {
+                parentNC.debugTerminalToolStripMenuItem_Click(this, null);
+            }
+            else
+            {
+                debug.Show();
+                debug.Focus();
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void openDeviceManagerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Process.Start("devmgmt.msc");                        //opens the device manager
+        }
+
+        private void firmwareDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Process.Start(ToolkitLocale.WebsiteCustomerLogin);  //opens the firmware download section of the website
+        }
+
+        private void fenleTecWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Process.Start(ToolkitLocale.Website);                    //opens the main website
+        }
+
+        /// <summary>
+        /// Under a gateway or node checker the form is never closed, only hidden, so the parent can
+        /// show the same instance again. Standalone, it closes or disposes its windows, timer and
+        /// port.
+        /// </summary>
+        private void frmLinkScout_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
+            {
+                if (confirmChanges())
+                {
+                    this.Hide();
+                }
+
+                if (null != HARTprovisioning)
+                {
+                    HARTprovisioning.Hide();
+                }
+                if (null != sensorpower)
+                {
+                    sensorpower.Hide();
+                }
+                if (null != radioStatsConfig)
+                {
+                    radioStatsConfig.Hide();
+                }
+
+                // Always cancels in remote mode. If confirmChanges returns false the form also
+                // stays visible.
+                e.Cancel = true;
+            }
+            else
+            {
+                // Clean up resources when standalone
+                if (null != SCOUTlog)
+                {
+                    SCOUTlog.Close();
+                }
+                if (null != sensorpower)
+                {
+                    sensorpower.Close();
+                }
+                if (null != busyWait)
+                {
+                    busyWait.Close();
+                    busyWait.Dispose();
+                }
+                if (serialPort != null)
+                {
+                    // Cleared before closing so the reader loop stops using the port. DoEvents
+                    // then lets pending UI work run before Close.
+                    serialReaderEnabled = false;  //tell thread we are done running (current is not valid)
+                    if (serialPort.IsOpen) //if the serial port is open
+                    {
+                        Application.DoEvents();  //make sure the thread is quit reading input
+                        serialPort.Close(); //and close it
+                    }
+                }
+                if (null != debug)
+                {
+                    debug.Close();
+                    debug.Dispose();
+                }
+                if (null != hartDetails)
+                {
+                    hartDetails.Close();
+                    hartDetails.Dispose();
+                }
+                if (null != autoRefreshTimer)
+                {
+                    autoRefreshTimer.Stop();
+                    autoRefreshTimer.Dispose();
+                }
+                if (null != rebootWarning)
+                {
+                    rebootWarning.Close();
+                    rebootWarning.Dispose();
+                }
+                if (null != radioStatsConfig)
+                {
+                    radioStatsConfig.Close();
+                    radioStatsConfig.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only a standalone node is upgraded here. The file manager is used when the node supports
+        /// it (sffs_supported) and the bootloader is version 2 or later. Otherwise the serial
+        /// loader takes over the port directly.
+        /// </summary>
+        private void upgradeMainboardFimrwareToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (PARENT_CONFIG.LINK_SCOUT == parentConfig)
+            {
+                if(sffs_supported && bootloader_version >= 2)
+                {
+                    nfm.SetUploadFile(ToolkitLocale.FirmwareLocation_LinkScout, frmNodeFileManager.TYPE_MAINBOARD, false);
+                    nfm.ShowDialog();
+                    // Re-read the node so the shown versions match the uploaded firmware.
+                    RefreshInfo_BusyWait();
+                }
+                else if (null != serialPort && serialPort.IsOpen) //if the serial port is open
+                {
+                    // Stops the reader loop so it does not consume bytes meant for frmNodeLoad.
+                    serialReaderEnabled = false;  //tell thread we are done running (current is not valid)
+
+                    frmNodeLoad nl = new frmNodeLoad(serialPort, ToolkitLocale.FirmwareLocation_LinkScout, frmMain.FirmwareDir);
+                    nl.ShowDialog();
+
+                    serialReaderEnabled = true;  //tell the reader what we are doing
+                    // A new reader thread is started because the previous loop was told to stop.
+                    // As a background thread it will not keep the process alive on exit.
+                    reader = new Thread(new ThreadStart(SerialReader));
+                    reader.IsBackground = true;
+                    reader.Start();
+
+                    RefreshInfo_BusyWait();
+                }
+                else
+                {
+                    MessageBox.Show("Failed: open a COM port before upgrading firmware.", "Update Mainboard Firmware", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+            }
+        }
+
+        /// <summary>
+        /// While the busy dialog is up, progress text set by the GET_ and SET_ helpers is forwarded
+        /// to it and the form's own label is hidden.
+        /// </summary>
+        private void statuslabel_TextChanged(object sender, EventArgs e)
+        {
+            if (null != busyWait && busyWait.Visible)
+            {
+                statuslabel.Visible = false;
+                busyWait.HandleMessage(statuslabel.Text);
+            }
+            else
+            {
+                statuslabel.Visible = true;
+            }
+        }
+
+        private void frmLinkScout_Shown(object sender, EventArgs e)
+        {
+            // On first show, refresh and report automatically when a port is already open or when
+            // running under a gateway or node checker.
+            if ((null != serialPort && serialPort.IsOpen) || PARENT_CONFIG.LINK_SCOUT != parentConfig)
+            {
+                btnRefreshInfo_Click(this, new EventArgs());
+                btnForceCheckin_Click(this, new EventArgs());
+            }
+        }
+
+        private void updateAvailable_Click(object sender, EventArgs e)
+        {
+            upgradeMainboardFimrwareToolStripMenuItem_Click(this, e);
+        }
+
+        private bool GET_settingsRadio()
+        {
+            statuslabel.Text = "Getting radio settings...";
+            return SendCommand(SerialCommand.RADIO_SHOW, "radio show", 5);
+        }
+
+        private bool GET_settingsEncryption()
+        {
+            statuslabel.Text = "Getting encryption key...";
+            return SendCommand(SerialCommand.RADIO_KEY, "radio key", 5);
+        }
+
+        private bool GET_settingsCheckinInterval()
+        {
+            statuslabel.Text = "Getting checkin interval...";
+            return SendCommand(SerialCommand.CHECKIN_INTERVAL, "program checkin", 5);
+        }
+
+        private bool GET_settingsModbusId()
+        {
+            statuslabel.Text = "Getting Modbus ID...";
+            return SendCommand(SerialCommand.LIST, "program list", 5);
+        }
+
+        private bool GET_settingsNodeName()
+        {
+            statuslabel.Text = "Getting node name...";
+            return SendCommand(SerialCommand.DEVNAME, "program devname", 5);
+        }
+
+        private bool GET_settingsHARTSelect()
+        {
+            statuslabel.Text = "Getting HART device select...";
+            return SendCommand(SerialCommand.HART_SELECT, "hart select", 5);
+        }
+
+        private bool SET_radioKeyErased()
+        {
+            statuslabel.Text = "Erasing encryption key...";
+            return SendCommand(SerialCommand.RADIO_KEY, "radio key e", 5);
+        }
+
+        private bool SET_radioCorpId()
+        {
+            statuslabel.Text = "Setting corporate ID...";
+            return SendCommand(SerialCommand.RADIO_CORPID, "radio corpid " + cryptoKey.Text, 5);
+        }
+
+        private bool SET_radioKey()
+        {
+            statuslabel.Text = "Setting encryption key...";
+            // The w/r flag is joined to the key with no space between them, e.g. "radio key w"
+            // followed by the key text.
+            return SendCommand(SerialCommand.RADIO_KEY, "radio key " + (cryptoHide.Checked ? "w" : "r") + cryptoKey.Text, 5);
+        }
+
+        private bool SET_radioNetwork()
+        {
+            statuslabel.Text = "Setting radio network...";
+
+            // The combo box starts at network 16: index 0 sends "radio network 16", index 3 sends
+            // "radio network 19".
+            return SendCommand(SerialCommand.RADIO_NETWORK, "radio network " + (cbRadioNetwork.SelectedIndex + 16).ToString(),
+                5);
+        }
+
+        private bool SET_radioGroup()
+        {
+            statuslabel.Text = "Setting radio group...";
+            return SendCommand(SerialCommand.RADIO_GROUP, "radio group " + cbRadioGroup.Text, 5);
+        }
+
+        private bool SET_checkinInterval(uint setCheckinIntSeconds)
+        {
+            statuslabel.Text = "Setting checkin interval...";
+            return SendCommand(SerialCommand.CHECKIN_INTERVAL, "program checkin " + setCheckinIntSeconds.ToString(), 5);
+        }
+
+        private bool SET_modbusId()
+        {
+            return SendCommand(SerialCommand.ID, "program id " + modbusidbox.Text, 5);
+        }
+
+        private bool SET_nodeName()
+        {
+            bool success = false;
+
+            // A blank name is still sent with an argument. A bare "program devname" is the read
+            // command used by GET_settingsNodeName.
+            if ("" == nodenamebox.Text.Trim())
+            {
+                success = SendCommand(SerialCommand.DEVNAME, "program devname  ", 5);
+            }
+            else
+            {
+                success = SendCommand(SerialCommand.DEVNAME, "program devname " + nodenamebox.Text, 5);
+            }
+
+            return success;
+        }
+
+        private bool SET_HARTSelect()
+        {
+            // The device gets the mask as four hex digits: hart0 and hart2 checked gives 5, sent
+            // as "0005".
+            return SendCommand(SerialCommand.HART_SELECT, "hart select " + getSelectHARTDeviceMaskGUI().ToString("X4"), 5);
+        }
+
+        /// <summary>
+        /// The step is split into two halves: one after parsing, one after applying. A file whose
+        /// type is not LINK_SCOUT returns false and adds no progress.
+        /// </summary>
+        public bool importSettings(String path, int step, ProgressBar bar, bool offline)
+        {
+            int localstep = step / 2;
+
+            // Create new XML settings and load from path
+            XMLSettings xml_Settings = new XMLSettings();
+            xml_Settings.loadFromFile(path);
+
+            // Check if Link_Scout
+            if (xml_Settings.findElementGetAttribute("settings", "type") == "LINK_SCOUT")
+            {
+                // Parse settings
+
+                cbRadioNetwork.Text = xml_Settings.findElementGetChildText("network");
+                cbRadioGroup.Text = xml_Settings.findElementGetChildText("group");
+
+                String mid = xml_Settings.findElementGetChildText("modbusid");
+                // Files with no "modbusid" element are read from "slaveid" instead.
+                if (String.IsNullOrEmpty(mid))
+                {
+                    mid = xml_Settings.findElementGetChildText("slaveid");
+                }
+                modbusidbox.Text = mid;
+                nodenamebox.Text = xml_Settings.findElementGetChildText("name");
+                checkinbox.Text = xml_Settings.findElementGetChildText("checkin");
+                int devicesMask;
+                // The devices mask is stored in decimal. If it does not parse, the current HART
+                // selection is left unchanged.
+                if (int.TryParse((xml_Settings.findElementGetChildText("devices")), out devicesMask))
+                {
+                    FILL_importedhartdevices(devicesMask);
+                }
+
+                // Update progress bar
+                bar.Value += localstep;
+
+                // Apply all settings to offline_display
+                if (true == offline || true == ApplyAllSettings())
+                {
+                    // ProgressBar.Value throws when pushed past Maximum, so the caller must size
+                    // the bar for all steps it passes.
+                    bar.Value += localstep;
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The step is split in thirds with integer division: step 10 adds 3, 3 and 3, ending 1
+        /// short of 10.
+        /// </summary>
+        public bool exportSettings(String path, int step, ProgressBar bar, bool offline)
+        {
+            // Calculate a local step size
+            int localstep = step / 3;
+            bar.Value += localstep;
+
+            // update displays
+            if (PARENT_CONFIG.LINK_SCOUT != parentConfig && false == RC_RefreshInfo())
+            {
+                return false;
+            }
+
+            // When online, values are read back from the node first, so the file holds the node's
+            // settings rather than unsent edits.
+            if (false == offline && false == RefreshInfo())
+            {
+                return false;
+            }
+
+            // Update the progress bar
+
+            bar.Value += localstep;
+
+            // Create a new XML settings
+            XMLSettings xml_Settings = new XMLSettings();
+            xml_Settings.addElement("settings", "type", "LINK_SCOUT");
+
+            // ...and update them to XML file
+            xml_Settings.addElementwithChildText("network", cbRadioNetwork.Text);
+            xml_Settings.addElementwithChildText("group", cbRadioGroup.Text);
+            xml_Settings.addElementwithChildText("modbusid", modbusidbox.Text);
+            xml_Settings.addElementwithChildText("name", nodenamebox.Text);
+            xml_Settings.addElementwithChildText("checkin", checkinbox.Text);
+            // Written in decimal, e.g. hart0 and hart2 give "5", matching the int.TryParse in
+            // importSettings.
+            xml_Settings.addElementwithChildText("devices", getSelectHARTDeviceMaskGUI().ToString());
+
+
+
+            if (xml_Settings.saveToFile(path))
+            {
+                // Update progress bar
+                bar.Value += localstep;
+                return true;
+            }
+
+            return false;
+        }
+
+        private void saveSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // serialPort is dereferenced unconditionally, so it must not be null here. A
+            // standalone form with a closed port switches to offline mode before the dialog opens.
+            if (!serialPort.IsOpen && PARENT_CONFIG.LINK_SCOUT == parentConfig && !b_offline_mode)
+            {
+                offlineButton_Click(this, null);
+            }
+
+            // Create save settings form
+            saveSettings = new frmSettingsSave("LINK_SCOUT", b_offline_mode);
+
+            // Primary settings
+            saveSettings.EnablePrimarySettings(this);
+            saveSettings.SetAvailableSettings(new String[] { "Primary Settings" });
+
+            // Select All
+            saveSettings.EnableAllAvailableSettings();
+
+            saveSettings.SetAllItemsChecked(true);
+
+            // Open form dialog
+            saveSettings.StartPosition = FormStartPosition.CenterParent;
+            saveSettings.ShowDialog();
+
+            // Focus on this form once close
+            Focus();
+        }
+
+        private void loadSettingsFromFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Same offline switch as for saving, so loading works on the displayed values without
+            // a port.
+            if (!serialPort.IsOpen && PARENT_CONFIG.LINK_SCOUT == parentConfig && !b_offline_mode)
+            {
+                offlineButton_Click(this, null);
+            }
+
+            // Create load settings form
+            loadSettings = new frmSettingsLoad(new String[] { "LINK_SCOUT" }, b_offline_mode);
+
+            // Primary settings
+            loadSettings.EnablePrimarySettings(this);
+            loadSettings.SetAvailableSettings(new String[] { "Primary Settings" });
+
+            // Open form dialog
+            loadSettings.StartPosition = FormStartPosition.CenterParent;
+            loadSettings.ShowDialog();
+
+            // Focus on this form once close
+            Focus();
+        }
+
+        /// <summary>
+        /// The estimate is in years. The starting value is 0 ("Unknown") for a zero interval or
+        /// more than 4 sensors, else 10 ("10+ years"). The table below then overrides it only for
+        /// the listed interval and sensor pairs.
+        /// </summary>
+        private void setBatteryLife(uint checkinIntSecs, int numSensors)
+        {
+            float approx_life;
+
+            if (0 == checkinIntSecs)
+            {
+                approx_life = 0;
+            }
+            else if (4 < numSensors)
+            {
+                approx_life = 0; //unknown
+            }
+            else
+            {
+                approx_life = 10;
+            }
+
+            // default_checkin_interval is a case label, so it must be a constant. Intervals not
+            // listed (600, 900, 1800, 3600) keep the starting value.
+            switch (checkinIntSecs)
+            {
+                case default_checkin_interval: //1 min intervals
+                    switch (numSensors)
+                    {
+                        // Under these intervals, 0 or more than 4 sensors also take the 1-sensor
+                        // figure, replacing the "Unknown" set above.
+                        case 1:
+                        default:
+                            approx_life = 8.3F;
+                            break;
+                        case 2:
+                            approx_life = 5.1F;
+                            break;
+                        case 3:
+                            approx_life = 4.0F;
+                            break;
+                        case 4:
+                            approx_life = 2.9F;
+                            break;
+                    }
+                    break;
+                // No 1-sensor entry here: 120 s with 1 sensor keeps 10 and shows "10+ years". 120
+                // s with 3 sensors shows "6.3 years".
+                case 120: //2 min intervals
+                    switch (numSensors)
+                    {
+                        case 2:
+                            approx_life = 8.4F;
+                            break;
+                        case 3:
+                            approx_life = 6.3F;
+                            break;
+                        case 4:
+                            approx_life = 4.2F;
+                            break;
+                    }
+                    break;
+                // Only 4 sensors are listed. 300 s with 2 sensors shows "10+ years".
+                case 300: //5 min intervals
+                    switch (numSensors)
+                    {
+                        case 4:
+                            approx_life = 7F;
+                            break;
+                    }
+                    break;
+                case 5: //5 sec intervals
+                    switch (numSensors)
+                    {
+                        case 1:
+                        default:
+                            approx_life = 1.1F;
+                            break;
+                        case 2:
+                            approx_life = 0.6F;
+                            break;
+                        case 3:
+                            approx_life = 0.4F;
+                            break;
+                        case 4:
+                            approx_life = 0.3F;
+                            break;
+                    }
+                    break;
+
+                case 15: //15 sec intervals
+                    switch (numSensors)
+                    {
+                        case 1:
+                        default:
+                            approx_life = 2.8F;
+                            break;
+                        case 2:
+                            approx_life = 1.5F;
+                            break;
+                        case 3:
+                            approx_life = 1.1F;
+                            break;
+                        case 4:
+                            approx_life = 0.7F;
+                            break;
+                    }
+                    break;
+
+                case 30: //30 sec intervals
+                    switch (numSensors)
+                    {
+                        case 1:
+                        default:
+                            approx_life = 5.8F;
+                            break;
+                        case 2:
+                            approx_life = 2.9F;
+                            break;
+                        case 3:
+                            approx_life = 2.1F;
+                            break;
+                        case 4:
+                            approx_life = 1.4F;
+                            break;
+                    }
+                    break;
+
+            }
+
+            // ForeColor is reset only when a figure is shown. "Unknown" keeps whatever colour the
+            // label already has.
+            if (0 == approx_life)
+            {
+                lblBattLifeBox.Text = "Unknown";
+            }
+            else
+            {
+                lblBattLifeBox.Text = (approx_life >= 10 ? "10+" : approx_life.ToString()) + " years";
+                lblBattLifeBox.ForeColor = SystemColors.ControlText;
+            }
+        }
+
+        /// <summary>
+        /// Maps the checkin combo box index to seconds. The order is not sorted: indexes 7 to 9 are
+        /// the sub-minute intervals. Any other index, including -1 for no selection, gives 0, which
+        /// shows "Unknown" battery life.
+        /// </summary>
+        private uint getCheckinIntSeconds(int checkin_index)
+        {
+            uint p_seconds = 0;
+
+            switch (checkin_index)
+            {
+                case 0: //1min
+                    p_seconds = default_checkin_interval;
+                    break;
+                case 1: //2min
+                    p_seconds = 120;
+                    break;
+                case 2: // 5min
+                    p_seconds = 300;
+                    break;
+                case 3: // 10min
+                    p_seconds = 600;
+                    break;
+                case 4: // 15min
+                    p_seconds = 900;
+                    break;
+                case 5: // 30min
+                    p_seconds = 1800;
+                    break;
+                case 6: // 1hr
+                    p_seconds = 3600;
+                    break;
+                case 7: // 5secs
+                    p_seconds = 5;
+                    break;
+                case 8: //15 sec
+                    p_seconds = 15;
+                    break;
+                case 9: //30 sec
+                    p_seconds = 30;
+                    break;
+
+                default:
+                    p_seconds = 0;
+                    break;
+            }
+            return p_seconds;
+        }
+
+        private void updateBatteryLife()
+        {
+            int checkin_index = checkinbox.SelectedIndex;
+            uint seconds = getCheckinIntSeconds(checkin_index);
+            int numSensors = getNumSelectedHARTDevicesGUI();
+            setBatteryLife(seconds, numSensors);
+        }
+
+        /// <summary>
+        /// Rebuilds the register rows only when the mask changed. Each selected device n gets a
+        /// 100-register block starting at 4000 + n*100.
+        /// </summary>
+        private void GenerateRegisterlist(int mask)
+        {
+            int p_index = 0;
+
+            if (mask != lastHARTDeviceMask)
+            {
+                /* Start at index 2 because current loop is controller-specific and cannot be grabbed via Modbus */
+                while (registerlist.Items.Count > 2)
+                {
+                    registerlist.Items.RemoveAt(0);
+                }
+
+                /* "Insert" ( vs "Add" ) makes the items show up in the list BEFORE the loop current because we are inserting at index 0 */
+
+                registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { "3001", "Loop Current (uA)", "Unknown" })));
+
+                // selectedDeviceList must hold at least numberHARTDevices entries, or Array.Clear
+                // throws.
+                Array.Clear(selectedDeviceList, 0, numberHARTDevices);
+                uint selectedDeviceListIndex = 0;
+                for (int p_device = 0; p_device < 16; p_device++)
+                {
+
+                    if (0 != (mask & (1 << p_device)))
+                    {
+                        // Each device uses 14 registers. For device 2 the rows run from 4200 (IDs)
+                        // through 4213 (status). Two items sharing one address are shown as [0]
+                        // and [1].
+                        int start = 4000 + (p_device * 100);
+
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { start.ToString() + " [0]", "HART" + p_device.ToString() + " Manufacturer ID", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++).ToString() + " [1]", "HART" + p_device.ToString() + " Device Type", "Unknown" })));
+
+                        // Post-increments advance start while the text is built. For device 2 this
+                        // row reads "4201-4202 [0]" and the next "4202 [1]".
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++).ToString() + "-" + (start).ToString() + " [0]", "HART" + p_device.ToString() + " Device ID", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++).ToString() + " [1]", "HART" + p_device.ToString() + " Field Device Status", "Unknown" })));
+
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start).ToString() + " [0]", "HART" + p_device.ToString() + " PV Units", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++).ToString() + " [1]", "HART" + p_device.ToString() + " SV Units", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start).ToString() + " [0]", "HART" + p_device.ToString() + " TV Units", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++).ToString() + " [1]", "HART" + p_device.ToString() + " QV Units", "Unknown" })));
+
+                        // Each value takes two registers. For device 2, PV is 4205-4206, SV
+                        // 4207-4208, TV 4209-4210, QV 4211-4212.
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++) + "-" + (start++), "HART" + p_device.ToString() + " PV Value", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++) + "-" + (start++), "HART" + p_device.ToString() + " SV Value", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++) + "-" + (start++), "HART" + p_device.ToString() + " TV Value", "Unknown" })));
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start++) + "-" + (start++), "HART" + p_device.ToString() + " QV Value", "Unknown" })));
+
+                        registerlist.Items.Insert(p_index++, (new ListViewItem(new string[3] { (start).ToString(), "HART" + p_device.ToString() + " Status Register", "Unknown" })));
+
+                        selectedDeviceList[selectedDeviceListIndex++] = p_device;
+                        // Devices past numberHARTDevices are not listed, even if more bits are
+                        // set.
+                        if (numberHARTDevices <= selectedDeviceListIndex)
+                        {
+                            break;
+                        }
+                    }
+                }
+
+                registerlist.BeginUpdate();
+                registerlist.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+                registerlist.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+                registerlist.EndUpdate();
+                registerlist.Refresh();
+            }
+
+            lastHARTDeviceMask = mask;
+        }
+
+        /// <summary>
+        /// Resets the value column of every row, including the loop current rows kept by
+        /// GenerateRegisterlist.
+        /// </summary>
+        private void ClearCurrentHartDevices()
+        {
+            for (int p_index = 0; p_index < registerlist.Items.Count; p_index++)
+            {
+                registerlist.Items[p_index].SubItems[2].Text = "Unknown";
+            }
+            curHARTDeviceMask = 0;
+            curHARTDeviceConnectedMask = 0;
+            curHARTDeviceUnconnectedMask = 0;
+        }
+
+        private void cryptoHelp_Click(object sender, EventArgs e)
+        {
+            new frmCryptoHelp().ShowDialog();
+        }
+
+        /// <summary>
+        /// Re-read the node after the upload so the shown versions reflect it.
+        /// </summary>
+        private void blUpdateAvailable_Click(object sender, EventArgs e)
+        {
+            nfm.SetUploadFile("sentinel_bootloader", 3, true);
+            nfm.ShowDialog();
+            RefreshInfo_BusyWait();
+        }
+
+        /// <summary>
+        /// Reads the number before the first space, times 60 if the text contains "minute": "2
+        /// minutes" gives 120, "15 seconds" gives 15. Empty or unparsable text gives 0.
+        /// </summary>
+        private uint getCheckinBox()
+        {
+            UInt32 p_seconds = 0;
+            bool result = false;
+            if (String.Empty != checkinbox.Text)
+            {
+                // Non-empty text must contain a space. Otherwise IndexOf returns -1 and Substring
+                // throws.
+                result = UInt32.TryParse(checkinbox.Text.Substring(0, checkinbox.Text.IndexOf(' ')), out p_seconds);
+            }
+
+            if (true == result && checkinbox.Text.Contains("minute"))
+            {
+                p_seconds *= 60;
+            }
+
+            return p_seconds;
+        }
+
+        /// <summary>
+        /// Counts the set bits among the low 16: 0x0005 gives 2.
+        /// </summary>
+        private int getDeviceCountFromBitmask(UInt16 bitmask)
+        {
+            int count = 0;
+
+            if (0 != (bitmask & (1 << 0)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 1)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 2)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 3)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 4)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 5)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 6)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 7)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 8)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 9)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 10)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 11)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 12)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 13)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 14)))
+            {
+                count += 1;
+            }
+            if (0 != (bitmask & (1 << 15)))
+            {
+                count += 1;
+            }
+
+            return count;
+        }
+
+        /// <summary>
+        /// Checkbox hartN sets bit N. This mask feeds both the device command and the settings
+        /// file.
+        /// </summary>
+        private int getSelectHARTDeviceMaskGUI()
+        {
+            return
+                ((hart15.Checked ? 1 : 0) << 15) |
+                ((hart14.Checked ? 1 : 0) << 14) |
+                ((hart13.Checked ? 1 : 0) << 13) |
+                ((hart12.Checked ? 1 : 0) << 12) |
+                ((hart11.Checked ? 1 : 0) << 11) |
+                ((hart10.Checked ? 1 : 0) << 10) |
+                ((hart9.Checked ? 1 : 0) << 9) |
+                ((hart8.Checked ? 1 : 0) << 8) |
+                ((hart7.Checked ? 1 : 0) << 7) |
+                ((hart6.Checked ? 1 : 0) << 6) |
+                ((hart5.Checked ? 1 : 0) << 5) |
+                ((hart4.Checked ? 1 : 0) << 4) |
+                ((hart3.Checked ? 1 : 0) << 3) |
+                ((hart2.Checked ? 1 : 0) << 2) |
+                ((hart1.Checked ? 1 : 0) << 1) |
+                ((hart0.Checked ? 1 : 0) << 0);
+        }
+
+        /// <summary>
+        /// Always equals the number of set bits in getSelectHARTDeviceMaskGUI.
+        /// </summary>
+        private int getNumSelectedHARTDevicesGUI()
+        {
+            int count = 0;
+            if (hart15.Checked)
+            {
+                count += 1;
+            }
+            if (hart14.Checked)
+            {
+                count += 1;
+            }
+            if (hart13.Checked)
+            {
+                count += 1;
+            }
+            if (hart12.Checked)
+            {
+                count += 1;
+            }
+            if (hart11.Checked)
+            {
+                count += 1;
+            }
+            if (hart10.Checked)
+            {
+                count += 1;
+            }
+            if (hart9.Checked)
+            {
+                count += 1;
+            }
+            if (hart8.Checked)
+            {
+                count += 1;
+            }
+            if (hart7.Checked)
+            {
+                count += 1;
+            }
+            if (hart6.Checked)
+            {
+                count += 1;
+            }
+            if (hart5.Checked)
+            {
+                count += 1;
+            }
+            if (hart4.Checked)
+            {
+                count += 1;
+            }
+            if (hart3.Checked)
+            {
+                count += 1;
+            }
+            if (hart2.Checked)
+            {
+                count += 1;
+            }
+            if (hart1.Checked)
+            {
+                count += 1;
+            }
+            if (hart0.Checked)
+            {
+                count += 1;
+            }
+
+            return count;
+        }
+
+        private void btnApplyAllSettings_Click(object sender, EventArgs e)
+        {
+            if (true == ApplyAllSettings_BusyWait())
+            {
+                // A report is forced only after every setting was applied, so the shown values
+                // come from the new configuration.
+                forceCheckin();
+            }
+        }
+
+        /// <summary>
+        /// Same gating as RefreshInfo_BusyWait, but bRefreshing is left untouched.
+        /// </summary>
+        private bool ApplyAllSettings_BusyWait()
+        {
+            if ((null != serialPort && serialPort.IsOpen) || PARENT_CONFIG.LINK_SCOUT != parentConfig)
+            {
+                busyWait = new frmBusyWait(this, ApplyAllSettings);
+                busyWait.ShowDialog();
+                return busyWait.WasSuccessful;
+            }
+            return false;
+        }
+    }
+
+}
