@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Configuration;
 using System.IO.Ports;
-using Microsoft.VisualBasic;
 using System.Threading;
 
 namespace SyreMex
@@ -154,7 +153,7 @@ namespace SyreMex
 
         /// <summary>
         /// ErrorStatus is a bit field. Bits 5 to 9 (mask 992 = 32+64+128+256+512) are operating
-        /// errors. Bits 0 to 4 (mask 31) are calibration errors. Each group is listed in its own
+        /// errors. Bits 1 to 4 (mask 30) are calibration errors. Each group is listed in its own
         /// label, and several messages can be joined in one label.
         /// </summary>
         private void fillCICErrorStatus(int index)
@@ -197,7 +196,7 @@ namespace SyreMex
                 }
 
                 this.calerrorBits.Text = "";
-                if ((cic_data[index].ErrorStatus & 31) != 0)
+                if ((cic_data[index].ErrorStatus & 30) != 0)
                 {
                     if ((cic_data[index].ErrorStatus & 2) != 0)
                     {

@@ -74,6 +74,8 @@ namespace SyreMex
         {
             switch (row)
             {
+                case "Modbus Gateway":
+                    return new frmGW();
                 default:
                     return null;
             }
@@ -106,6 +108,221 @@ namespace SyreMex
         #endregion
 
         #region Members the utility windows use
+        /// <summary>
+        /// Device type ids reported by a node (one byte). UNKNOWN is 0; the float scout id 52 and the
+        /// Pressure Scout id 56 are those the node checker tests as literals; 36-39 are the arbitrator
+        /// ids of sfConfig.sfm_device, so they are skipped here.
+        /// </summary>
+        public enum DevType : byte
+        {
+            UNKNOWN = 0,
+            SENTINEL_420 = 1,
+            SENTINEL_420_WELLCAP = 2,
+            SENTINEL_HART = 3,
+            KINGFISHER_HART = 4,
+            KINGFISHER_PLUS_HART = 5,
+            DEV_SENTINEL_4 = 6,
+            DEV_SENTINEL_2 = 7,
+            DEV_SENTINEL_DL = 8,
+            DEV_SENSTELL_2 = 9,
+            TURBIN_BIPHASE = 10,
+            SOLO_RADIO = 11,
+            FLOATSCOUT_NEW = 12,
+            TV_MINI = 13,
+            SENTINEL_RDS = 14,
+            SENTINEL_SSS = 15,
+            SOURCFF = 16,
+            PRESSURE_SCOUT = 56,
+            LEVELSAVER = 17,
+            STAGINGLIGHT = 18,
+            SG_SCOUT = 19,
+            MINI_ANALOG = 20,
+            PROSONIX_FLOW = 21,
+            HART = 22,
+            GALAXY = 23,
+            TASK_1 = 24,
+            MACULA_SUB = 25,
+            MACULA_1 = 26,
+            RADAR_MASTER = 27,
+            TASK_2 = 28,
+            TANKTRACE_420MA = 29,
+            SVLX_420MA = 30,
+            FLOATSCOUT = 52,
+            INVENTORY_MANAGER = 31
+        }
+
+        /// <summary>Modbus function codes.</summary>
+        public enum Opcode : byte
+        {
+            READ_COILS = 1,
+            READ_DISCRETE_INPUTS = 2,
+            READ_HOLDING_REGISTERS = 3,
+            READ_INPUT_REGISTERS = 4,
+            WRITE_SINGLE_COIL = 5,
+            WRITE_SINGLE_REGISTER = 6,
+            WRITE_MULTIPLE_COILS = 15,
+            WRITE_MULTIPLE_REGISTERS = 16
+        }
+
+        /// <summary>
+        /// Folders under the user's Documents folder, created when first asked for.
+        /// </summary>
+        private static string documentsDir(string name)
+        {
+            string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ToolkitLocale.DocumentsDirName, name);
+            System.IO.Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static string FirmwareDir { get { return documentsDir("Firmware"); } }
+        public static string LogsDir { get { return documentsDir("Logs"); } }
+        public static string RegistersDir { get { return documentsDir("Registers"); } }
+        public static string PACTwareDir { get { return documentsDir("PACTware"); } }
+
+        public static string ProgramFilesx86()
+        {
+            string dir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
+            return string.IsNullOrEmpty(dir) ? Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) : dir;
+        }
+
+        public static bool IsCodeWrightsHARTCommDTMInstalled()
+        {
+            return System.IO.Directory.Exists(System.IO.Path.Combine(ProgramFilesx86(), "CodeWrights GmbH", "HART Communication"));
+        }
+
+        /// <summary>
+        /// PACTware reaches the HART device types through the node's radio.
+        /// </summary>
+        public static bool SupportsRemotePACTware(DevType type, decimal mainVersion, decimal radioVersion)
+        {
+            switch (type)
+            {
+                case DevType.SENTINEL_HART:
+                case DevType.KINGFISHER_HART:
+                case DevType.KINGFISHER_PLUS_HART:
+                case DevType.HART:
+                case DevType.RADAR_MASTER:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        public static bool isSentinel(DevType type)
+        {
+            switch (type)
+            {
+                case DevType.SENTINEL_420:
+                case DevType.SENTINEL_420_WELLCAP:
+                case DevType.SENTINEL_HART:
+                case DevType.DEV_SENTINEL_4:
+                case DevType.DEV_SENTINEL_2:
+                case DevType.DEV_SENTINEL_DL:
+                case DevType.SENTINEL_RDS:
+                case DevType.SENTINEL_SSS:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// A zero-based Modbus address in the PLC numbering of its function: coils 1..., discrete
+        /// inputs 10001..., input registers 30001..., holding registers 40001....
+        /// </summary>
+        public static ushort ConvertMBAddrtoPLC(ushort addr, Opcode op)
+        {
+            switch (op)
+            {
+                case Opcode.READ_COILS:
+                case Opcode.WRITE_SINGLE_COIL:
+                case Opcode.WRITE_MULTIPLE_COILS:
+                    return (ushort)(addr + 1);
+                case Opcode.READ_DISCRETE_INPUTS:
+                    return (ushort)(addr + 10001);
+                case Opcode.READ_INPUT_REGISTERS:
+                    return (ushort)(addr + 30001);
+                case Opcode.READ_HOLDING_REGISTERS:
+                case Opcode.WRITE_SINGLE_REGISTER:
+                case Opcode.WRITE_MULTIPLE_REGISTERS:
+                    return (ushort)(addr + 40001);
+                default:
+                    return addr;
+            }
+        }
+
+        /// <summary>
+        /// True when FirmwareDir holds a file for fwId, named fwId followed by a version (e.g.
+        /// FlowTotalizerV2_0.31.bin), newer than version.
+        /// </summary>
+        private static bool newerFirmwareInFirmwareDir(string fwId, decimal version)
+        {
+            foreach (string file in System.IO.Directory.GetFiles(FirmwareDir, fwId + "*"))
+            {
+                string fileVersion = System.IO.Path.GetFileNameWithoutExtension(file).Substring(fwId.Length).TrimStart('_', '-', ' ', 'v', 'V');
+                decimal v;
+                if (decimal.TryParse(fileVersion, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out v) && v > version)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public static bool checkforMainboardUpdate(string fwId, decimal version, bool showMessage = true)
+        {
+            bool newer = newerFirmwareInFirmwareDir(fwId, version);
+            if (newer && showMessage)
+            {
+                MessageBox.Show("A newer " + fwId + " firmware is in " + FirmwareDir + ".", ToolkitLocale.ToolkitName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            return newer;
+        }
+
+        public static bool checkforRadioUpdate(string fwId, decimal version)
+        {
+            return newerFirmwareInFirmwareDir(fwId, version);
+        }
+
+        public static IEnumerable<string> GetPortNames()
+        {
+            return System.IO.Ports.SerialPort.GetPortNames();
+        }
+
+        /// <summary>
+        /// Shows the register numbers in the first column ("3001", "3004-3005") in the user's
+        /// Modbus numbering: frmMODBUS_Offset 1 counts from 1 as listed, 0 from 0; addressingMode 1
+        /// adds the holding register prefix 40000.
+        /// </summary>
+        public static void convertListViewtoSetting(ref ListView list)
+        {
+            int shift = Properties.Settings.Default.frmMODBUS_Offset - 1 + (Properties.Settings.Default.addressingMode == 1 ? 40000 : 0);
+            foreach (ListViewItem item in list.Items)
+            {
+                string[] parts = item.Text.Split('-');
+                for (int i = 0; i < parts.Length; i++)
+                {
+                    int reg;
+                    if (int.TryParse(parts[i], out reg))
+                    {
+                        parts[i] = (reg + shift).ToString();
+                    }
+                }
+                item.Text = string.Join("-", parts);
+            }
+        }
+
+        public static void launchHelp()
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(ToolkitLocale.WebsiteHelp);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, ToolkitLocale.ToolkitName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
         #endregion
     }
 }

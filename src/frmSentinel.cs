@@ -440,7 +440,7 @@ namespace SyreMex
                             break;
                         }
 
-                        split[4].Trim('S');
+                        split[4] = split[4].Trim('S');
                         decimal curInterval;
                         if (decimal.TryParse(split[4], out curInterval))
                         {
@@ -1066,7 +1066,7 @@ namespace SyreMex
                                         break;
                                     case 3:
                                         cbHartSource.SelectedIndex = hartAlarmSource;
-                                        a2configlist.Items[23].SubItems[1].Text = "Qv";
+                                        a2configlist.Items[23].SubItems[1].Text = "QV";
                                         break;
                                 }
                             }
@@ -1226,9 +1226,9 @@ namespace SyreMex
                             stateLatch.setChannelLatch(ch, false, 0, 0);
                         }
                         // case 2: "State Change Latch: i ON L=x D=y"
-                        else if (split.Length == 6
-                            && int.TryParse(split[4].Substring(split[4].IndexOf('=') + 1), out latch) 
-                            && int.TryParse(split[5].Substring(split[5].IndexOf('=') + 1), out debounce))
+                        else if (split.Length == 7
+                            && int.TryParse(split[5].Substring(split[5].IndexOf('=') + 1), out latch) 
+                            && int.TryParse(split[6].Substring(split[6].IndexOf('=') + 1), out debounce))
                         {
                             stateLatch.setChannelLatch(ch, true, latch, debounce);
                         }
@@ -1254,9 +1254,9 @@ namespace SyreMex
                         split = temp.Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
                         int chs;
-                        // Exactly six tokens are needed and the channel number must parse as an
+                        // Exactly six tokens are needed and the number after "ch" must parse as an
                         // integer.
-                        if (split.Length != 6 || !int.TryParse(split[2], out chs))
+                        if (split.Length != 6 || !int.TryParse(split[2].Replace("ch", ""), out chs))
                             break;
 
                         // On a digital node, channel 1 clears row 0 and channel 2 clears row 5. On
@@ -1414,7 +1414,7 @@ namespace SyreMex
                         {
                             if (decimal.TryParse((split[2].Split('='))[1], out returnedCHdec))
                             {
-                                zero.updateZeroDisplay(returnedCHdec);
+                                zero.updateZeroOffset(returnedCHdec);
                             }
                             curCommand = SerialCommand.NONE;
                             break;
@@ -2074,6 +2074,7 @@ namespace SyreMex
                             a2forcecheckin.Text = "Update Reported Sensor Values";
                             d2forcecheckin.Text = "Update Reported Sensor Values";
                             hartforcecheckin.Text = "Update Reported Sensor and HART Values";
+                            turbineforcecheckin.Text = "Update Reported Sensor Values";
                             curCommand = SerialCommand.NONE;
                             break;
                         }

@@ -2,11 +2,8 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
-using MindFusion.Diagramming;
-using MindFusion.Common;
 using System.IO.Ports;
 using System.Net.Sockets;
-using VSPortLibrary;
 using System.Xml.Serialization;
 using System.Linq;
 
@@ -272,7 +269,7 @@ namespace SyreMex
                         temperature = tmp / 1000M;
                         item = dailyVolume.volumeLog.Items.Add(dateTime.ToString("MM/dd/yy HH:mm"));
                         item.SubItems.Add(volume.ToString());
-                        // Unit codes not listed here add no unit sub-item.
+                        // Unit codes not listed here are shown as their number.
                         switch (units)
                         {
                             case 2:
@@ -295,6 +292,9 @@ namespace SyreMex
                                 break;
                             case 9:
                                 item.SubItems.Add("thousand cubic feet");
+                                break;
+                            default:
+                                item.SubItems.Add(units.ToString());
                                 break;
                         }
                         item.SubItems.Add(temperature.ToString("0.000"));
@@ -572,7 +572,7 @@ namespace SyreMex
                     items = line.Split(' ');
                     if (items.Length != 6)
                         break;
-                    items[4].Trim('S');
+                    items[4] = items[4].Trim('S');
                     decimal tempdec;
                     if (decimal.TryParse(items[4], out tempdec))
                     {

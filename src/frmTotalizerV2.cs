@@ -435,17 +435,15 @@ namespace SyreMex
                             if (i == 10)
                             {
                                 string s = inputBuffer.ToString();
+                                inputBuffer = new StringBuilder();
                                 //strip out the ANSI color codes
-                                while (s.Contains("\x1B["))
-                                    s = s.Remove(s.IndexOf('\x1B'), 8);
+                                s = System.Text.RegularExpressions.Regex.Replace(s, "\x1B\\[[0-9;]*[A-Za-z]", "");
 
                                 // Invoke blocks this thread until the UI thread has run the
                                 // delegate, so every complete line is printed and parsed in
                                 // arrival order before more bytes are read.
                                 this.Invoke(new StringDelegate(terminal_print), new object[] { s });
                                 this.Invoke(new StringDelegate(StringParser), new object[] { s });
-
-                                inputBuffer = new StringBuilder();
                             }
                         }
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using MindFusion.Diagramming;
 
 namespace SyreMex {
     public partial class frmTotalizerV2_daily : Form , IToolkitForm {

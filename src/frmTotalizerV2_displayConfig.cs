@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using MindFusion.Diagramming;
 
 namespace SyreMex {
     public partial class frmTotalizerV2_displayConfig : Form , IToolkitForm {

@@ -91,7 +91,7 @@ namespace SyreMex
 
         /// <summary>
         /// Zeroes counters over the serial port. Counter 2 is only attempted when counter 1
-        /// succeeded. The final countclr command is sent whatever happened before.
+        /// succeeded, and "Success" is shown only when both were cleared.
         /// </summary>
         public void clearAllCounters()
         {
@@ -109,16 +109,8 @@ namespace SyreMex
                 mbstatuslabel.Text = "Timed out zeroing all counters";
                 curCommand = WIOMCommand.NONE;
             }
-
-            timeOut = mbcommand(WIOMCommand.PROGRAM_COUNTCLR, "program countclr 2", 5);
-            if (!timeOut)
-            {
-                mbstatuslabel.Text = "Timed out zeroing all counters";
-                curCommand = WIOMCommand.NONE;
-            }
-
-
-            mbstatuslabel.Text = "Success";
+            else
+                mbstatuslabel.Text = "Success";
         }
 
         /// <summary>
@@ -211,8 +203,8 @@ namespace SyreMex
             if (timeOut)
             {
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID "
-                                + theParent.configModbusDevice.ToString() + ": Zeroed Counter " + counterIndex.ToString(), true);
-                changeLog.Add("Zeroed Counter " + counterIndex.ToString());
+                                + theParent.configModbusDevice.ToString() + ": Zeroed Counter " + (counterIndex + 1).ToString(), true);
+                changeLog.Add("Zeroed Counter " + (counterIndex + 1).ToString());
             }
 
             return timeOut;
@@ -262,9 +254,9 @@ namespace SyreMex
         /// </summary>
         public bool importSettings(string path, int step, ProgressBar bar, bool offline)
         {
-            // Stages after the file-type check each add step / 10 to the bar. For example, step
-            // 100 gives 10 per stage.
-            int stepSize = step / 10;
+            // The fifteen stages after the file-type check each add step / 15 to the bar. For
+            // example, step 150 gives 10 per stage.
+            int stepSize = step / 15;
             XMLSettings XMLImporter = new XMLSettings();
 
             XMLImporter.loadFromFile(path);
@@ -366,6 +358,7 @@ namespace SyreMex
                         }
                     }
                 }
+                unlockButtons();
             }
 
             return false;
@@ -438,12 +431,12 @@ namespace SyreMex
         {
             // With no serial or remote link, and the button still offering "Offline", the form is
             // first switched into offline mode so the dialog can work on files alone.
-            if (!serialPort.IsOpen && !bRemoteConfig && btnOffline.Text == "Offline")
+            if (serialPort?.IsOpen != true && !bRemoteConfig && btnOffline.Text == "Offline")
                 offlineButton_Click(this, null);
 
             // The second argument is true when neither link is open, which marks the save as
             // offline.
-            saveSettings = new frmSettingsSave("WIRELESS_RSD_MODULE", (!serialPort.IsOpen && !bRemoteConfig));
+            saveSettings = new frmSettingsSave("WIRELESS_RSD_MODULE", (serialPort?.IsOpen != true && !bRemoteConfig));
             saveSettings.EnablePrimarySettings(this);
             saveSettings.SetAvailableSettings(new string[] {
                 "Primary Settings",
@@ -457,11 +450,11 @@ namespace SyreMex
 
         private void loadSettingsFromFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!serialPort.IsOpen && !bRemoteConfig && btnOffline.Text == "Offline")
+            if (serialPort?.IsOpen != true && !bRemoteConfig && btnOffline.Text == "Offline")
                 offlineButton_Click(this, null);
 
             // The accepted types include an empty string alongside WIRELESS_RSD_MODULE.
-            loadSettings = new frmSettingsLoad(new string[] { "WIRELESS_RSD_MODULE", ""}, (!serialPort.IsOpen && !bRemoteConfig));
+            loadSettings = new frmSettingsLoad(new string[] { "WIRELESS_RSD_MODULE", ""}, (serialPort?.IsOpen != true && !bRemoteConfig));
             loadSettings.EnablePrimarySettings(this);
             loadSettings.SetAvailableSettings(new string[] 
             {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO.Ports;
-using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -36,7 +35,24 @@ namespace SyreMex
             PROGRAM_RELAY,
             RELAY_SET,
             RADIO_KEY,
-            RADIO_CORPID
+            RADIO_CORPID,
+            ABORT,
+            INFO,
+            PROGRAM_LIST,
+            PROGRAM_ID,
+            DEVNAME,
+            RADIO_SHOW,
+            RADIO_NETWORK,
+            RADIO_GROUP,
+            RADIO_MODE,
+            RADIO_POWER,
+            CHECKIN_INTERVAL,
+            STATECHANGE,
+            CHECKIN,
+            PROGRAM_COUNTCLR,
+            SENSOR_ZERO,
+            SENSOR_ZERO_SHOW,
+            SENSOR_ZERO_RESET
         }
         #endregion Fields
 

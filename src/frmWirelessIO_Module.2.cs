@@ -5,9 +5,7 @@ using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Security.AccessControl;
 using System.Linq;
-using MindFusion.Diagramming;
 using System.IO.Compression;
-using FenleTecLicenseManagement;
 
 namespace SyreMex
 {

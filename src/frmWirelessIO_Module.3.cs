@@ -1,12 +1,8 @@
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using Ini;
 using System.Drawing;
-using GardeDex;
-using syneLin;
 using System.Runtime.InteropServices.ComTypes;
-using System.Data.OleDb;
 
 
 namespace SyreMex
@@ -15,9 +11,7 @@ namespace SyreMex
     public partial class frmWirelessIO_Module : Form, IToolkitForm, ImportExport_PrimarySettings, ImportExport_MIOM
     {
         /// <summary>
-        /// Members take implicit values counting up from NONE = 0. The zero-offset form casts these
-        /// values to frmWIOModule_MiniA.WIOMCommand by number, so inserting or reordering members
-        /// changes which command that cast yields.
+        /// Members take implicit values counting up from NONE = 0.
         /// </summary>
         public enum WIOMCommand
         {

@@ -39,7 +39,7 @@ namespace SyreMex
                 {
                     if (rebootWarning == null || rebootWarning.IsDisposed)
                     {
-                        rebootWarning = new frmRebootWarning(ToolkitLocale.ProductNames[ToolkitLocale.SpiNodeEnums.SPINODE_WIRELESS_IO_MODULE], frmRebootWarning.RB_MSG.DC);
+                        rebootWarning = new frmRebootWarning(ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.WIOModule], frmRebootWarning.RB_MSG.DC);
                         rebootWarning.Show();
                         rebootWarning.BringToFront();
                     }
@@ -275,7 +275,7 @@ namespace SyreMex
                         if (!uint.TryParse(parse[1], out uint mode)) break;
                         // Only mode 1 is remote. Any other number is shown with the label at index
                         // 4 of strRadioMode.
-                        curMode = ((1 == mode) ? WIOMMode.REMOTE : WIOMMode.LOCAL);
+                        curMode = ((1 == mode) ? WIOMMode.MODE_NODE : WIOMMode.MODE_GATEWAY);
                         if (1 == mode) // set remote val
                         {
                             mbconfiglist.Items[8].SubItems[1].Text = sfSettings.strRadioMode[(int)mode];

@@ -2,8 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GardeDex;
-using syneLin;
+using static SyreMex.sfConfig;
 
 namespace SyreMex
 {
@@ -225,7 +224,7 @@ namespace SyreMex
                         }
                         else
                         {
-                            bSuccess = parentFormWIOM_MINIA.mbcommand((frmWIOModule_MiniA.WIOMCommand) cmd, cmdstr, 5);
+                            bSuccess = parentFormWIOM_MINIA.mbcommand(frmWIOModule_MiniA.WIOMCommand.SENSOR_ZERO, cmdstr, 5);
                         }
                     }
 					else
@@ -306,7 +305,7 @@ namespace SyreMex
                     }
                     else
                     {
-                        bSuccess = parentFormWIOM_MINIA.mbcommand((frmWIOModule_MiniA.WIOMCommand) cmd, cmdstr, 5);
+                        bSuccess = parentFormWIOM_MINIA.mbcommand(frmWIOModule_MiniA.WIOMCommand.SENSOR_ZERO_SHOW, cmdstr, 5);
                     }
                 }
 				else
@@ -356,7 +355,7 @@ namespace SyreMex
                     }
                     else
                     {
-                        bSuccess = parentFormWIOM_MINIA.mbcommand((frmWIOModule_MiniA.WIOMCommand) cmd, cmdstr, 5);
+                        bSuccess = parentFormWIOM_MINIA.mbcommand(frmWIOModule_MiniA.WIOMCommand.SENSOR_ZERO_RESET, cmdstr, 5);
                     }
                 }
 				else

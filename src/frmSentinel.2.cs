@@ -1,0 +1,339 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO.Ports;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SyreMex
+{
+    public partial class frmSentinel : System.Windows.Forms.Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort
+    {
+        #region Members
+        Logger SENTINELlog;
+        public SerialPort serialPort;
+        private bool serialReaderEnabled = false;
+        private Thread reader;
+        private frmDebug debug;
+        private frmSettingsLoad loadSettings;
+        private frmSettingsSave saveSettings;
+        private frmRebootWarning rebootWarning;
+        private frmNodeFileManager nfm;
+        private frmRadioStatsConfig radioStatsConfig;
+        private frmSensorCal cal;
+        private frmSensorZero zero;
+        private frmSentinel_debounce debounce;
+        private frmSpecGravity specGravity;
+        private frmSentinel_statelatch stateLatch;
+        private frmSentinel_fastpoll fastpoll;
+
+        public SerialCommand curCommand = SerialCommand.NONE;
+        /// <summary>
+        /// The main window's row text: the window title and the name the reboot warning shows.
+        /// </summary>
+        private string deviceName;
+        private SentinelType sent_type = SentinelType.ANALOG_4_20mA;
+        /// <summary>
+        /// hart2reportlist holds sensor rows 18 to 32, so a Thermopoint device reports at most 15
+        /// sensors.
+        /// </summary>
+        private const uint THERMOPOINT_NUM_SENSORS = 15;
+        /// <summary>
+        /// The node reports a wait time of 65535 twentieths of a second for a sensor that is
+        /// always on.
+        /// </summary>
+        private const uint SENSOR_ALWAYS_ON_WAIT_TIME = 0xFFFF;
+        private bool bIsThermopointSensor = false;
+        private HARTDevice currentHART;
+        private bool alwaysOn = false;
+        private bool sensorOn = false;
+        private decimal sensorOnTime = 0;
+        private decimal curAPversion = 0.0m;
+        private decimal curEngrRevison = 0;
+        private int bootloader_version = 0;
+        private int corporateID = 0;
+        private string passphrase = "";
+        private bool foundBadFirmware = false;
+
+        public bool encryption_supported = true;
+        public bool alarms_supported = false;
+        public bool bSensorAlwaysOnSupported = false;
+        public bool extendedFind_supported = false;
+        public bool sffs_supported = false;
+
+        public CheckBox encryptionCheckBox { get { return this.cryptoOn; } }
+        public ToolStripMenuItem websiteMenuStrip { get { return this.fenleTecWebsiteToolStripMenuItem; } }
+
+        frmSettingsLoad ImportExport_PrimarySettings.loadSettings
+        {
+            get { return this.loadSettings; }
+            set { this.loadSettings = value; }
+        }
+        frmSettingsSave ImportExport_PrimarySettings.saveSettings
+        {
+            get { return this.saveSettings; }
+            set { this.saveSettings = value; }
+        }
+        Icon IToolkitForm.Icon
+        {
+            get { return this.Icon; }
+            set { this.Icon = value; }
+        }
+        string IToolkitForm.Name
+        {
+            get { return this.Name; }
+            set { this.Name = value; }
+        }
+
+        private delegate void StringDelegate(string msg);
+        #endregion
+
+        #region Constructor
+        /// <summary>
+        /// Opens the window for one Sentinel row of the main window. Which Sentinel it is comes
+        /// from the node's "Device Name" reply, not from the row. A port name opens that port at
+        /// once.
+        /// </summary>
+        public frmSentinel(string port, string name)
+        {
+            this.InitializeComponent();
+            ToolkitLocale.setup(this);
+            deviceName = name;
+            this.Text = name;
+
+            fillcombox();
+            lockButtons();
+            serialPort = new SerialPort();
+            // The debug form gets this SerialPort instance, so it must be created first.
+            debug = new frmDebug(this.serialPort, this.Text);
+            nfm = new frmNodeFileManager(this);
+            radioStatsConfig = new frmRadioStatsConfig(this);
+            cal = new frmSensorCal(SendCommand);
+            zero = new frmSensorZero(SendCommand);
+            specGravity = new frmSpecGravity(SendCommand);
+            debounce = new frmSentinel_debounce(SendCommand);
+            stateLatch = new frmSentinel_statelatch(SendCommand);
+            fastpoll = new frmSentinel_fastpoll(SendCommand);
+            fastpoll.switchMap(sent_type);
+            switchConfig();
+
+            SENTINELlog = new Logger("SENTINEL_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log", frmMain.LogsDir);
+            SENTINELlog.Open();
+
+            if (port != null)
+            {
+                comList.Text = port;
+                openButton_Click(this, null);
+            }
+
+            radioStatsToolStripMenuItem.Visible = SyreMex.Properties.Settings.Default.unlockedSuperuser;
+        }
+        #endregion
+
+        #region Serial port
+        public SerialCommand GetCurrentSerialCommand()
+        {
+            return curCommand;
+        }
+
+        public void SetCurrentSerialCommand(SerialCommand cmd)
+        {
+            curCommand = cmd;
+        }
+
+        /// <summary>
+        /// Fills comList with the sorted port names
+        /// </summary>
+        void fillcombox()
+        {
+            ArrayList devicelist = new ArrayList();
+            foreach (string s in frmMain.GetPortNames())
+            {
+                devicelist.Add(s);
+            }
+            devicelist.Sort(new ComboBoxComparer(true));
+
+            comList.Items.Clear();
+            comList.Items.AddRange(devicelist.ToArray());
+            if (comList.Items.Count > 0)
+                comList.SelectedIndex = 0;
+        }
+
+        private void openButton_Click(object sender, EventArgs e)
+        {
+            if (comList.Text == "")
+            {
+                comStatus.Text = "No COM port selected";
+                return;
+            }
+            serialPort.PortName = comList.Text;
+            serialPort.BaudRate = 9600;
+            serialPort.Parity = Parity.None;
+            serialPort.StopBits = StopBits.One;
+            serialPort.DataBits = 8;
+            serialPort.Handshake = Handshake.None;
+            serialPort.DtrEnable = false;
+            serialPort.RtsEnable = false;
+            serialPort.ReadTimeout = 1;
+            serialPort.ReceivedBytesThreshold = 1;
+            try
+            {
+                serialPort.Open();
+                comStatus.Text = serialPort.PortName + " Open";
+                closeButton.Enabled = true;
+                openButton.Enabled = false;
+                refreshButton.Enabled = false;
+
+                unlockButtons();
+                serialReaderEnabled = true;
+                reader = new Thread(new ThreadStart(SerialReader));
+                reader.IsBackground = true;
+                reader.Start();
+            }
+            catch (Exception)
+            {
+                comStatus.Text = "Failed to Open " + serialPort.PortName;
+            }
+        }
+
+        private void refreshButton_Click(object sender, EventArgs e)
+        {
+            fillcombox();
+        }
+
+        private void closeButton_Click(object sender, EventArgs e)
+        {
+            serialReaderEnabled = false;
+            Application.DoEvents();
+            if (serialPort.IsOpen)
+            {
+                serialPort.Close();
+            }
+            comStatus.Text = serialPort.PortName + " Closed";
+            openButton.Enabled = true;
+            refreshButton.Enabled = true;
+            closeButton.Enabled = false;
+            lockButtons();
+            statuslabel.Text = "Not Connected";
+        }
+
+        private void frmSentinel_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            serialReaderEnabled = false;
+            if (serialPort.IsOpen)
+            {
+                Application.DoEvents();
+                serialPort.Close();
+            }
+            if (SENTINELlog != null && SENTINELlog.isOpen)
+            {
+                SENTINELlog.Close();
+            }
+        }
+
+        /// <summary>
+        /// Sends s and a carriage return as UTF-8.
+        /// </summary>
+        public void SendString(string s)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] newString = new UTF8Encoding().GetBytes(s + '\r');
+                SendData(newString);
+                while (serialPort.BytesToWrite > 0)
+                    Application.DoEvents();
+            }
+        }
+
+        public void SendData(byte[] data)
+        {
+            if (serialPort.IsOpen)
+            {
+                serialPort.Write(data, 0, data.Length);
+            }
+        }
+
+        /// <summary>
+        /// Sends cmdstring and waits, pumping messages, until StringParser sets curCommand to NONE
+        /// (true) or ABORT (false), or timeout seconds pass (false). A failure resets curCommand to
+        /// NONE so a late reply is read as unsolicited.
+        /// </summary>
+        public bool SendCommand(SerialCommand cmd, String cmdstring, int timeout)
+        {
+            if (!serialPort.IsOpen)
+            {
+                return false;
+            }
+            System.DateTime ToDT = System.DateTime.Now.AddSeconds(timeout);
+            curCommand = cmd;
+            SendString(cmdstring);
+
+            while (curCommand != SerialCommand.NONE && curCommand != SerialCommand.ABORT)
+            {
+                Application.DoEvents();
+                if (System.DateTime.Now >= ToDT)
+                    break;
+            }
+
+            if (curCommand != SerialCommand.NONE)
+            {
+                curCommand = SerialCommand.NONE;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the port byte by byte; each line ending in LF, without its ANSI colour codes, goes
+        /// to the terminal and then to StringParser on the window's thread.
+        /// </summary>
+        private void SerialReader()
+        {
+            StringBuilder inputBuffer = new StringBuilder();
+            while (serialReaderEnabled)
+            {
+                try
+                {
+                    while (serialPort.BytesToRead > 0)
+                    {
+                        int i = serialPort.ReadByte();
+                        if (i != -1)
+                        {
+                            inputBuffer.Append((char)i);
+                            if (i == 10)
+                            {
+                                string s = inputBuffer.ToString();
+                                inputBuffer = new StringBuilder();
+                                while (s.Contains("\x1B["))
+                                {
+                                    int esc = s.IndexOf('\x1B');
+                                    int end = esc + 2;
+                                    while (end < s.Length && !char.IsLetter(s[end]))
+                                        end++;
+                                    s = s.Remove(esc, Math.Min(end + 1, s.Length) - esc);
+                                }
+
+                                this.Invoke(new StringDelegate(terminal_print), new object[] { s });
+                                this.Invoke(new StringDelegate(StringParser), new object[] { s });
+                            }
+                        }
+                    }
+                }
+                catch { }
+                Thread.Sleep(1);
+            }
+        }
+
+        private void terminal_print(string s)
+        {
+            debug.debugterminal.AppendText(s);
+
+            if (SENTINELlog != null && SENTINELlog.isOpen)
+            {
+                SENTINELlog.AppendToLog(s, true);
+            }
+        }
+        #endregion
+    }
+}

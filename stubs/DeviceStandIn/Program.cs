@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace DeviceStandIn
+{
+    /// <summary>
+    /// Stand-in for the field devices the utility windows talk to over a serial port:
+    /// `mono DeviceStandIn.exe &lt;kind&gt;` plays one device kind on standard input/output.
+    /// stubs/standin.sh puts it behind a pseudo-terminal the program can open.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>Device kinds by name; each kind adds one line here and its own file &lt;Kind&gt;.cs.</summary>
+        static readonly Dictionary<string, Func<Device>> Kinds = new Dictionary<string, Func<Device>>
+        {
+            { "echo", () => new Echo() },
+            { "totalizer", () => new Totalizer() },
+        };
+
+        static int Main(string[] args)
+        {
+            Func<Device> make;
+            if (args.Length != 1 || !Kinds.TryGetValue(args[0], out make))
+            {
+                Console.Error.WriteLine("usage: mono DeviceStandIn.exe <kind>; kinds: " + string.Join(", ", Kinds.Keys));
+                return 1;
+            }
+            make().Run();
+            return 0;
+        }
+    }
+}
