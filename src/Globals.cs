@@ -27,25 +27,27 @@ namespace SyreMex.Helpers
     }
 
     /// <summary>
-    /// Rows of one HART device's block in the Link Scout register list;
-    /// NUM_HART_DEVICE_REGISTERS is the number of rows in a block.
+    /// Rows of one HART device's block in the Link Scout register list, in the order
+    /// frmLinkScout.GenerateRegisterlist builds them after the loop current row 0;
+    /// NUM_HART_DEVICE_REGISTERS is the number of rows in a block. COMM_LINK_STATUS is the
+    /// block's "Status Register" row.
     /// </summary>
     public enum CMDSD_REGISTERS
     {
-        MANUFACTURER_ID,
-        DEVICE_TYPE,
-        DEVICE_ID,
-        COMM_LINK_STATUS,
-        FIELD_DEVICE_STATUS,
-        PRIMARY_VARIABLE,
-        PV_UNITS,
-        SECONDARY_VARIABLE,
-        SV_UNITS,
-        TERTIARY_VARIABLE,
-        TV_UNITS,
-        QUATERNARY_VARIABLE,
-        QV_UNITS,
-        NUM_HART_DEVICE_REGISTERS
+        MANUFACTURER_ID = 1,
+        DEVICE_TYPE = 2,
+        DEVICE_ID = 3,
+        FIELD_DEVICE_STATUS = 4,
+        PV_UNITS = 5,
+        SV_UNITS = 6,
+        TV_UNITS = 7,
+        QV_UNITS = 8,
+        PRIMARY_VARIABLE = 9,
+        SECONDARY_VARIABLE = 10,
+        TERTIARY_VARIABLE = 11,
+        QUATERNARY_VARIABLE = 12,
+        COMM_LINK_STATUS = 13,
+        NUM_HART_DEVICE_REGISTERS = 13
     }
 
     /// <summary>Slots of HARTDevice.addVariable.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -92,57 +91,47 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// Opens the chosen port at 9600 8N1 (the rate get_baudbox falls back to) and starts the
+        /// Opens the chosen port (9600 8N1, the rate get_baudbox falls back to) and starts the
         /// reader. The controls are unlocked as for a connected device; Connect then reads it.
         /// </summary>
         private void openButton_Click(object sender, EventArgs e)
         {
-            if (comList.Text == "")
+            if (comList.Text != "")
+            {
+                try
+                {
+                    frmWirelessIO_Module.OpenSerialPort(serialPort, comList.Text);
+                    mbstatuslabel.Text = serialPort.PortName + " Open";
+                    comList.Enabled = openButton.Enabled = offlineButton.Enabled = false;
+                    serialReaderEnabled = true;
+                    reader = new Thread(new ThreadStart(SerialReader));
+                    reader.IsBackground = true;
+                    reader.Start();
+                    unlockButtons();
+                }
+                catch (Exception)
+                {
+                    mbstatuslabel.Text = "Failed to Open " + serialPort.PortName;
+                }
+            }
+            else
             {
                 mbstatuslabel.Text = "No COM port selected";
-                return;
-            }
-            serialPort.PortName = comList.Text;
-            serialPort.BaudRate = 9600;
-            serialPort.Parity = Parity.None;
-            serialPort.StopBits = StopBits.One;
-            serialPort.DataBits = 8;
-            serialPort.Handshake = Handshake.None;
-            serialPort.DtrEnable = false;
-            serialPort.RtsEnable = false;
-            serialPort.ReadTimeout = 1;
-            try
-            {
-                serialPort.Open();
-                mbstatuslabel.Text = serialPort.PortName + " Open";
-                comList.Enabled = openButton.Enabled = false;
-                offlineButton.Enabled = false;
-
-                serialReaderEnabled = true;
-                reader = new Thread(new ThreadStart(SerialReader));
-                reader.IsBackground = true;
-                reader.Start();
-
-                unlockButtons();
-            }
-            catch (Exception ex)
-            {
-                mbstatuslabel.Text = "Failed to Open " + serialPort.PortName;
             }
         }
 
-        /// <summary>
-        /// Stops the reader and closes the port; only the edit fields stay enabled.
-        /// </summary>
         private void mbcloseButton_Click(object sender, EventArgs e)
         {
+            // The reader is stopped and its pending calls processed before the port is closed.
             serialReaderEnabled = false;
-            serialPort.Close();
+            Application.DoEvents();
+            if (serialPort.IsOpen)
+            {
+                serialPort.Close();
+            }
+            mbstatuslabel.Text = serialPort.PortName + " Closed";
+            comList.Enabled = openButton.Enabled = offlineButton.Enabled = true;
             lockButtons();
-            comList.Enabled = openButton.Enabled = true;
-            offlineButton.Enabled = true;
-            unlockButtons();
-            mbstatuslabel.Text = "Not Connected";
         }
 
         private void frmChemInj_FormClosing(object sender, FormClosingEventArgs e)
@@ -154,54 +143,17 @@ namespace SyreMex
             }
         }
 
-        /// <summary>
-        /// Sends a command line, ending it with a carriage return.
-        /// </summary>
-        public void SendString(string s)
+        private void SerialReader()
         {
-            if (serialPort.IsOpen)
-            {
-                byte[] bytes = new UTF8Encoding().GetBytes(s + "\r");
-                serialPort.Write(bytes, 0, bytes.Length);
-                while (serialPort.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            frmWirelessIO_Module.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(StringParser));
         }
 
         /// <summary>
-        /// Reads the port a byte at a time and hands each complete line (ending in '\n') to
-        /// StringParser on the UI thread.
+        /// Sends a command line, ended by a carriage return.
         /// </summary>
-        private void SerialReader()
+        public void SendString(string s)
         {
-            StringBuilder inputBuffer = new StringBuilder();
-            while (serialReaderEnabled)
-            {
-                try
-                {
-                    while (serialPort.BytesToRead > 0)
-                    {
-                        int i = serialPort.ReadByte();
-                        if (i != -1)
-                        {
-                            inputBuffer.Append((char)i);
-                            if (i == 10)
-                            {
-                                string s = inputBuffer.ToString();
-                                //strip out the ANSI color codes
-                                while (s.Contains("\x1B["))
-                                    s = s.Remove(s.IndexOf('\x1B'), 8);
-
-                                this.Invoke(new StringDelegate(StringParser), new object[] { s });
-
-                                inputBuffer = new StringBuilder();
-                            }
-                        }
-                    }
-                }
-                catch { /*catch and discard.*/ }
-                Thread.Sleep(1);
-            }
+            frmWirelessIO_Module.WriteLine(serialPort, s);
         }
 
         #endregion

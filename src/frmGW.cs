@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Drawing;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
@@ -42,8 +41,17 @@ namespace SyreMex
         public decimal configMainVerNum = 0;
         public VSPort vsport;
         public string vsportCOM = "";
+        /// <summary>
+        /// Audit log of the configuration changes made to remote nodes.
+        /// </summary>
+        public Logger GWConfiglog;
         #endregion
         #region Variables-Privates
+        private frmDebug debug;
+        /// <summary>
+        /// Configuration window of the HART node being configured; the gateway's replies go to it.
+        /// </summary>
+        private frmGW_ota_config_HART configHART;
         private bool serialReaderEnabled = false;
         private Thread reader;
         /// <summary>
@@ -66,6 +74,9 @@ namespace SyreMex
             ToolkitLocale.setup(this);
             this.Text = ToolkitLocale.ProductNames[0]; //GATEWAY
             serialPort = new SerialPort();
+            debug = new frmDebug(this.serialPort, this.Text);
+            GWConfiglog = new Logger("GWConfig_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log", frmMain.LogsDir);
+            GWConfiglog.Open();
             fillcombox();
             lockButtons();
         }
@@ -77,7 +88,7 @@ namespace SyreMex
         void fillcombox()
         {
             ArrayList devicelist = new ArrayList();
-            foreach (string s in SerialPort.GetPortNames())
+            foreach (string s in frmMain.GetPortNames())
             {
                 devicelist.Add(s);
             }
@@ -157,10 +168,17 @@ namespace SyreMex
             {
                 serialPort.Close();
             }
+            if (configHART != null)
+            {
+                configHART.vsportReaderEnabled = false;
+                configHART.Dispose();
+            }
             if (vsport != null)
             {
                 vsport.Delete();
             }
+            debug.Dispose();
+            GWConfiglog.Close();
         }
         #endregion
 
@@ -217,12 +235,14 @@ namespace SyreMex
 
         public void terminal_print(string s)
         {
+            debug.debugterminal.AppendText(s);
         }
 
         /// <summary>
         /// Sends a command line to the gateway and waits, handling window messages, until its
-        /// reply has been parsed (curCommand back to NONE) or timeout seconds pass. The window
-        /// that asks may name itself as requester.
+        /// reply has been parsed (curCommand back to NONE) or timeout seconds pass. For
+        /// RADIO_OTA_UNLOCK the result is the gateway's answer. Every caller passes the fourth
+        /// argument as null; it is not used.
         /// </summary>
         public bool mbcommand(GWCommand cmd, string cmdstring, int timeout, Form requester = null)
         {
@@ -283,18 +303,95 @@ namespace SyreMex
                 nodeInfo = tokens;
                 if (curCommand == GWCommand.RADIO_OTA_NODE) { curCommand = GWCommand.NONE; }
             }
+            else if (s.StartsWith("OTA RSP FRAME"))
+            {
+                // A HART frame from the node's HART device, for the PC HART tool.
+                if (configHART != null)
+                {
+                    configHART.ParseHARTResponse(s);
+                }
+            }
+            else if (s.StartsWith("OTA RSP "))
+            {
+                // A node's reply frame; the configuration window matches it by sequence number
+                // and ends the wait in mbcommand.
+                if (configHART != null)
+                {
+                    configHART.ParseConfigResponse(s);
+                }
+            }
         }
         #endregion
 
         #region Configure
+        /// <summary>
+        /// Asks the gateway about the node with the Modbus ID in the box ("radio ota node &lt;id&gt;",
+        /// which also makes it the target of the following OTA frames) and opens the configuration
+        /// window for its device type. The answer reads "OTA NODE id TYPE t MAIN m RADIO r ADDR a
+        /// NETWORK n GROUP g", or "OTA NODE id NOT FOUND".
+        /// </summary>
         private void configurebtn_Click(object sender, EventArgs e)
         {
+            byte id = (byte)modbusidbox.Value;
+            gwstatuslabel.Text = "Reading Modbus ID " + id + "...";
+            nodeInfo = null;
+            if (!mbcommand(GWCommand.RADIO_OTA_NODE, "radio ota node " + id, sfConfig.OTA_TIMEOUT) || nodeInfo == null)
+            {
+                gwstatuslabel.Text = "Timed out reading Modbus ID " + id;
+                return;
+            }
+            if (nodeInfo.Length < 15)
+            {
+                gwstatuslabel.Text = "Modbus ID " + id + " was not found";
+                return;
+            }
+            configModbusDevice = id;
+            configDeviceType = int.Parse(nodeInfo[4]);
+            configMainVerNum = decimal.Parse(nodeInfo[6], System.Globalization.CultureInfo.InvariantCulture);
+            decimal radioVerNum = decimal.Parse(nodeInfo[8], System.Globalization.CultureInfo.InvariantCulture);
+            gwstatuslabel.Text = "Modbus ID " + id + ": " + ((frmMain.DevType)configDeviceType).ToString();
+            switch ((frmMain.DevType)configDeviceType)
+            {
+                case frmMain.DevType.SENTINEL_420:
+                case frmMain.DevType.SENTINEL_420_WELLCAP:
+                case frmMain.DevType.SENTINEL_HART:
+                case frmMain.DevType.KINGFISHER_HART:
+                case frmMain.DevType.KINGFISHER_PLUS_HART:
+                    {
+                        // The window lays itself out for the device type when it is built, so
+                        // each node gets a new one.
+                        if (configHART != null)
+                        {
+                            configHART.vsportReaderEnabled = false;
+                            configHART.Dispose();
+                        }
+                        configHART = new frmGW_ota_config_HART(this, frmMain.SupportsRemotePACTware((frmMain.DevType)configDeviceType, configMainVerNum, radioVerNum));
+                        configHART.nodetype.Text = "Modbus ID " + id + "\n" + ((frmMain.DevType)configDeviceType).ToString();
+                        configHART.ncconfiglist.Items[0].SubItems[1].Text = nodeInfo[6];   // Mainboard Version
+                        configHART.ncconfiglist.Items[1].SubItems[1].Text = nodeInfo[8];   // Radio Version
+                        configHART.ncconfiglist.Items[2].SubItems[1].Text = nodeInfo[10];  // Radio Address
+                        configHART.ncconfiglist.Items[3].SubItems[1].Text = nodeInfo[12];  // Radio Network
+                        configHART.ncconfiglist.Items[4].SubItems[1].Text = nodeInfo[14];  // Radio Network Group
+                        configHART.UnlockButtonsForDeviceType(configDeviceType);
+                        configHART.Show();
+                        break;
+                    }
+                // Pressure Scout, Mini-A, Link Scout and Flow Totalizer nodes open their own
+                // remote configuration windows here.
+                default:
+                    {
+                        gwstatuslabel.Text = "Modbus ID " + id + ": device type " + configDeviceType + " cannot be configured";
+                        break;
+                    }
+            }
         }
         #endregion
 
         #region Menu
         public void debugTerminalToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            debug.Show();
+            debug.BringToFront();
         }
         #endregion
 

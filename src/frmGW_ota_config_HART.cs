@@ -664,9 +664,8 @@ namespace SyreMex
         #region AddOrUpdateListViewItem
         private void AddOrUpdateListViewItem(string item, string sub_item)
         {
-            // FindItemWithText matches the start of the first column's text, so the first row
-            // beginning with this label is the one updated.
-            ListViewItem tempItem = ncconfiglist.FindItemWithText(item);
+            // The row whose first column is exactly this label is the one updated.
+            ListViewItem tempItem = ncconfiglist.FindItemWithText(item, false, 0, false);
             if (tempItem == null)
             {
                 ncconfiglist.Items.Add(item).SubItems.Add(sub_item);
@@ -1387,7 +1386,7 @@ namespace SyreMex
                                     checkinbox.SelectedIndex = (int)frame.payload[index++];
                                     ncconfiglist.Items[5].SubItems[1].Text = checkinbox.Text;
                                 }
-                                return index - startindex;
+                                return 1 + length;
                             }
                         case sfConfig.NCConfigTag.MODBUS_ID:
                             {
@@ -1398,22 +1397,22 @@ namespace SyreMex
                                     modbusidbox.Text = frame.payload[index++].ToString();
                                     ncconfiglist.Items[6].SubItems[1].Text = modbusidbox.Text;
                                 }
-                                return index - startindex;
+                                return 1 + length;
                             }
                         case sfConfig.NCConfigTag.RADIO_MODE_SENT:
                             {
-                                if ((frame.payload[index] == (int)sfSettings.radioModeReceived.DUTY_CYCLE) ||
-                                    frame.payload[index] == (int)sfSettings.radioModeReceived.REPEATER)
+                                if ((frame.payload[index] == (int)sfSettings.radioMode.DUTY_CYCLE) ||
+                                    frame.payload[index] == (int)sfSettings.radioMode.REPEATER)
                                 {
                                     val1 = frame.payload[index++];
-                                    radiomodebox.Text = val1 == (int)sfSettings.radioModeReceived.DUTY_CYCLE ? sfSettings.strRadioMode[(int)val1] : sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER];
+                                    radiomodebox.Text = val1 == (int)sfSettings.radioMode.DUTY_CYCLE ? sfSettings.strRadioMode[(int)val1] : sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER];
                                     AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
 
                                     // Radio mode is an input to the battery estimate, so the
                                     // estimate is recomputed once the new mode is shown.
                                     updateBatteryLife();
                                 }
-                                return index - startindex;
+                                return 1 + length;
                             }
                         case sfConfig.NCConfigTag.SENSOR_PWR_MODE:
                             {
@@ -1426,7 +1425,7 @@ namespace SyreMex
                                     sensormodebox.SelectedIndex = (val1 == 1) ? 0 : 1;  //value inverted from spreadsheet
                                     AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
                                 }
-                                return index - startindex;
+                                return 1 + length;
                             }
                         case sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN:
                             {
@@ -1521,13 +1520,13 @@ namespace SyreMex
                                     }
                                     AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
                                 }
-                                return index - startindex;
+                                return 1 + length;
                             }
                         case sfConfig.NCConfigTag.SCALE_HIGH_B:
                             {
                                 val2 = BitConverter.ToUInt16(frame.payload, index);
                                 index += 2;
-                                scalehighboxB.Text = val2.ToString();
+                                scalehighboxB.Text = ((short)val2).ToString();
                                 // The high and low rows are updated only when a "Scale B Type" row
                                 // already exists, so the type tag has to come first in the reply.
                                 // With type None the value is shown as N/A and the box is cleared.
@@ -1550,7 +1549,7 @@ namespace SyreMex
                             {
                                 val2 = BitConverter.ToUInt16(frame.payload, index);
                                 index += 2;
-                                scalelowboxB.Text = val2.ToString();
+                                scalelowboxB.Text = ((short)val2).ToString();
                                 ListViewItem temp = ncconfiglist.FindItemWithText("Scale B Type");
                                 if (temp != null)
                                 {
@@ -2315,11 +2314,11 @@ namespace SyreMex
         private void setsensorontime_Click(object sender, System.EventArgs e)
         {
             decimal duration = 0;
-            uint parameter;
+            int parameter;
             if (alwaysonsensor.Checked && bSensorAlwaysOnSupported)
             {
                 // Always-on is sent as the 0xFFFF marker instead of a time.
-                parameter = SENSOR_ALWAYS_ON_WAIT_TIME;
+                parameter = (int)SENSOR_ALWAYS_ON_WAIT_TIME;
             }
             else if (decimal.TryParse(sensoronbox.Text, out duration))
             {
@@ -2332,7 +2331,7 @@ namespace SyreMex
                     duration += 0.05m;
                 }
                 // 2400 units is 120 s, the largest on time accepted.
-                parameter = (uint)(duration * 20);
+                parameter = (int)(duration * 20);
                 if (parameter < 0 || parameter > 2400)
                 {
                     ncconfiglabel.Text = "Invalid sensor on time: On times are 0 to 120 seconds";
@@ -2360,7 +2359,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting sensor on time";
             }
-            else if (bSensorAlwaysOnSupported && (0.0m == sensorOnTime))
+            else if ((int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
             {
                 AddOrUpdateListViewItem("Sensor Power", "ALWAYS ON");
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor Power Always On", true);
@@ -2385,7 +2384,7 @@ namespace SyreMex
                     duration += 0.05m;
                 }
                 // Same encoding as channel A: round up to a 0.05 s step, then multiply by 20.
-                uint parameter = (uint)(duration * 20);
+                int parameter = (int)(duration * 20);
                 if (parameter < 0 || parameter > 2400)
                 {
                     ncconfiglabel.Text = "Invalid sensor on time: On times are 0 to 120 seconds";

@@ -3,47 +3,18 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using syneLin;
 using System.Diagnostics;
 
 namespace SyreMex
 {
-    public partial class frmLinkScout : Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
+    public partial class frmLinkScout : frmScout, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
     {
-        /// <summary>
-        /// Remote configs (gateway or node checker) refresh through RC_RefreshInfo and need no
-        /// local port. Standalone needs an open port and otherwise returns false without showing
-        /// the dialog.
-        /// </summary>
-        private bool RefreshInfo_BusyWait()
-        {
-            if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
-            {
-                // ShowDialog blocks, so bRefreshing is true only while the busy dialog runs the
-                // refresh.
-                bRefreshing = true;
-                busyWait = new frmBusyWait(this, RC_RefreshInfo);
-                busyWait.ShowDialog();
-                bRefreshing = false;
-                return busyWait.WasSuccessful;
-            }
-            else if (null != serialPort && serialPort.IsOpen)
-            {
-                bRefreshing = true;
-                busyWait = new frmBusyWait(this, RefreshInfo);
-                busyWait.ShowDialog();
-                bRefreshing = false;
-                return busyWait.WasSuccessful;
-            }
-            return false;
-        }
-
         /// <summary>
         /// Reads every setting from the node in a fixed order and stops at the first failed
         /// command. Fields not reached yet keep the "Unknown" set below. Returns false when the
         /// port is closed.
         /// </summary>
-        public bool RefreshInfo()
+        public override bool RefreshInfo()
         {
             if (null != serialPort && serialPort.IsOpen)
             {
@@ -154,7 +125,7 @@ namespace SyreMex
             if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
             {
                 // Currently, only command supported is checkin
-                if (syneLin.NCConfigCommand.CHECKIN == curOtaCommand)
+                if (sfConfig.NCConfigCommand.CHECKIN == curOtaCommand)
                 {
                     RC_Checkin();
                     return;
@@ -166,7 +137,7 @@ namespace SyreMex
                 if (null != serialPort && serialPort.IsOpen) //if the serial port is open
                 {
                     // Any command in progress, not only a report, makes this press a cancel.
-                    if (SerialCommand.NOTHING == curCommand)
+                    if (SerialCommand.NONE == curCommand)
                     {
                         btnUpdateRegisters.Text = "Cancel report";
                         btnUpdateRegisters.Enabled = true;
@@ -199,25 +170,6 @@ namespace SyreMex
                         btnUpdateRegisters.Text = "Update Reported Sensor Values";
                     }
                 }
-            }
-        }
-
-        private void debugTerminalToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            // In remote mode the node is reached through the parent, so its terminal is used
-            // instead of the local debug window.
-            if (PARENT_CONFIG.GATEWAY == parentConfig)
-            {
-                parentGW.debugTerminalToolStripMenuItem_Click(this, null);
-            }
-            else if (PARENT_CONFIG.NODECHECKER == parentConfig)
-            {
-                parentNC.debugTerminalToolStripMenuItem_Click(this, null);
-            }
-            else
-            {
-                debug.Show();
-                debug.Focus();
             }
         }
 
@@ -367,23 +319,6 @@ namespace SyreMex
             }
         }
 
-        /// <summary>
-        /// While the busy dialog is up, progress text set by the GET_ and SET_ helpers is forwarded
-        /// to it and the form's own label is hidden.
-        /// </summary>
-        private void statuslabel_TextChanged(object sender, EventArgs e)
-        {
-            if (null != busyWait && busyWait.Visible)
-            {
-                statuslabel.Visible = false;
-                busyWait.HandleMessage(statuslabel.Text);
-            }
-            else
-            {
-                statuslabel.Visible = true;
-            }
-        }
-
         private void frmLinkScout_Shown(object sender, EventArgs e)
         {
             // On first show, refresh and report automatically when a port is already open or when
@@ -400,105 +335,10 @@ namespace SyreMex
             upgradeMainboardFimrwareToolStripMenuItem_Click(this, e);
         }
 
-        private bool GET_settingsRadio()
-        {
-            statuslabel.Text = "Getting radio settings...";
-            return SendCommand(SerialCommand.RADIO_SHOW, "radio show", 5);
-        }
-
-        private bool GET_settingsEncryption()
-        {
-            statuslabel.Text = "Getting encryption key...";
-            return SendCommand(SerialCommand.RADIO_KEY, "radio key", 5);
-        }
-
-        private bool GET_settingsCheckinInterval()
-        {
-            statuslabel.Text = "Getting checkin interval...";
-            return SendCommand(SerialCommand.CHECKIN_INTERVAL, "program checkin", 5);
-        }
-
-        private bool GET_settingsModbusId()
-        {
-            statuslabel.Text = "Getting Modbus ID...";
-            return SendCommand(SerialCommand.LIST, "program list", 5);
-        }
-
-        private bool GET_settingsNodeName()
-        {
-            statuslabel.Text = "Getting node name...";
-            return SendCommand(SerialCommand.DEVNAME, "program devname", 5);
-        }
-
         private bool GET_settingsHARTSelect()
         {
             statuslabel.Text = "Getting HART device select...";
             return SendCommand(SerialCommand.HART_SELECT, "hart select", 5);
-        }
-
-        private bool SET_radioKeyErased()
-        {
-            statuslabel.Text = "Erasing encryption key...";
-            return SendCommand(SerialCommand.RADIO_KEY, "radio key e", 5);
-        }
-
-        private bool SET_radioCorpId()
-        {
-            statuslabel.Text = "Setting corporate ID...";
-            return SendCommand(SerialCommand.RADIO_CORPID, "radio corpid " + cryptoKey.Text, 5);
-        }
-
-        private bool SET_radioKey()
-        {
-            statuslabel.Text = "Setting encryption key...";
-            // The w/r flag is joined to the key with no space between them, e.g. "radio key w"
-            // followed by the key text.
-            return SendCommand(SerialCommand.RADIO_KEY, "radio key " + (cryptoHide.Checked ? "w" : "r") + cryptoKey.Text, 5);
-        }
-
-        private bool SET_radioNetwork()
-        {
-            statuslabel.Text = "Setting radio network...";
-
-            // The combo box starts at network 16: index 0 sends "radio network 16", index 3 sends
-            // "radio network 19".
-            return SendCommand(SerialCommand.RADIO_NETWORK, "radio network " + (cbRadioNetwork.SelectedIndex + 16).ToString(),
-                5);
-        }
-
-        private bool SET_radioGroup()
-        {
-            statuslabel.Text = "Setting radio group...";
-            return SendCommand(SerialCommand.RADIO_GROUP, "radio group " + cbRadioGroup.Text, 5);
-        }
-
-        private bool SET_checkinInterval(uint setCheckinIntSeconds)
-        {
-            statuslabel.Text = "Setting checkin interval...";
-            return SendCommand(SerialCommand.CHECKIN_INTERVAL, "program checkin " + setCheckinIntSeconds.ToString(), 5);
-        }
-
-        private bool SET_modbusId()
-        {
-            return SendCommand(SerialCommand.ID, "program id " + modbusidbox.Text, 5);
-        }
-
-        private bool SET_nodeName()
-        {
-            bool success = false;
-
-            // A blank name is still sent with an argument. A bare "program devname" is the read
-            // command used by GET_settingsNodeName.
-            if ("" == nodenamebox.Text.Trim())
-            {
-                success = SendCommand(SerialCommand.DEVNAME, "program devname  ", 5);
-            }
-            else
-            {
-                success = SendCommand(SerialCommand.DEVNAME, "program devname " + nodenamebox.Text, 5);
-            }
-
-            return success;
         }
 
         private bool SET_HARTSelect()
@@ -668,206 +508,6 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// The estimate is in years. The starting value is 0 ("Unknown") for a zero interval or
-        /// more than 4 sensors, else 10 ("10+ years"). The table below then overrides it only for
-        /// the listed interval and sensor pairs.
-        /// </summary>
-        private void setBatteryLife(uint checkinIntSecs, int numSensors)
-        {
-            float approx_life;
-
-            if (0 == checkinIntSecs)
-            {
-                approx_life = 0;
-            }
-            else if (4 < numSensors)
-            {
-                approx_life = 0; //unknown
-            }
-            else
-            {
-                approx_life = 10;
-            }
-
-            // default_checkin_interval is a case label, so it must be a constant. Intervals not
-            // listed (600, 900, 1800, 3600) keep the starting value.
-            switch (checkinIntSecs)
-            {
-                case default_checkin_interval: //1 min intervals
-                    switch (numSensors)
-                    {
-                        // Under these intervals, 0 or more than 4 sensors also take the 1-sensor
-                        // figure, replacing the "Unknown" set above.
-                        case 1:
-                        default:
-                            approx_life = 8.3F;
-                            break;
-                        case 2:
-                            approx_life = 5.1F;
-                            break;
-                        case 3:
-                            approx_life = 4.0F;
-                            break;
-                        case 4:
-                            approx_life = 2.9F;
-                            break;
-                    }
-                    break;
-                // No 1-sensor entry here: 120 s with 1 sensor keeps 10 and shows "10+ years". 120
-                // s with 3 sensors shows "6.3 years".
-                case 120: //2 min intervals
-                    switch (numSensors)
-                    {
-                        case 2:
-                            approx_life = 8.4F;
-                            break;
-                        case 3:
-                            approx_life = 6.3F;
-                            break;
-                        case 4:
-                            approx_life = 4.2F;
-                            break;
-                    }
-                    break;
-                // Only 4 sensors are listed. 300 s with 2 sensors shows "10+ years".
-                case 300: //5 min intervals
-                    switch (numSensors)
-                    {
-                        case 4:
-                            approx_life = 7F;
-                            break;
-                    }
-                    break;
-                case 5: //5 sec intervals
-                    switch (numSensors)
-                    {
-                        case 1:
-                        default:
-                            approx_life = 1.1F;
-                            break;
-                        case 2:
-                            approx_life = 0.6F;
-                            break;
-                        case 3:
-                            approx_life = 0.4F;
-                            break;
-                        case 4:
-                            approx_life = 0.3F;
-                            break;
-                    }
-                    break;
-
-                case 15: //15 sec intervals
-                    switch (numSensors)
-                    {
-                        case 1:
-                        default:
-                            approx_life = 2.8F;
-                            break;
-                        case 2:
-                            approx_life = 1.5F;
-                            break;
-                        case 3:
-                            approx_life = 1.1F;
-                            break;
-                        case 4:
-                            approx_life = 0.7F;
-                            break;
-                    }
-                    break;
-
-                case 30: //30 sec intervals
-                    switch (numSensors)
-                    {
-                        case 1:
-                        default:
-                            approx_life = 5.8F;
-                            break;
-                        case 2:
-                            approx_life = 2.9F;
-                            break;
-                        case 3:
-                            approx_life = 2.1F;
-                            break;
-                        case 4:
-                            approx_life = 1.4F;
-                            break;
-                    }
-                    break;
-
-            }
-
-            // ForeColor is reset only when a figure is shown. "Unknown" keeps whatever colour the
-            // label already has.
-            if (0 == approx_life)
-            {
-                lblBattLifeBox.Text = "Unknown";
-            }
-            else
-            {
-                lblBattLifeBox.Text = (approx_life >= 10 ? "10+" : approx_life.ToString()) + " years";
-                lblBattLifeBox.ForeColor = SystemColors.ControlText;
-            }
-        }
-
-        /// <summary>
-        /// Maps the checkin combo box index to seconds. The order is not sorted: indexes 7 to 9 are
-        /// the sub-minute intervals. Any other index, including -1 for no selection, gives 0, which
-        /// shows "Unknown" battery life.
-        /// </summary>
-        private uint getCheckinIntSeconds(int checkin_index)
-        {
-            uint p_seconds = 0;
-
-            switch (checkin_index)
-            {
-                case 0: //1min
-                    p_seconds = default_checkin_interval;
-                    break;
-                case 1: //2min
-                    p_seconds = 120;
-                    break;
-                case 2: // 5min
-                    p_seconds = 300;
-                    break;
-                case 3: // 10min
-                    p_seconds = 600;
-                    break;
-                case 4: // 15min
-                    p_seconds = 900;
-                    break;
-                case 5: // 30min
-                    p_seconds = 1800;
-                    break;
-                case 6: // 1hr
-                    p_seconds = 3600;
-                    break;
-                case 7: // 5secs
-                    p_seconds = 5;
-                    break;
-                case 8: //15 sec
-                    p_seconds = 15;
-                    break;
-                case 9: //30 sec
-                    p_seconds = 30;
-                    break;
-
-                default:
-                    p_seconds = 0;
-                    break;
-            }
-            return p_seconds;
-        }
-
-        private void updateBatteryLife()
-        {
-            int checkin_index = checkinbox.SelectedIndex;
-            uint seconds = getCheckinIntSeconds(checkin_index);
-            int numSensors = getNumSelectedHARTDevicesGUI();
-            setBatteryLife(seconds, numSensors);
-        }
-
-        /// <summary>
         /// Rebuilds the register rows only when the mask changed. Each selected device n gets a
         /// 100-register block starting at 4000 + n*100.
         /// </summary>
@@ -961,39 +601,6 @@ namespace SyreMex
         private void cryptoHelp_Click(object sender, EventArgs e)
         {
             new frmCryptoHelp().ShowDialog();
-        }
-
-        /// <summary>
-        /// Re-read the node after the upload so the shown versions reflect it.
-        /// </summary>
-        private void blUpdateAvailable_Click(object sender, EventArgs e)
-        {
-            nfm.SetUploadFile("sentinel_bootloader", 3, true);
-            nfm.ShowDialog();
-            RefreshInfo_BusyWait();
-        }
-
-        /// <summary>
-        /// Reads the number before the first space, times 60 if the text contains "minute": "2
-        /// minutes" gives 120, "15 seconds" gives 15. Empty or unparsable text gives 0.
-        /// </summary>
-        private uint getCheckinBox()
-        {
-            UInt32 p_seconds = 0;
-            bool result = false;
-            if (String.Empty != checkinbox.Text)
-            {
-                // Non-empty text must contain a space. Otherwise IndexOf returns -1 and Substring
-                // throws.
-                result = UInt32.TryParse(checkinbox.Text.Substring(0, checkinbox.Text.IndexOf(' ')), out p_seconds);
-            }
-
-            if (true == result && checkinbox.Text.Contains("minute"))
-            {
-                p_seconds *= 60;
-            }
-
-            return p_seconds;
         }
 
         /// <summary>
@@ -1099,7 +706,7 @@ namespace SyreMex
         /// <summary>
         /// Always equals the number of set bits in getSelectHARTDeviceMaskGUI.
         /// </summary>
-        private int getNumSelectedHARTDevicesGUI()
+        protected override int getNumSelectedHARTDevicesGUI()
         {
             int count = 0;
             if (hart15.Checked)

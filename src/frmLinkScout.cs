@@ -11,7 +11,7 @@ using static SyreMex.Globals;
 
 namespace SyreMex
 {
-    public partial class frmLinkScout : Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
+    public partial class frmLinkScout : frmScout, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
     {
         #region Serial Port Callback
         /// <summary>
@@ -21,7 +21,7 @@ namespace SyreMex
         /// same curCommand, so a change made by one block is seen by the next. Any early return
         /// skips the remaining blocks.
         /// </summary>
-        private void StringParser(string s)
+        protected override void StringParser(string s)
         {
             string[] substrings = null;
             char[] charSeparators = new char[] { ' ' };
@@ -38,13 +38,13 @@ namespace SyreMex
             // A banner naming the vendor together with "module" raises the reboot warning. Only
             // one warning window exists at a time; a new one is made only when none is open or the
             // last was closed.
-            if (true == s.ToLower().Contains("signalfire") || true == s.ToLower().Contains("freewave"))
+            if (true == s.ToLower().Contains("fenletec") || true == s.ToLower().Contains("lanteria"))
             {
                 if (true == st.ToLower().Contains("module"))
                 {
                     if (null == rebootWarning || true == rebootWarning.IsDisposed)
                     {
-                        rebootWarning = new frmRebootWarning(ToolkitLocale.ProductNames[(int)ToolkitDevice.LINKSCOUT], frmRebootWarning.RB_MSG.BATT);
+                        rebootWarning = new frmRebootWarning(ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.LinkScout], frmRebootWarning.RB_MSG.BATT);
                         rebootWarning.Show();
                         rebootWarning.BringToFront();
                     }
@@ -161,7 +161,7 @@ namespace SyreMex
                                     }
                                     else if (nameParts[1] == "LINK")
                                     {
-                                        configlist.Items[(int)LINKSCOUT_CONFIG_ITEMS.CONFIG_DEVICE].SubItems[1].Text = ToolkitLocale.ProductNames[(int)ToolkitDevice.LINKSCOUT];
+                                        configlist.Items[(int)LINKSCOUT_CONFIG_ITEMS.CONFIG_DEVICE].SubItems[1].Text = ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.LinkScout];
                                     }
                                 }
                             }
@@ -589,16 +589,16 @@ namespace SyreMex
 
                             // Moves curHARTDeviceIndex forward to the slot whose selected id
                             // matches this device. Within one listing the index only increases, so
-                            // devices are expected in the same order as selectedDeviceList. The
-                            // break inside leaves only this loop.
-                            while (selectedDeviceList[curHARTDeviceIndex] != hartId)
+                            // devices are expected in the same order as selectedDeviceList. A
+                            // device in no slot ends the listing without writing any row.
+                            while (curHARTDeviceIndex < numberHARTDevices && selectedDeviceList[curHARTDeviceIndex] != hartId)
                             {
                                 curHARTDeviceIndex++;
-                                if (numberHARTDevices <= curHARTDeviceIndex)
-                                {
-                                    curCommand = SerialCommand.NONE;  //This most likely happened because we aren't using all the devices that are/were connected to the LS
-                                    break;
-                                }
+                            }
+                            if (numberHARTDevices <= curHARTDeviceIndex)
+                            {
+                                curCommand = SerialCommand.NONE;  //This most likely happened because we aren't using all the devices that are/were connected to the LS
+                                break;
                             }
                             curHARTID = hartId;
 
@@ -940,7 +940,7 @@ namespace SyreMex
                             // This banner also satisfies the check at the top of the method, so a
                             // reboot warning window can open during an app upgrade. The version is
                             // the word starting with 'r', with that prefix removed.
-                            if (st.Contains("Signalfire") && st.Contains("module"))
+                            if (st.Contains("Fenletec") && st.Contains("module"))
                             {
                                 // release version
                                 substrings = st.Split(charSeparators);
@@ -979,7 +979,7 @@ namespace SyreMex
                     {
                         bootloader_version = int.Parse(substrings[1]);
                         curCommand = SerialCommand.NONE;
-                        if (parentConfig == PARENT_CONFIG.NONE)
+                        if (parentConfig == PARENT_CONFIG.LINK_SCOUT)
                             blUpdateAvailable.Visible = frmMain.checkforMainboardUpdate("sentinel_bootloader", bootloader_version, false);
                     }
                     else
@@ -1044,9 +1044,9 @@ namespace SyreMex
         /// Standalone, the Modbus ID and name boxes are locked one by one. Embedded in a parent
         /// config, the whole device group is locked.
         /// </summary>
-        public void lockButtons()
+        public override void lockButtons()
         {
-            if (parentConfig == PARENT_CONFIG.NONE)
+            if (parentConfig == PARENT_CONFIG.LINK_SCOUT)
             {
                 btnRefreshInfo.Enabled = false;
                 btnApplyAllSettings.Enabled = false;
@@ -1072,9 +1072,9 @@ namespace SyreMex
         /// edited but the buttons that talk to the device stay disabled. In any other state nothing
         /// changes.
         /// </summary>
-        public void unlockButtons()
+        public override void unlockButtons()
         {
-            if (parentConfig != PARENT_CONFIG.NONE)
+            if (parentConfig != PARENT_CONFIG.LINK_SCOUT)
             {
                 btnRefreshInfo.Enabled = true;
                 btnApplyAllSettings.Enabled = true;

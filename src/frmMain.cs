@@ -74,8 +74,18 @@ namespace SyreMex
         {
             switch (row)
             {
+                case "NodeChecker Utility":
+                    return new frmNodeChecker();
                 case "Modbus Gateway":
                     return new frmGW();
+                case "Flow Totalizer w/LCD":
+                    return new frmTotalizerV2(null);
+                case "Wireless-IO Module":
+                    return new frmWirelessIO_Module();
+                case "Wireless-IO Module Mini-A":
+                    return new frmWIOModule_MiniA();
+                case "Chemical Injection Controller V3":
+                    return new frmChemInj();
                 default:
                     return null;
             }

@@ -688,15 +688,15 @@ namespace SyreMex
 							if (extended_find_supported == true)
 							{
 								// In extended mode the payload holds a 16-bit bitmap. Bit i set
-								// means bus address i+1 answered. Example: 0x0005 lists addresses
-								// 1 and 3.
+								// means bus address i answered. Example: 0x0005 lists addresses
+								// 0 and 2.
 								ushort usVal = BitConverter.ToUInt16(ota.payload, 0);
 								string hart_device_ids = "";
 								for (int i = 0; i < 16; i++)
 								{
 									if ((usVal & (ushort)((ushort)1 << i)) != 0)
 									{
-										hart_device_ids += ", " + (i + 1).ToString();
+										hart_device_ids += ", " + i.ToString();
 									}
 								}
 

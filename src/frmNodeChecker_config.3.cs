@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using VSPortLib;
 using static SyreMex.sfConfig;
-using MindFusion.Common;
 #region Non-nodechecker
 using SyreMex.Properties;
 
@@ -293,7 +292,7 @@ namespace SyreMex
                         return index - j;
                     case NCConfigTag.SCALE_HIGH_A:
                         {
-                            var scale = BitConverter.ToUInt16(frame.payload, index);
+                            var scale = BitConverter.ToInt16(frame.payload, index);
                             index += 2;
                             scalehighboxA.Text = scale.ToString();
                             // The displayed scale value depends on the Scale A Type row already
@@ -314,7 +313,7 @@ namespace SyreMex
                         }
                     case NCConfigTag.SCALE_LOW_A:
                         {
-                            var scale = BitConverter.ToUInt16(frame.payload, index);
+                            var scale = BitConverter.ToInt16(frame.payload, index);
                             index += 2;
                             scalelowboxA.Text = scale.ToString();
                             ListViewItem type = ncconfiglist.FindItemWithText("Scale A Type");
@@ -355,7 +354,7 @@ namespace SyreMex
                         return index - j;
                     case NCConfigTag.SCALE_HIGH_B:
                         {
-                            var scale = BitConverter.ToUInt16(frame.payload, index);
+                            var scale = BitConverter.ToInt16(frame.payload, index);
                             index += 2;
                             scalehighboxB.Text = scale.ToString();
                             ListViewItem type = ncconfiglist.FindItemWithText("Scale B Type");
@@ -373,7 +372,7 @@ namespace SyreMex
                         }
                     case NCConfigTag.SCALE_LOW_B:
                         {
-                            var scale = BitConverter.ToUInt16(frame.payload, index);
+                            var scale = BitConverter.ToInt16(frame.payload, index);
                             index += 2;
                             scalelowboxB.Text = scale.ToString();
                             ListViewItem type = ncconfiglist.FindItemWithText("Scale B Type");
@@ -883,7 +882,8 @@ namespace SyreMex
 
             this.ncconfiglabel.Text = "Getting all configurable parameters. Please Wait...";
 
-            // This flag is cleared when PROGRAM_SAMPLECOUNT is parsed.
+            // This flag is cleared when PROGRAM_SAMPLECOUNT is parsed, and at the latest when the
+            // request ends.
             b_refreshing = true;
             // The wait is 5000 ms. Parsing, and with it the state used below, happens through the
             // parent while it waits.
@@ -909,6 +909,7 @@ namespace SyreMex
                     }
                 }
             }
+            b_refreshing = false;
             UnlockButtonsForDeviceType(lastDevType);
         }
 

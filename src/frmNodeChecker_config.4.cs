@@ -501,7 +501,7 @@ namespace SyreMex
             byte[] bytes;
             ota_frame frame;
 
-	        if( (int)frmMain.DevType.DEV_SENSTELL_2 == this.theParent.cur_pactware_device_type )
+	        if( (int)frmMain.DevType.MINI_ANALOG == this.theParent.cur_pactware_device_type )
 	        {
 		        int checkinOption = checkinbox2.SelectedIndex;
 		
@@ -695,7 +695,7 @@ namespace SyreMex
                                  return;
                              }
                      }
-                     payload[0] = (byte)sfConfig.sentinelparameter.CHECKIN_INTERVAL_SECONDS;
+                     payload[0] = (byte)sfConfig.SentinelParameter.CHECKIN_INTERVAL_SECONDS;
                      bytes = BitConverter.GetBytes(checkin_int);
                      payload[1] = bytes[0];
                      payload[2] = bytes[1];

@@ -14,7 +14,7 @@ namespace SyreMex
 		{
 			byte[] packet = new byte[2];
 			packet[0] = 0x3e;
-			byte val = (failsafetimer.Text == "Disabled") ? 0 : Byte.Parse(failsafetimer.Text);
+			byte val = (failsafetimer.Text == "Disabled") ? (byte)0 : Byte.Parse(failsafetimer.Text);
 			packet[1] = val;
 
 			// Every handler follows the same order: lock the buttons, clear the packet mask, bump
@@ -52,7 +52,7 @@ namespace SyreMex
 		{
 			byte[] packet = new byte[2];
 			packet[0] = 0x3f;
-			byte val = (failsafetimer2.Text == "Disabled") ? 0x00 : Byte.Parse(failsafetimer2.Text);
+			byte val = (failsafetimer2.Text == "Disabled") ? (byte)0x00 : Byte.Parse(failsafetimer2.Text);
 			packet[1] = val;
 
 			LockButtons();
@@ -214,11 +214,11 @@ namespace SyreMex
 						}
 						val = decimal.Round(val, 2);
 						// Rounds up to the next 50 ms step, and the cast then truncates. For
-						// example, 1.23 becomes 1.28, which gives (uint)25.6 = 25 ticks, so the
-						// box shows 1.25.
+						// example, 1.23 becomes 1.28, which gives (uint)25.6 = 25 ticks, so 1.25
+						// is sent, shown and logged.
 						if (decimal.Remainder(val, 0.05M) != 0.00M) { val = val + 0.05M; } // Round up to next 50 ms
 						uint ms = (uint) (val * 20);
-						sensoronbox.Text = (ms/20.0M).ToString();
+						sensoronbox.Text = (val = ms/20.0M).ToString();
 						if (ms < 0 || ms > 2400) {
 							ncconfiglabel.Text = "Invalid sensor on time: On times are 0 to 120 seconds";
 							return;
@@ -297,7 +297,7 @@ namespace SyreMex
 				val = decimal.Round(val, 2);
 				if (decimal.Remainder(val, 0.05M) != 0.00M) { val = val + 0.05M; } // Round up to next 50 ms
 				uint ms = (uint) (val * 20);
-				sensoronboxB.Text = (ms/20.0M).ToString();
+				sensoronboxB.Text = (val = ms/20.0M).ToString();
 				if (ms < 0 || ms > 2400) {
 					ncconfiglabel.Text = "Invalid sensor on time: On times are 0 to 120 seconds";
 					return;

@@ -299,8 +299,8 @@ namespace SyreMex {
                 samples_per_checkin = new_samples_per_active;
                 updateBatteryLife();
 
-                AddOrUpdateListViewItem("Alarm Low Threshold", loVal.ToString());
-                AddOrUpdateListViewItem("Alarm High Threshold", hiVal.ToString());
+                AddOrUpdateListViewItem("Alarm Low Threshold Interval", alarmLoVal.Text);
+                AddOrUpdateListViewItem("Alarm High Threshold Interval", alarmHiVal.Text);
                 // Row 6 is written by position, so the list must already hold at least seven rows,
                 // with row 6 being the check-in row.
                 ncconfiglist.Items[6].SubItems[1].Text = checkinbox2.Text;
@@ -490,7 +490,7 @@ namespace SyreMex {
 
 
             // Repeater mode replaces the estimate with a warning, and no number is shown.
-            if (sfSettings.strRadioMode[(int)sfSettings.sf_radiomode.RADIO_REPEATER] == radiomodebox.Text) {
+            if (sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER] == radiomodebox.Text) {
                 batteryLifeEstimate.ForeColor = Color.Red;
                 batteryLifeEstimate.Text = "Use solar power when Radio Mode is Repeater or Sensor Always On is checked.";
             } else {
@@ -672,10 +672,10 @@ namespace SyreMex {
                 return;
 
             // Check other values
-            if (15 == sample_interval && 7 == checkinbox.SelectedIndex) {
-                // Index 7 is refused while sampling is 15 s. The message says it would put
-                // check-in below the sample interval.
-                setCheckinBox();
+            if (15 == sample_interval && (int)sfConfig.CHECKIN_INTERVALS.FIVE_SECONDS == checkinbox.SelectedIndex) {
+                // "5 seconds" is refused while sampling is 15 s, and the check-in row's value is
+                // put back.
+                checkinbox.Text = ncconfiglist.Items[6].SubItems[1].Text;
                 MessageBox.Show("Checkin interval may not be less than Sample interval.",
                 "Invalid Checkin Interval",
                 MessageBoxButtons.OK,

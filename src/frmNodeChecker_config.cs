@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using System.IO.Ports;
-using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 using System.Drawing;
-using MindFusion.Drawing;
-using MindFusion.Diagramming;
 
 namespace SyreMex
 {

@@ -1,4 +1,3 @@
-using MindFusion.Diagramming;
 using System;
 using System.Collections;
 using System.Data;
@@ -7,9 +6,11 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+using static SyreMex.Globals;
+
 namespace SyreMex
 {
-    public partial class frmPressureScout : Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
+    public partial class frmPressureScout : frmScout, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
     {
         /// <summary>
         /// Sets alarmLowIsValid and returns it. An unchecked box or "Disabled" counts as valid, and
@@ -353,60 +354,6 @@ namespace SyreMex
                 }
 
                 updateBatteryLife();
-            }
-        }
-
-        public void init_changelog()
-        {
-            changeLog = new ArrayList();
-        }
-
-        /// <summary>
-        /// Returns true when there is nothing to confirm. The log is cleared only on Yes, so after
-        /// No the same changes are listed again next time. No is the default button.
-        /// </summary>
-        public bool confirmChanges()
-        {
-            if (changeLog.Count != 0)
-            {
-                string MessageString = "The following configuration changes have been made to Modbus ID " + theParent.configModbusDevice + ":\n\n";
-                string MessageCaption;
-                MessageBoxButtons MessageButton;
-                MessageBoxIcon MessageIcon;
-                DialogResult FPdialogResult;
-
-                foreach (string change in changeLog)
-                {
-                    MessageString = MessageString + "- " + change + "\n";
-                }
-
-                MessageString = MessageString + "\nWould you like to continue?";
-                MessageCaption = "Confirm Configuration Changes";
-                MessageButton = MessageBoxButtons.YesNo;
-                MessageIcon = MessageBoxIcon.Question;
-
-                FPdialogResult = MessageBox.Show(
-                                                 MessageString,
-                                                 MessageCaption,
-                                                 MessageButton,
-                                                 MessageIcon,
-                                                 MessageBoxDefaultButton.Button2
-                                                 );
-
-                if (FPdialogResult == DialogResult.Yes)
-                {
-                    init_changelog();
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
-
-            }
-            else
-            {
-                return true;
             }
         }
 

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using MindFusion.Common;
 using System.Drawing;
-using MindFusion.Diagramming.WinForms;
 using System.Linq;
 
 
 
-using MindFusion.Diagramming;
+using static SyreMex.Globals;
 using System.Drawing.Design;
 using SyreMex.Properties;
 using System.Drawing.Imaging;
@@ -17,7 +15,7 @@ using System.Drawing.Imaging;
 
 namespace SyreMex
 {
-    public partial class frmPressureScout : Form, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
+    public partial class frmPressureScout : frmScout, IToolkitForm, ImportExport_PrimarySettings, IHaveSerialPort, IRemoteConfig
     {
         /// <summary>
         /// Interprets one reply line from the device according to the command currently pending in
@@ -26,7 +24,7 @@ namespace SyreMex
         /// never reaches either state leaves the command pending until the timeout. Lines arriving
         /// while nothing is pending fall into the NONE case.
         /// </summary>
-        void StringParser(string s)
+        protected override void StringParser(string s)
         {
             string[] subTokens;
 
@@ -1229,90 +1227,6 @@ namespace SyreMex
                     // Do nothing
                     break;
             }
-        }
-
-
-        // Send a command out, while keeping an eye out for a busy-wait dialog that aborted the update attempt
-        public bool SendCommand(SerialCommand cmd, String cmdstring, int timeout)
-        {
-            // While the busy-wait dialog is visible, a command is retried until it succeeds or the
-            // dialog is cancelled or disposed. Otherwise it is tried once. A failure resets
-            // curCommand so that late reply lines are parsed as unsolicited data rather than as
-            // this command.
-            bool result = true;
-
-            if (null != busyWait && busyWait.Visible)
-            {
-                while (!SendCommand1(cmd, cmdstring, timeout))
-                {
-                    // Each failed attempt is reported to the dialog before the cancel check, so
-                    // the dialog gets a chance to cancel after every timeout.
-                    busyWait.HandleTimeout();
-                    // the busy wait dialog has asked us to shut down the entire process
-                    if(busyWait.WasCancelled || busyWait.Disposing || busyWait.IsDisposed)
-                    {
-                        // It is technically possible that we could get stuck waiting forever here
-                        //      modem and device off, and the bridge is broadcasting a baud rate (specifically 115200).
-                        //      * But nobody on a connection that slow would have chosen to connect
-                        //      * serial read does exit when the port gets closed, so...
-                        curCommand = SerialCommand.NONE;
-                        return false;
-                    }
-                }
-            }
-            else
-            {
-                result = SendCommand1(cmd, cmdstring, timeout); 
-                if (!result)
-                {
-                    curCommand = SerialCommand.NONE;
-                }
-            }
-
-            // The status label is cleared on every return except the cancel path.
-            statuslabel.Text = "";
-
-            return result;
-        }
-
-
-        // Send a command out, return if timeout occurs
-        public bool SendCommand1(SerialCommand cmd, String cmdstring, int timeout)
-        {
-            // Returns true only when the reply completes before the timeout, given in seconds. A
-            // closed port returns false without touching curCommand.
-            if (true == serialPort.IsOpen)
-            {
-                System.DateTime ToDT = System.DateTime.Now.AddSeconds(timeout);
-                // curCommand must be set before sending so that the reply is matched to this
-                // command in StringParser.
-                curCommand = cmd;
-                SendString(cmdstring);
-
-                while (curCommand != SerialCommand.NONE && curCommand != SerialCommand.ABORT)
-                {
-                    // The loop pumps the message queue while waiting. It ends when StringParser
-                    // sets NONE or ABORT, or when the deadline passes.
-                    Application.DoEvents();
-                    if (System.DateTime.Now >= ToDT)
-                        break;
-                }
-
-                // If we timed out, or got an abort for some reason, give back false
-                if (System.DateTime.Now >= ToDT || curCommand == SerialCommand.ABORT)
-                {
-                    // The deadline is tested again here, so a reply that completes exactly at the
-                    // deadline still counts as a timeout. On timeout curCommand keeps this
-                    // command, and SendCommand resets it.
-                    return false;
-                }
-            }
-            else
-            {
-                return false;
-            }
-
-            return true;
         }
     }
 

@@ -165,9 +165,9 @@ namespace SyreMex
             theParentConfig = parent;
             bRemoteConfig = false;
 
-            // Only the SCOUTCONFIG parent shares its serial port here. Any other parent uses the
+            // Only the standalone (LINK_SCOUT) parent shares its serial port here. Any other parent uses the
             // RC_ calls instead, and no serial port or reader is set up.
-            if (theParentConfig.parentConfig == frmLinkScout.PARENTCONFIGS.SCOUTCONFIG)
+            if (theParentConfig.parentConfig == frmLinkScout.PARENT_CONFIG.LINK_SCOUT)
             {
 
                 serialPort = theParentConfig.serialPort;

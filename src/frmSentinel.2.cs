@@ -102,6 +102,8 @@ namespace SyreMex
             deviceName = name;
             this.Text = name;
 
+            radiomodebox.Items.Add(sfSettings.strRadioMode[(int)sfSettings.radioMode.DUTY_CYCLE]);
+            radiomodebox.Items.Add(sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER]);
             fillcombox();
             lockButtons();
             serialPort = new SerialPort();
@@ -176,7 +178,6 @@ namespace SyreMex
             serialPort.DtrEnable = false;
             serialPort.RtsEnable = false;
             serialPort.ReadTimeout = 1;
-            serialPort.ReceivedBytesThreshold = 1;
             try
             {
                 serialPort.Open();

@@ -302,7 +302,7 @@ namespace SyreMex
                 statuslabel.Text = "Select a radio mode, group and network";
                 return false;
             }
-            int mode = (radiomodebox.SelectedIndex == 0) ? 0 : 3;
+            int mode = (radiomodebox.SelectedIndex == 0) ? (int)sfSettings.radioMode.DUTY_CYCLE : (int)sfSettings.radioMode.REPEATER;
             lockButtons();
             statuslabel.Text = "Setting radio...";
             bool success = SendCommand(SerialCommand.RADIO_MODE, "radio mode " + mode.ToString(), 10)
@@ -537,25 +537,14 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// The HART sensor power and address window reads the port itself, so this window's reader
-        /// stops while it is open.
+        /// Opens the HART sensor power and address window; its piece, frmSentinel.4.cs, builds
+        /// together with frmSensorPowerHART.
         /// </summary>
+        partial void openSensorPowerHART();
+
         private void sensorPowerHARTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!serialPort.IsOpen)
-            {
-                return;
-            }
-            serialReaderEnabled = false;
-            reader.Join();
-            using (frmSensorPowerHART sensorpower = new frmSensorPowerHART(serialPort, debug, SENTINELlog, alwaysOn, false, extendedFind_supported))
-            {
-                sensorpower.ShowDialog(this);
-            }
-            serialReaderEnabled = true;
-            reader = new Thread(new ThreadStart(SerialReader));
-            reader.IsBackground = true;
-            reader.Start();
+            openSensorPowerHART();
         }
 
         /// <summary>

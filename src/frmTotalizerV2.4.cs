@@ -248,7 +248,8 @@ namespace SyreMex
                 && (!bLogRegistersSupported || command(SerialCommand.FTV2_LOG_REGISTERS, "ftv2 logregisters", "Getting log via Modbus registers"))
                 && (!bButtonZeroOptionsSupported || command(SerialCommand.FTV2_BATCHMODE, "ftv2 batchmode", "Getting batch mode"))
                 && (!bLowFlowCutoffSupported || command(SerialCommand.FTV2_LOW_FLOW_CUTOFF, "ftv2 lowflowcutoff", "Getting low flow cutoff"))
-                && command(SerialCommand.CLOCK, "clock", "Reading clock");
+                && command(SerialCommand.CLOCK, "clock", "Reading clock")
+                && (!sffs_supported || command(SerialCommand.SFFS_BLINFO, "sffs blinfo", "Getting bootloader version"));
             unlockButtons();
             return ok;
         }
@@ -398,14 +399,16 @@ namespace SyreMex
             }
             lockButtons();
             bool ok;
+            // The erase reply puts the old corporate ID in the box, so the new one is taken first.
+            string key = cryptoKey.Text;
             if (cryptoOn.Checked)
             {
-                ok = command(SerialCommand.RADIO_KEY, "radio key " + (cryptoAP.Checked ? "w" : "r") + cryptoKey.Text, "Setting encryption key");
+                ok = command(SerialCommand.RADIO_KEY, "radio key " + (cryptoAP.Checked ? "w" : "r") + key, "Setting encryption key");
             }
             else
             {
                 ok = command(SerialCommand.RADIO_KEY, "radio key e", "Erasing encryption key")
-                    && command(SerialCommand.RADIO_CORPID, "radio corpid " + cryptoKey.Text, "Setting corporate ID");
+                    && command(SerialCommand.RADIO_CORPID, "radio corpid " + key, "Setting corporate ID");
             }
             unlockButtons();
             return ok;
@@ -651,7 +654,7 @@ namespace SyreMex
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Process.Start(ToolkitLocale.WebsiteHelp);
+            frmMain.launchHelp();
         }
 
         /// <summary>
@@ -686,6 +689,7 @@ namespace SyreMex
 
         private void frmTotalizerV2_FormClosing(object sender, FormClosingEventArgs e)
         {
+            SENTINELlog.Close();
             serialReaderEnabled = false;
             if (serialPort.IsOpen)
             {

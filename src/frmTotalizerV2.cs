@@ -303,7 +303,6 @@ namespace SyreMex
                 // The reader only calls ReadByte when BytesToRead is above zero, so a 1 ms timeout
                 // keeps a read from stalling the loop.
                 serialPort.ReadTimeout = 1;
-                serialPort.ReceivedBytesThreshold = 1; //make sure the event triggers on 1 character recieved
                 try
                 {
                     serialPort.Open();
@@ -435,7 +434,6 @@ namespace SyreMex
                             if (i == 10)
                             {
                                 string s = inputBuffer.ToString();
-                                inputBuffer = new StringBuilder();
                                 //strip out the ANSI color codes
                                 s = System.Text.RegularExpressions.Regex.Replace(s, "\x1B\\[[0-9;]*[A-Za-z]", "");
 
@@ -444,6 +442,7 @@ namespace SyreMex
                                 // arrival order before more bytes are read.
                                 this.Invoke(new StringDelegate(terminal_print), new object[] { s });
                                 this.Invoke(new StringDelegate(StringParser), new object[] { s });
+                                inputBuffer = new StringBuilder();
                             }
                         }
                     }

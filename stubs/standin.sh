@@ -10,7 +10,13 @@ kind=$1; n=$2; work=${3:-.}
 if [ -z "$kind" ] || [ -z "$n" ]; then echo "usage: $0 <kind> <N> [workdir]" >&2; exit 2; fi
 exe=${DEVICE_STANDIN_EXE:-$(cd "$(dirname "$0")" && pwd)/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe}
 com=$(cd "$work" && pwd)/COM8$n
-trap 'rm -f "$com"' EXIT
+trap 'rm -f "$com"; [ -z "$watch" ] || kill $watch 2>/dev/null' EXIT
 trap 'exit 143' TERM INT HUP
+# The test fixture (tests/SyreMex.Tests/StandIn.cs) starts this with setsid and STANDIN_WATCH_PID set to the
+# test process, so the stand-in also stops when the tests end without stopping it.
+if [ -n "$STANDIN_WATCH_PID" ]; then
+  ( while kill -0 "$STANDIN_WATCH_PID" 2>/dev/null; do sleep 1; done; kill -TERM -- -$$ ) &
+  watch=$!
+fi
 ln -sfn /dev/ttyS8$n "$com"
 socat PTY,link=/dev/ttyS8$n,raw,echo=0 EXEC:"mono $exe $kind"

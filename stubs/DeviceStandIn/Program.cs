@@ -13,16 +13,21 @@ namespace DeviceStandIn
         /// <summary>Device kinds by name; each kind adds one line here and its own file &lt;Kind&gt;.cs.</summary>
         static readonly Dictionary<string, Func<Device>> Kinds = new Dictionary<string, Func<Device>>
         {
-            { "echo", () => new Echo() },
+            { "gateway", () => new Gateway(true) },
+            { "gateway-locked", () => new Gateway(false) },
+            { "cic", () => new Cic() },
             { "totalizer", () => new Totalizer() },
+            { "sentinel", () => new Sentinel() },
+            { "wiom", () => new Wiom() },
+            { "minia", () => new MiniA() },
         };
 
         static int Main(string[] args)
         {
             Func<Device> make;
-            if (args.Length != 1 || !Kinds.TryGetValue(args[0], out make))
+            if (args.Length != 1 || !Kinds.TryGetValue(args[0].Split('_')[0], out make))
             {
-                Console.Error.WriteLine("usage: mono DeviceStandIn.exe <kind>; kinds: " + string.Join(", ", Kinds.Keys));
+                Console.Error.WriteLine("usage: mono DeviceStandIn.exe <kind>[_<option>]; kinds: " + string.Join(", ", Kinds.Keys));
                 return 1;
             }
             make().Run();

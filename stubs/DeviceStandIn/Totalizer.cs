@@ -72,6 +72,8 @@ namespace DeviceStandIn
                         return radio(w, arg);
                     case "ftv2":
                         return ftv2(cmd, w, arg);
+                    case "sffs":
+                        return cmd == "sffs blinfo" ? "BLVER=2" : "FAILED";
                 }
             }
             return "* invalid command";
@@ -119,7 +121,7 @@ namespace DeviceStandIn
             switch (sub)
             {
                 case "":
-                    return "RSSI=-62\nCONNECTED";
+                    return "RSSI=-62\n\x1B[1;32mCONNECTED\x1B[0m";
                 case "cal":
                     return "key         = 0x2001";
                 case "show":

@@ -37,6 +37,7 @@ namespace SyreMex.Tests
                 UseShellExecute = false
             };
             psi.EnvironmentVariables["DEVICE_STANDIN_EXE"] = StandInExe;
+            psi.EnvironmentVariables["STANDIN_WATCH_PID"] = Process.GetCurrentProcess().Id.ToString();
             s.process = Process.Start(psi);
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!(File.Exists(s.Port) && File.Exists(s.Com)))
@@ -74,7 +75,7 @@ namespace SyreMex.Tests
         /// <summary>Claims the first free N with a lock file holding this process id (a dead holder's lock is taken over).</summary>
         int takeNumber()
         {
-            for (int n = 0; n < 50; n++)
+            for (int n = 0; n < 100; n++)
             {
                 string f = "/tmp/standin-8" + n + ".lock";
                 try

@@ -108,7 +108,7 @@ namespace SyreMex.Tests
 
         public Dialogs()
         {
-            timer.Tick += (s, e) => answer();
+            timer.Tick += (s, e) => answerDialogs();
             timer.Start();
         }
 
@@ -118,35 +118,32 @@ namespace SyreMex.Tests
             get { return Messages.LastOrDefault(); }
         }
 
-        void answer()
+        void answerDialogs()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (!f.Modal || !f.Visible || !handled.Add(f))
                     continue;
-                DialogResult result;
                 Type t = f.GetType();
                 if (t.Name == "MessageBoxForm")
                 {
+                    // Mono's message box takes its result from the button click handlers: press the button
                     Messages.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    result = Answers.Count > 0 ? Answers.Dequeue() : defaultButton(f, t);
+                    Button[] buttons = ((Button[])t.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Where(b => b != null).ToArray();
+                    string answer = Answers.Count > 0 ? Answers.Dequeue().ToString() : null;
+                    Button press = answer != null
+                        ? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer)
+                        : buttons.ElementAtOrDefault((int)t.GetField("msgbox_default", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) >> 8);
+                    f.BeginInvoke((Action)(() => (press ?? buttons[0]).PerformClick()));
                 }
                 else
                 {
                     Forms.Add(f);
-                    result = OnForm != null ? OnForm(f) : DialogResult.Cancel;
+                    DialogResult result = OnForm != null ? OnForm(f) : DialogResult.Cancel;
+                    if (result != DialogResult.None)
+                        f.BeginInvoke((Action)(() => f.DialogResult = result));
                 }
-                if (result != DialogResult.None)
-                    f.BeginInvoke((Action)(() => f.DialogResult = result));
             }
-        }
-
-        static DialogResult defaultButton(Form f, Type t)
-        {
-            Button[] buttons = (Button[])t.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            int i = (int)(MessageBoxDefaultButton)t.GetField("msgbox_default", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) >> 8;
-            Button b = buttons.Where(x => x != null).ElementAtOrDefault(i);
-            return b != null ? b.DialogResult : DialogResult.OK;
         }
 
         public void Dispose()

@@ -48,5 +48,16 @@ namespace SyreMex.Tests
                 Assert.Null(main.OpenProduct(""));
             }
         }
+
+        [Fact]
+        public void ARowWithoutAUtilityWindowSaysSo()
+        {
+            using (frmMain main = new frmMain())
+            using (Dialogs dialogs = Ui.Dialogs())
+            {
+                Assert.Null(main.OpenProduct("A2 - SDI-12"));
+                Assert.Equal(ToolkitLocale.ToolkitName + " has no utility window for \"A2 - SDI-12\".", dialogs.Last);
+            }
+        }
     }
 }

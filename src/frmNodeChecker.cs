@@ -1,0 +1,376 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Globalization;
+using System.IO.Ports;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using VSPortLib;
+
+namespace SyreMex
+{
+    /// <summary>
+    /// The NodeChecker Utility: opens the node checker's serial console and configures the node
+    /// it reaches over the air. The configuration window sends through sendreceive ("o" + frame,
+    /// "rpsuppress 1", "h" + HART frame) and the node checker's reply lines come back to it
+    /// through StringParser.
+    /// Console: "info" answers "NODE CHECKER &lt;version&gt;"; "node &lt;id&gt;" answers "NODE id TYPE t
+    /// MAIN m RADIO r ADDR a CORP c NETWORK n GROUP g" (or "NODE id NOT FOUND") and makes that node
+    /// the target of the following frames; every command line is echoed, then "OK" or "ERROR",
+    /// then the node's reply line, if any.
+    /// </summary>
+    public partial class frmNodeChecker : Form, IToolkitForm
+    {
+        #region Enums
+        /// <summary>
+        /// The node checker command waiting for its reply; NONE when nothing is pending.
+        /// </summary>
+        public enum NCCommand
+        {
+            NONE,
+            OTA_REQUEST,
+            RPSUPPRESS,
+            HART_REQUEST,
+            INFO,
+            NODE
+        }
+
+        /// <summary>
+        /// Kinds of node by device type: the battery node is the Pressure Scout.
+        /// </summary>
+        public enum NodeType
+        {
+            Battery = (int)frmMain.DevType.MINI_ANALOG
+        }
+        #endregion
+        #region Constants
+        /// <summary>
+        /// First node checker firmware that suppresses the node's radio packets during HART
+        /// pass-through ("rpsuppress").
+        /// </summary>
+        private const decimal PACKET_SUPPRESSION_VERSION = 1.7m;
+        #endregion
+        #region Variables
+        #region Variables-Publics
+        public SerialPort serialPort;
+        public NCCommand curCommand = NCCommand.NONE;
+        /// <summary>
+        /// The node being configured: its Modbus ID, device type and versions.
+        /// </summary>
+        public int cur_pactware_modbus_id = 1;
+        public int cur_pactware_device_type = 0;
+        public decimal cur_pactware_MainVerNum = 0;
+        public decimal cur_pactware_RadioVerNum = 0;
+        public VSPort vsport;
+        public string vsportCOM = "";
+        /// <summary>
+        /// Audit log of the configuration changes made to nodes.
+        /// </summary>
+        public Logger Configlog;
+        /// <summary>
+        /// The node checker's own firmware version, read when the port opens.
+        /// </summary>
+        public decimal ncVersion = 0;
+        #endregion
+        #region Variables-Privates
+        private frmDebug debug;
+        private bool serialReaderEnabled = false;
+        private Thread reader;
+        /// <summary>
+        /// Fields of the node checker's answer to "node &lt;id&gt;".
+        /// </summary>
+        private string[] nodeInfo;
+        #endregion
+        #region Delegates
+        private delegate void StringDelegate(string msg);
+        #endregion
+        #endregion
+
+        public frmNodeChecker()
+        {
+            InitializeComponent();
+            ToolkitLocale.setup(this);
+            this.Text = ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.NodeChecker];
+            serialPort = new SerialPort();
+            debug = new frmDebug(this.serialPort, this.Text);
+            Configlog = new Logger("NCConfig_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log", frmMain.LogsDir);
+            Configlog.Open();
+            fillcombox();
+            lockButtons();
+        }
+
+        /// <summary>
+        /// HART pass-through needs the node checker to hold back the node's radio packets.
+        /// </summary>
+        public bool IsPacketSuppressionSupported
+        {
+            get { return ncVersion >= PACKET_SUPPRESSION_VERSION; }
+        }
+
+        #region Connection
+        /// <summary>
+        /// Fills comList with the port names
+        /// </summary>
+        void fillcombox()
+        {
+            ArrayList devicelist = new ArrayList();
+            foreach (string s in frmMain.GetPortNames())
+            {
+                devicelist.Add(s);
+            }
+            devicelist.Sort();
+            comList.Items.Clear();
+            comList.Items.AddRange(devicelist.ToArray());
+            if (comList.Items.Count > 0)
+                comList.SelectedIndex = 0;
+        }
+
+        private void refreshButton_Click(object sender, EventArgs e)
+        {
+            fillcombox();
+        }
+
+        private void connectButton_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                serialReaderEnabled = false;
+                if (reader != null) { reader.Join(500); }
+                serialPort.Close();
+                ncstatuslabel.Text = serialPort.PortName + " Closed";
+                connectButton.Text = "Connect";
+                comList.Enabled = true;
+                refreshButton.Enabled = true;
+                lockButtons();
+                return;
+            }
+            if (comList.Text == "")
+            {
+                ncstatuslabel.Text = "No COM port selected";
+                return;
+            }
+            serialPort.PortName = comList.Text;
+            serialPort.BaudRate = 9600;
+            serialPort.Parity = Parity.None;
+            serialPort.StopBits = StopBits.One;
+            serialPort.DataBits = 8;
+            serialPort.Handshake = Handshake.None;
+            serialPort.DtrEnable = false;
+            serialPort.RtsEnable = false;
+            serialPort.ReadTimeout = 1;
+            try
+            {
+                serialPort.Open();
+            }
+            catch (Exception)
+            {
+                ncstatuslabel.Text = "Failed to Open " + serialPort.PortName;
+                return;
+            }
+            connectButton.Text = "Disconnect";
+            comList.Enabled = false;
+            refreshButton.Enabled = false;
+            serialReaderEnabled = true;
+            reader = new Thread(new ThreadStart(SerialReader));
+            reader.IsBackground = true;
+            reader.Start();
+            ncVersion = 0;
+            if (sendreceive(NCCommand.INFO, "info", 2000))
+            {
+                ncstatuslabel.Text = serialPort.PortName + " Open: Node Checker " + ncVersion.ToString(CultureInfo.InvariantCulture);
+            }
+            else
+            {
+                ncstatuslabel.Text = serialPort.PortName + " Open: no answer from a Node Checker";
+            }
+            unlockButtons();
+        }
+
+        private void lockButtons()
+        {
+            configurebtn.Enabled = false;
+        }
+
+        private void unlockButtons()
+        {
+            configurebtn.Enabled = true;
+        }
+
+        private void frmNodeChecker_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            serialReaderEnabled = false;
+            if (serialPort.IsOpen)
+            {
+                serialPort.Close();
+            }
+            if (vsport != null)
+            {
+                vsport.Delete();
+            }
+            debug.Dispose();
+            Configlog.Close();
+        }
+        #endregion
+
+        #region Serial
+        /// <summary>
+        /// Sends a text line to the node checker, ended by a carriage return.
+        /// </summary>
+        public void SendString(string s)
+        {
+            if (serialPort.IsOpen)
+            {
+                byte[] bytes = new UTF8Encoding().GetBytes(s + "\r");
+                serialPort.Write(bytes, 0, bytes.Length);
+                while (serialPort.BytesToWrite > 0)
+                    Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Reads the node checker byte by byte; each complete line is printed and parsed on the
+        /// UI thread.
+        /// </summary>
+        void SerialReader()
+        {
+            StringBuilder curMsg = new StringBuilder();
+            while (serialReaderEnabled)
+            {
+                try
+                {
+                    while (serialPort.BytesToRead > 0)
+                    {
+                        int data = serialPort.ReadByte();
+                        if (data != -1)
+                        {
+                            curMsg.Append((char)data);
+                            if (data == '\n')
+                            {
+                                string strdata = curMsg.ToString();
+                                while (strdata.Contains("\x1b["))
+                                    strdata = strdata.Remove(strdata.IndexOf('\x1b'), 8);
+
+                                Invoke(new StringDelegate(terminal_print), strdata);
+                                Invoke(new StringDelegate(StringParser), strdata);
+
+                                curMsg = new StringBuilder();
+                            }
+                        }
+                    }
+                }
+                catch { }
+                Thread.Sleep(1);
+            }
+        }
+
+        public void terminal_print(string s)
+        {
+            debug.debugterminal.AppendText(s);
+        }
+
+        /// <summary>
+        /// Sends a command line to the node checker and waits, handling window messages, until
+        /// its reply has been parsed (curCommand back to NONE) or timeoutMs pass.
+        /// </summary>
+        public bool sendreceive(NCCommand cmd, string line, int timeoutMs)
+        {
+            if (serialPort.IsOpen)
+            {
+                DateTime time = DateTime.Now.AddMilliseconds(timeoutMs);
+
+                curCommand = cmd;
+
+                SendString(line);
+
+                while (curCommand != NCCommand.NONE)
+                {
+                    Application.DoEvents();
+                    if (DateTime.Now >= time)
+                        break;
+                }
+
+                return curCommand == NCCommand.NONE;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Reads one line from the node checker.
+        /// </summary>
+        void StringParser(string s)
+        {
+            s = s.Trim('\r', '\n', ' ');
+            string[] tokens = s.Split(' ');
+            if (s.StartsWith("NODE CHECKER"))
+            {
+                decimal.TryParse(tokens[tokens.Length - 1], NumberStyles.Number, CultureInfo.InvariantCulture, out ncVersion);
+                if (curCommand == NCCommand.INFO) { curCommand = NCCommand.NONE; }
+            }
+            else if (s.StartsWith("NODE "))
+            {
+                nodeInfo = tokens;
+                if (curCommand == NCCommand.NODE) { curCommand = NCCommand.NONE; }
+            }
+            else if (s == "OK")
+            {
+                if (curCommand == NCCommand.RPSUPPRESS) { curCommand = NCCommand.NONE; }
+            }
+        }
+        #endregion
+
+        #region Configure
+        /// <summary>
+        /// Asks the node checker about the node with the Modbus ID in the box ("node &lt;id&gt;",
+        /// which also makes it the target of the following frames) and keeps its device type and
+        /// versions. Returns false when it does not answer or the node is not found.
+        /// </summary>
+        private bool readNode(byte id)
+        {
+            ncstatuslabel.Text = "Reading Modbus ID " + id + "...";
+            nodeInfo = null;
+            if (!sendreceive(NCCommand.NODE, "node " + id, 5000) || nodeInfo == null)
+            {
+                ncstatuslabel.Text = "Timed out reading Modbus ID " + id;
+                return false;
+            }
+            if (nodeInfo.Length < 16)
+            {
+                ncstatuslabel.Text = "Modbus ID " + id + " was not found";
+                return false;
+            }
+            cur_pactware_modbus_id = id;
+            cur_pactware_device_type = int.Parse(nodeInfo[3]);
+            cur_pactware_MainVerNum = decimal.Parse(nodeInfo[5], CultureInfo.InvariantCulture);
+            cur_pactware_RadioVerNum = decimal.Parse(nodeInfo[7], CultureInfo.InvariantCulture);
+            ncstatuslabel.Text = "Modbus ID " + id + ": " + ((frmMain.DevType)cur_pactware_device_type).ToString();
+            return true;
+        }
+
+        private void configurebtn_Click(object sender, EventArgs e)
+        {
+            readNode((byte)modbusidbox.Value);
+        }
+        #endregion
+
+        #region Menu
+        public void debugTerminalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            debug.Show();
+            debug.BringToFront();
+        }
+        #endregion
+
+        #region IToolkitForm Members
+        public CheckBox encryptionCheckBox
+        {
+            get { return null; }
+        }
+
+        public ToolStripMenuItem websiteMenuStrip
+        {
+            get { return null; }
+        }
+        #endregion
+    }
+}
