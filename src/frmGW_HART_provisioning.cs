@@ -14,7 +14,10 @@ namespace SyreMex
     /// </summary>
     public partial class frmGW_HART_provisioning : Form, IToolkitForm
     {
-        private frmGW theParent;
+        /// <summary>
+        /// Sends a HART frame (hex) to the node's HART device through the gateway or node checker.
+        /// </summary>
+        private Action<string> sendHARTFrame;
         /// <summary>
         /// Command whose reply is awaited, or -1.
         /// </summary>
@@ -47,10 +50,15 @@ namespace SyreMex
         }
 
         public frmGW_HART_provisioning(frmGW parent, bool sensorOn)
+            : this(parent.SendHARTFrame)
+        {
+        }
+
+        public frmGW_HART_provisioning(Action<string> sendHARTFrame)
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            theParent = parent;
+            this.sendHARTFrame = sendHARTFrame;
         }
 
         public void lockInput()
@@ -115,7 +123,7 @@ namespace SyreMex
                 hex.AppendFormat("{0:X2}", b);
             }
             pendingCommand = command;
-            theParent.SendHARTFrame(hex.ToString());
+            sendHARTFrame(hex.ToString());
             DateTime time = DateTime.Now.AddSeconds(sfConfig.OTA_TIMEOUT);
             while (pendingCommand != -1 && DateTime.Now < time)
             {

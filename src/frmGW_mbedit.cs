@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Text;
+using System.Linq;
 
 namespace SyreMex
 {
@@ -74,8 +75,8 @@ namespace SyreMex
         /// </summary>
         private bool bRefreshing;
         /// <summary>
-        /// Set when the last read reply is parsed, and reused by the next write to choose between
-        /// one 32-bit value per row and 16-bit words. It stays false until a read has been parsed.
+        /// Set when the last read reply is parsed, and by a write from the rows' types, to choose
+        /// between one 32-bit value per row and 16-bit words.
         /// </summary>
         private bool bDataIsEnron;
 
@@ -590,10 +591,10 @@ namespace SyreMex
         public void writeRegistersFile(StreamWriter registersfile)
         {
             //write register address and quantity
-            registersfile.WriteLine(tbRegAddr.Text);
-            // The header comes from the text boxes, not from curStartAddr and curNumRegisters. An
-            // edited but unapplied box is saved as typed.
-            registersfile.WriteLine(tbRegQuantity.Text);
+            registersfile.WriteLine(curStartAddr);
+            // The header comes from the applied table, so it matches the type lines below even
+            // when a box was edited but not applied.
+            registersfile.WriteLine(curNumRegisters);
 
             //write types per register to file
             for (int i = 0; i < curNumRegisters; i++)
@@ -855,9 +856,14 @@ namespace SyreMex
                 }
                 #endregion
 
+                // The type change runs before the value is stored, so releasing a 32-bit pair for an
+                // Enron type cannot reshuffle the value just read.
+                mbreg after = (mbreg)registerTable.Rows[i].DataBoundItem;
+
+                if (before.Type != after.Type)
+                    registerTable_ChangetoNewType(i, before, after);
+
                 #region REFINED_DATA_SETTING
-                // RegValueType still holds the code from before the type change above.
-                // ChangetoNewType below updates it.
                 if(bDataIsEnron)
                 {
                     MB_Regs[i].RegValue.ULONG32_0 = curRegValue[i];
@@ -889,12 +895,6 @@ namespace SyreMex
                 MB_Regs.ResetItem(i);
                 registerTable.Rows[i].Cells[COLUMN_REGISTER_VALUE].Style.BackColor = registerTable.Rows[i].DefaultCellStyle.BackColor;
                 #endregion
-
-                mbreg after = (mbreg)registerTable.Rows[i].DataBoundItem;
-
-                if (before.Type != after.Type)
-                    registerTable_ChangetoNewType(i, before, after);
-
             }
             bRefreshing = false;
         }
@@ -946,8 +946,9 @@ namespace SyreMex
         private bool WriteMultipleRegisters()
         {
             uint[] writeRegValues = new uint[curNumRegisters];
+            // Enron rows, read or chosen on a fresh table, are written as one 32-bit value each.
+            bDataIsEnron = MB_Regs.Any(r => MB_Types_32.Contains(r.Type));
             GUI_getRegisterValues(writeRegValues);
-            // bDataIsEnron from the last read decides how the words are encoded.
             string strModbusRequest = client.GetWriteMultipleRegistersRTURequestString(curStartAddr, writeRegValues, bDataIsEnron);
             statuslabel.Text = "Writing multiple registers...";
             lockButtons();

@@ -11,8 +11,11 @@ namespace SyreMex
     /// </summary>
     public partial class frmGW_ota_config_HART_debounce : Form, IToolkitForm
     {
-        private frmGW theParent;
-        private frmGW_ota_config_HART configWindow;
+        /// <summary>
+        /// The configuration window's request routine and change log (gateway or node checker).
+        /// </summary>
+        private Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame;
+        private Action<string> logChange;
         /// <summary>
         /// Debounce boxes of input 1 and input 2.
         /// </summary>
@@ -41,11 +44,20 @@ namespace SyreMex
         }
 
         public frmGW_ota_config_HART_debounce(frmGW parent, frmGW_ota_config_HART config)
+            : this(config.sendConfigFrame, change =>
+            {
+                parent.GWConfiglog.AppendToLog("Configuration Modbus ID " + parent.configModbusDevice + ": " + change, true);
+                config.changeLog.Add(change);
+            })
+        {
+        }
+
+        public frmGW_ota_config_HART_debounce(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            theParent = parent;
-            configWindow = config;
+            this.sendConfigFrame = sendConfigFrame;
+            this.logChange = logChange;
             debounce_Values = new TextBox[] { debounce1, debounce2 };
         }
 
@@ -63,12 +75,11 @@ namespace SyreMex
             payload[3] = (byte)sfConfig.NCConfigTag.DEBOUNCE2;
             BitConverter.GetBytes(d2).CopyTo(payload, 4);
             lblStatus.Text = "Setting...";
-            if (configWindow.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, payload))
+            if (sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, payload))
             {
                 lblStatus.Text = "Success";
                 string change = "Set Digital Input Debounce to " + d1 + " ms, " + d2 + " ms";
-                theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": " + change, true);
-                configWindow.changeLog.Add(change);
+                logChange(change);
             }
             else
             {

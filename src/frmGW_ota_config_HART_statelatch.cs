@@ -12,8 +12,11 @@ namespace SyreMex
     /// </summary>
     public partial class frmGW_ota_config_HART_statelatch : Form, IToolkitForm
     {
-        private frmGW theParent;
-        private frmGW_ota_config_HART configWindow;
+        /// <summary>
+        /// The configuration window's request routine and change log (gateway or node checker).
+        /// </summary>
+        private Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame;
+        private Action<string> logChange;
 
         #region IToolkitForm Overlay
         Icon IToolkitForm.Icon
@@ -38,11 +41,20 @@ namespace SyreMex
         }
 
         public frmGW_ota_config_HART_statelatch(frmGW parent, frmGW_ota_config_HART config)
+            : this(config.sendConfigFrame, change =>
+            {
+                parent.GWConfiglog.AppendToLog("Configuration Modbus ID " + parent.configModbusDevice + ": " + change, true);
+                config.changeLog.Add(change);
+            })
+        {
+        }
+
+        public frmGW_ota_config_HART_statelatch(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            theParent = parent;
-            configWindow = config;
+            this.sendConfigFrame = sendConfigFrame;
+            this.logChange = logChange;
         }
 
         /// <summary>
@@ -69,12 +81,11 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigTag.CHANNEL2_LATCH_STATE, (byte)(chkLatch2.Checked ? 1 : 0),
                 (byte)sfConfig.NCConfigTag.CHANNEL2_LATCH_DURATION, (byte)latchDuration2.Value };
             lblStatus.Text = "Setting...";
-            if (configWindow.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, payload))
+            if (sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, payload))
             {
                 lblStatus.Text = "Success";
                 string change = "Set State Change Latch Ch1 " + (chkLatch1.Checked ? "On " : "Off ") + latchDuration1.Value + " sec, Ch2 " + (chkLatch2.Checked ? "On " : "Off ") + latchDuration2.Value + " sec";
-                theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": " + change, true);
-                configWindow.changeLog.Add(change);
+                logChange(change);
             }
             else
             {

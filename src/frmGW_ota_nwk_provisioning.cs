@@ -11,7 +11,11 @@ namespace SyreMex
     /// </summary>
     public partial class frmGW_ota_nwk_provisioning : Form, IToolkitForm
     {
-        private frmGW_ota_config_HART configWindow;
+        /// <summary>
+        /// The configuration window's request routine and change log (gateway or node checker).
+        /// </summary>
+        private Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame;
+        private Action<string> logChange;
 
         #region IToolkitForm Overlay
         Icon IToolkitForm.Icon
@@ -36,10 +40,20 @@ namespace SyreMex
         }
 
         public frmGW_ota_nwk_provisioning(frmGW_ota_config_HART config)
+            : this(config.sendConfigFrame, change =>
+            {
+                config.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + config.theParent.configModbusDevice + ": " + change, true);
+                config.changeLog.Add(change);
+            })
+        {
+        }
+
+        public frmGW_ota_nwk_provisioning(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            configWindow = config;
+            this.sendConfigFrame = sendConfigFrame;
+            this.logChange = logChange;
         }
 
         /// <summary>
@@ -58,11 +72,10 @@ namespace SyreMex
             payload[0] = network;
             BitConverter.GetBytes(group).CopyTo(payload, 1);
             lblStatus.Text = "Provisioning...";
-            if (configWindow.sendConfigFrame((byte)sfConfig.NCConfigCommand.NWK_PROVISION, sfConfig.NCConfigCommand.NWK_PROVISION, payload))
+            if (sendConfigFrame((byte)sfConfig.NCConfigCommand.NWK_PROVISION, sfConfig.NCConfigCommand.NWK_PROVISION, payload))
             {
                 string change = "Provisioned Radio Network " + network + ", Group " + group;
-                configWindow.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + configWindow.theParent.configModbusDevice + ": " + change, true);
-                configWindow.changeLog.Add(change);
+                logChange(change);
                 DialogResult = DialogResult.OK;
             }
             else

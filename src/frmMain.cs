@@ -120,8 +120,10 @@ namespace SyreMex
         #region Members the utility windows use
         /// <summary>
         /// Device type ids reported by a node (one byte). UNKNOWN is 0; the float scout id 52 and the
-        /// Pressure Scout id 56 are those the node checker tests as literals; 36-39 are the arbitrator
-        /// ids of sfConfig.sfm_device, so they are skipped here.
+        /// Pressure Scout id 56 (MINI_ANALOG, whose layout the node checker gives the Pressure
+        /// Scout panel) are those the node checker tests as literals; 36-39 are the arbitrator
+        /// ids of sfConfig.sfm_device, so they are skipped here. The node checker shows no state
+        /// change check-in for 16 and 17, so 17 is a type without digital inputs (SG_SCOUT).
         /// </summary>
         public enum DevType : byte
         {
@@ -142,11 +144,11 @@ namespace SyreMex
             SENTINEL_RDS = 14,
             SENTINEL_SSS = 15,
             SOURCFF = 16,
-            PRESSURE_SCOUT = 56,
-            LEVELSAVER = 17,
+            PRESSURE_SCOUT = 20,
+            LEVELSAVER = 19,
             STAGINGLIGHT = 18,
-            SG_SCOUT = 19,
-            MINI_ANALOG = 20,
+            SG_SCOUT = 17,
+            MINI_ANALOG = 56,
             PROSONIX_FLOW = 21,
             HART = 22,
             GALAXY = 23,

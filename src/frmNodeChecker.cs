@@ -25,11 +25,12 @@ namespace SyreMex
         #region Enums
         /// <summary>
         /// The node checker command waiting for its reply; NONE when nothing is pending.
+        /// OTA_REQUEST is also the command byte of a node configuration frame (0x11).
         /// </summary>
         public enum NCCommand
         {
             NONE,
-            OTA_REQUEST,
+            OTA_REQUEST = 0x11,
             RPSUPPRESS,
             HART_REQUEST,
             INFO,
@@ -75,6 +76,10 @@ namespace SyreMex
         #endregion
         #region Variables-Privates
         private frmDebug debug;
+        /// <summary>
+        /// Configuration window of the node being configured; the node checker's replies go to it.
+        /// </summary>
+        private frmNodeChecker_config config;
         private bool serialReaderEnabled = false;
         private Thread reader;
         /// <summary>
@@ -204,6 +209,10 @@ namespace SyreMex
             {
                 serialPort.Close();
             }
+            if (config != null)
+            {
+                config.Dispose();
+            }
             if (vsport != null)
             {
                 vsport.Delete();
@@ -296,7 +305,18 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// Reads one line from the node checker.
+        /// Sends a HART frame (hex) from a PC HART tool or the HART provisioning window to the
+        /// node's HART device; its reply goes to the configuration window's ParseHARTResponse.
+        /// </summary>
+        public void SendHARTFrame(string hex)
+        {
+            curCommand = NCCommand.HART_REQUEST;
+            SendString("h" + hex);
+        }
+
+        /// <summary>
+        /// Reads one line from the node checker. The node's reply lines go to the configuration
+        /// window: HART replies while a HART frame is pending, configuration replies otherwise.
         /// </summary>
         void StringParser(string s)
         {
@@ -315,6 +335,17 @@ namespace SyreMex
             else if (s == "OK")
             {
                 if (curCommand == NCCommand.RPSUPPRESS) { curCommand = NCCommand.NONE; }
+            }
+            else if (config != null && !config.IsDisposed)
+            {
+                if (curCommand == NCCommand.HART_REQUEST)
+                {
+                    config.ParseHARTResponse(s);
+                }
+                else if (curCommand == NCCommand.OTA_REQUEST)
+                {
+                    config.ParseConfigResponse(s);
+                }
             }
         }
         #endregion
@@ -347,9 +378,34 @@ namespace SyreMex
             return true;
         }
 
+        /// <summary>
+        /// Opens the configuration window for the node with the Modbus ID in the box, laid out
+        /// for its device type; it reads all parameters when it shows. Each node gets a new
+        /// window.
+        /// </summary>
         private void configurebtn_Click(object sender, EventArgs e)
         {
-            readNode((byte)modbusidbox.Value);
+            if (!readNode((byte)modbusidbox.Value))
+            {
+                return;
+            }
+            if (config != null)
+            {
+                config.Close();
+                config.Dispose();
+            }
+            config = new frmNodeChecker_config(this);
+            config.nodetype.Text = "Modbus ID " + cur_pactware_modbus_id + "\n" + ((frmMain.DevType)cur_pactware_device_type).ToString();
+            config.ncconfiglist.Items[0].SubItems[1].Text = nodeInfo[5];   // Mainboard Version
+            config.ncconfiglist.Items[1].SubItems[1].Text = nodeInfo[7];   // Radio Version
+            config.ncconfiglist.Items[2].SubItems[1].Text = nodeInfo[9];   // Radio Address
+            config.ncconfiglist.Items[3].SubItems[1].Text = nodeInfo[11];  // Corporate ID
+            config.ncconfiglist.Items[4].SubItems[1].Text = nodeInfo[13];  // Radio Network
+            config.ncconfiglist.Items[5].SubItems[1].Text = nodeInfo[15];  // Radio Network Group
+            // The extended HART scan (a bitmap of the addresses found) came with mainboard 0.73.
+            config.extended_find_supported = (cur_pactware_MainVerNum >= 0.73m);
+            config.UnlockButtonsForDeviceType(cur_pactware_device_type);
+            config.Show();
         }
         #endregion
 

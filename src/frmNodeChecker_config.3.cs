@@ -128,24 +128,23 @@ namespace SyreMex
                     }
                     case NCConfigTag.CHECKIN_STICK:
                         // The value is a list index and is range-checked against the enum end. An
-                        // out-of-range byte is not consumed, so the returned length is then 1.
+                        // out-of-range byte is skipped.
                         if ((frame.payload[index] >= 0) && (frame.payload[index] < (int)CHECKIN_INTERVALS.END_INTERVALS))
                         {
                             checkinbox.SelectedIndex = frame.payload[index++];
                             ncconfiglist.Items[6].SubItems[1].Text = checkinbox.Text;
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.MODBUS_ID:
-                        // A Modbus ID outside 1..240 is not consumed either, so the return value
-                        // is 1 instead of 2.
+                        // A Modbus ID outside 1..240 is skipped too.
                         if ((frame.payload[index] > 0) && (frame.payload[index] < 241))
                         {
                             modbusidbox.Text = changedevicebox.Text = frame.payload[index++].ToString();
                             ncconfiglist.Items[7].SubItems[1].Text = modbusidbox.Text;
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.RADIO_MODE_SENT:
-                        // Only modes 0 and 3 are accepted. Any other value leaves the byte unread.
+                        // Only modes 0 and 3 are accepted. Any other value is skipped.
                         if ((frame.payload[index] == 0) ||
                             (frame.payload[index] == 3))
                         {
@@ -154,7 +153,7 @@ namespace SyreMex
                             this.AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
                             updateBatteryLife();
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.SENSOR_PWR_MODE:
                         if ((frame.payload[index] == 0) ||
                             (frame.payload[index] == 1))
@@ -165,7 +164,7 @@ namespace SyreMex
                             sensormodebox.SelectedIndex = ((cpm == 1) ? 0 : 1);
                             this.AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.STATE_CHANGE_CHECKIN:
                         {
                         // The byte is always consumed, but the box is only updated for device
@@ -206,11 +205,12 @@ namespace SyreMex
                             }
                             else
                             {
-                                sensoronbox.Text = cv.ToString();
                                 this.AddOrUpdateListViewItem("Sensor A On Time (sec)", cv.ToString());
                                 if (this.alwaysOn)
                                     this.sensorpower.Click += new EventHandler(this.sensorpower_Click);
                                 this.alwaysOn = alwaysonsensor.Checked = false;
+                                // Written after unchecking, whose handler fills in 2 s.
+                                sensoronbox.Text = cv.ToString();
                             }
 
                             return index - j;
@@ -268,8 +268,8 @@ namespace SyreMex
                             return (index - j);
                         }
                     case NCConfigTag.SCALE_TYPE_A:
-                        // Wire codes map to combo entries as 0→0, 4→1 and 1→2. Other codes leave
-                        // the byte unread.
+                        // Wire codes map to combo entries as 0→0, 4→1 and 1→2. Other codes are
+                        // skipped.
                         if ((frame.payload[index] == 0) || (frame.payload[index] == 1) || (frame.payload[index] == 4))
                         {
                             switch (frame.payload[index++])
@@ -289,7 +289,7 @@ namespace SyreMex
                             }
                             this.AddOrUpdateListViewItem("Scale A Type", scaletypeboxA.Text);
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.SCALE_HIGH_A:
                         {
                             var scale = BitConverter.ToInt16(frame.payload, index);
@@ -351,7 +351,7 @@ namespace SyreMex
                             }
                             this.AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
                         }
-                        return index - j;
+                        return taglength + 1;
                     case NCConfigTag.SCALE_HIGH_B:
                         {
                             var scale = BitConverter.ToInt16(frame.payload, index);

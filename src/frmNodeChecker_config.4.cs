@@ -122,11 +122,10 @@ namespace SyreMex
                 }
                 else
                 {
-                    // zeroval was overwritten by the scaling step, so in scaled mode the log and
-                    // change list record the converted signal value next to the units text, not
-                    // the number the user typed.
-                    theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Zeroed Sensor " + ((chAbutton.Checked) ? "A" : "B") + " at " + zeroval.ToString() + " " + this.units.Text, true);
-                    this.changeLog.Add("Zeroed Sensor " + ((chAbutton.Checked) ? "A" : "B") + " at " + zeroval.ToString() + " " + this.units.Text);
+                    // zeroval was overwritten by the scaling step, so the log and change list
+                    // record the number the user typed next to the units text.
+                    theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Zeroed Sensor " + ((chAbutton.Checked) ? "A" : "B") + " at " + this.zeroval.Text + " " + this.units.Text, true);
+                    this.changeLog.Add("Zeroed Sensor " + ((chAbutton.Checked) ? "A" : "B") + " at " + this.zeroval.Text + " " + this.units.Text);
                 }
                 UnlockButtonsForDeviceType(lastDevType);
 

@@ -418,6 +418,11 @@ namespace SyreMex
         {
             cryptoAP.Checked = !cryptoAP.Checked;
         }
+
+        private void cryptoHelp_Click(object sender, EventArgs e)
+        {
+            new frmCryptoHelp().ShowDialog();
+        }
         #endregion
 
         #region Clock

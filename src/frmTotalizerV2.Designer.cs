@@ -856,6 +856,7 @@ namespace SyreMex
             this.cryptoHelp.Size = new System.Drawing.Size(68, 13);
             this.cryptoHelp.TabIndex = 0;
             this.cryptoHelp.Text = "What is this?";
+            this.cryptoHelp.Click += new System.EventHandler(this.cryptoHelp_Click);
             // 
             // clockbox
             // 

@@ -434,6 +434,7 @@ namespace SyreMex
                             if (i == 10)
                             {
                                 string s = inputBuffer.ToString();
+                                inputBuffer = new StringBuilder();
                                 //strip out the ANSI color codes
                                 s = System.Text.RegularExpressions.Regex.Replace(s, "\x1B\\[[0-9;]*[A-Za-z]", "");
 
@@ -442,7 +443,6 @@ namespace SyreMex
                                 // arrival order before more bytes are read.
                                 this.Invoke(new StringDelegate(terminal_print), new object[] { s });
                                 this.Invoke(new StringDelegate(StringParser), new object[] { s });
-                                inputBuffer = new StringBuilder();
                             }
                         }
                     }

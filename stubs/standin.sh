@@ -11,7 +11,6 @@ if [ -z "$kind" ] || [ -z "$n" ]; then echo "usage: $0 <kind> <N> [workdir]" >&2
 exe=${DEVICE_STANDIN_EXE:-$(cd "$(dirname "$0")" && pwd)/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe}
 com=$(cd "$work" && pwd)/COM8$n
 trap 'rm -f "$com"; [ -z "$watch" ] || kill $watch 2>/dev/null' EXIT
-trap 'exit 143' TERM INT HUP
 # The test fixture (tests/SyreMex.Tests/StandIn.cs) starts this with setsid and STANDIN_WATCH_PID set to the
 # test process, so the stand-in also stops when the tests end without stopping it.
 if [ -n "$STANDIN_WATCH_PID" ]; then
@@ -19,4 +18,7 @@ if [ -n "$STANDIN_WATCH_PID" ]; then
   watch=$!
 fi
 ln -sfn /dev/ttyS8$n "$com"
-socat PTY,link=/dev/ttyS8$n,raw,echo=0 EXEC:"mono $exe $kind"
+socat PTY,link=/dev/ttyS8$n,raw,echo=0 EXEC:"mono $exe $kind" &
+sock=$!
+trap 'kill $sock 2>/dev/null; exit 143' TERM INT HUP
+wait $sock

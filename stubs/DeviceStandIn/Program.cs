@@ -18,6 +18,8 @@ namespace DeviceStandIn
             { "cic", () => new Cic() },
             { "totalizer", () => new Totalizer() },
             { "sentinel", () => new Sentinel() },
+            { "linkscout", () => new LinkScout() },
+            { "pressurescout", () => new PressureScout() },
             { "wiom", () => new Wiom() },
             { "minia", () => new MiniA() },
         };
