@@ -39,6 +39,7 @@ namespace SyreMex
             this.lblmodbusid = new System.Windows.Forms.Label();
             this.modbusidbox = new System.Windows.Forms.NumericUpDown();
             this.configurebtn = new System.Windows.Forms.Button();
+            this.regeditbtn = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.gwstatuslabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -120,6 +121,7 @@ namespace SyreMex
             this.nodebox.Controls.Add(this.lblmodbusid);
             this.nodebox.Controls.Add(this.modbusidbox);
             this.nodebox.Controls.Add(this.configurebtn);
+            this.nodebox.Controls.Add(this.regeditbtn);
             this.nodebox.Location = new System.Drawing.Point(12, 96);
             this.nodebox.Name = "nodebox";
             this.nodebox.Size = new System.Drawing.Size(320, 56);
@@ -167,6 +169,16 @@ namespace SyreMex
             this.configurebtn.Text = "Configure";
             this.configurebtn.UseVisualStyleBackColor = true;
             this.configurebtn.Click += new System.EventHandler(this.configurebtn_Click);
+            // 
+            // regeditbtn
+            // 
+            this.regeditbtn.Location = new System.Drawing.Point(225, 20);
+            this.regeditbtn.Name = "regeditbtn";
+            this.regeditbtn.Size = new System.Drawing.Size(85, 23);
+            this.regeditbtn.TabIndex = 3;
+            this.regeditbtn.Text = "Register Editor";
+            this.regeditbtn.UseVisualStyleBackColor = true;
+            this.regeditbtn.Click += new System.EventHandler(this.regeditbtn_Click);
             // 
             // statusStrip1
             // 
@@ -224,6 +236,7 @@ namespace SyreMex
         private System.Windows.Forms.Label lblmodbusid;
         private System.Windows.Forms.NumericUpDown modbusidbox;
         private System.Windows.Forms.Button configurebtn;
+        private System.Windows.Forms.Button regeditbtn;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel gwstatuslabel;
     }

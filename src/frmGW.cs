@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
@@ -52,6 +53,11 @@ namespace SyreMex
         /// Configuration window of the HART node being configured; the gateway's replies go to it.
         /// </summary>
         private frmGW_ota_config_HART configHART;
+        /// <summary>
+        /// Open register editors, each for the Modbus ID in its Tag; the gateway's Modbus replies go
+        /// to them.
+        /// </summary>
+        private List<frmGW_mbedit> mbedits = new List<frmGW_mbedit>();
         private bool serialReaderEnabled = false;
         private Thread reader;
         /// <summary>
@@ -154,11 +160,13 @@ namespace SyreMex
         private void lockButtons()
         {
             configurebtn.Enabled = false;
+            regeditbtn.Enabled = false;
         }
 
         private void unlockButtons()
         {
             configurebtn.Enabled = true;
+            regeditbtn.Enabled = true;
         }
 
         private void frmGW_FormClosing(object sender, FormClosingEventArgs e)
@@ -176,6 +184,10 @@ namespace SyreMex
             if (vsport != null)
             {
                 vsport.Delete();
+            }
+            foreach (frmGW_mbedit mbedit in mbedits)
+            {
+                mbedit.Dispose();
             }
             debug.Dispose();
             GWConfiglog.Close();
@@ -303,6 +315,16 @@ namespace SyreMex
                 nodeInfo = tokens;
                 if (curCommand == GWCommand.RADIO_OTA_NODE) { curCommand = GWCommand.NONE; }
             }
+            else if (s.StartsWith("OTA RSP PDU"))
+            {
+                // A node's Modbus RTU reply to "radio ota pdu"; the waiting register editor parses
+                // its responseStr once mbcommand returns.
+                foreach (frmGW_mbedit mbedit in mbedits)
+                {
+                    mbedit.responseStr = tokens[3];
+                }
+                if (curCommand == GWCommand.OTA_REQUEST) { curCommand = GWCommand.NONE; }
+            }
             else if (s.StartsWith("OTA RSP FRAME"))
             {
                 // A HART frame from the node's HART device, for the PC HART tool.
@@ -384,6 +406,32 @@ namespace SyreMex
                         break;
                     }
             }
+        }
+
+        /// <summary>
+        /// Opens the register editor for the Modbus ID in the box, or shows the one already open
+        /// for it. Unless frmGW_multipleRegviews is set, one editor at a time: another ID replaces it.
+        /// </summary>
+        private void regeditbtn_Click(object sender, EventArgs e)
+        {
+            byte id = (byte)modbusidbox.Value;
+            frmGW_mbedit mbedit = mbedits.Find(m => (byte)m.Tag == id);
+            if (mbedit == null)
+            {
+                if (!Properties.Settings.Default.frmGW_multipleRegviews)
+                {
+                    foreach (frmGW_mbedit m in mbedits)
+                    {
+                        m.Dispose();
+                    }
+                    mbedits.Clear();
+                }
+                mbedit = new frmGW_mbedit(this, id, (id == configModbusDevice) ? configDeviceType : 0);
+                mbedit.Tag = id;
+                mbedits.Add(mbedit);
+            }
+            mbedit.Show();
+            mbedit.BringToFront();
         }
         #endregion
 

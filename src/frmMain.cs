@@ -86,6 +86,8 @@ namespace SyreMex
                     return new frmWIOModule_MiniA();
                 case "Chemical Injection Controller V3":
                     return new frmChemInj();
+                case "Link Scout":
+                    return new frmLinkScout();
                 default:
                     return null;
             }

@@ -15,6 +15,7 @@ namespace DeviceStandIn
     ///                                  (or OTA NODE ID NOT FOUND); that node becomes the target
     ///   radio ota pkt HEX           -> the target node's reply frames, each "OTA RSP HEX"
     ///   radio ota frame HEX         -> the reply of the target's HART device, "OTA RSP FRAME HEX"
+    ///   radio ota pdu HEX           -> a Modbus RTU request to a node's holding registers, "OTA RSP PDU HEX" (ModbusRegisters.cs)
     /// Each emulated node keeps its own parameters; they are listed by Modbus ID in the constructor.
     /// </summary>
     class Gateway : Device
@@ -22,6 +23,7 @@ namespace DeviceStandIn
         readonly bool unlockable;
         readonly List<Node> nodes = new List<Node>();
         Node target;
+        readonly ModbusRegisters registers = new ModbusRegisters();
 
         public Gateway(bool unlockable)
         {
@@ -67,6 +69,8 @@ namespace DeviceStandIn
                         byte[] reply = target.AnswerHART(Hex(t[3]));
                         return reply == null ? null : "OTA RSP FRAME " + Hex(reply);
                     }
+                case "pdu":
+                    return t.Length < 4 ? null : registers.Answer(t[3], nodes);
                 default:
                     return null;
             }

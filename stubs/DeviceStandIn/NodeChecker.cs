@@ -241,8 +241,7 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair, or a
-        /// tag this node does not have.
+        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair.
         /// </summary>
         bool setParameters(byte[] p)
         {

@@ -15,6 +15,8 @@ namespace DeviceStandIn
         {
             { "gateway", () => new Gateway(true) },
             { "gateway-locked", () => new Gateway(false) },
+            { "nodechecker", () => new NodeChecker("1.80") },
+            { "nodechecker-old", () => new NodeChecker("1.60") },
             { "cic", () => new Cic() },
             { "totalizer", () => new Totalizer() },
             { "sentinel", () => new Sentinel() },
