@@ -40,6 +40,14 @@ namespace SyreMex
         {
             get { return this; }
         }
+
+        /// <summary>
+        /// The display name, also where a grid shows the cell value as text.
+        /// </summary>
+        public override string ToString()
+        {
+            return name;
+        }
         #endregion
     }
 }
