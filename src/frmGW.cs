@@ -54,6 +54,11 @@ namespace SyreMex
         /// </summary>
         private frmGW_ota_config_HART configHART;
         /// <summary>
+        /// Configuration window of a Flow Totalizer node being configured; the gateway's replies
+        /// go to it. One node window is open at a time.
+        /// </summary>
+        private frmGW_ota_config_TotalizerV2 configTotalizer;
+        /// <summary>
         /// Open register editors, each for the Modbus ID in its Tag; the gateway's Modbus replies go
         /// to them.
         /// </summary>
@@ -176,11 +181,7 @@ namespace SyreMex
             {
                 serialPort.Close();
             }
-            if (configHART != null)
-            {
-                configHART.vsportReaderEnabled = false;
-                configHART.Dispose();
-            }
+            disposeNodeWindows();
             if (vsport != null)
             {
                 vsport.Delete();
@@ -341,6 +342,10 @@ namespace SyreMex
                 {
                     configHART.ParseConfigResponse(s);
                 }
+                if (configTotalizer != null)
+                {
+                    configTotalizer.ParseConfigResponse(s);
+                }
             }
         }
         #endregion
@@ -382,11 +387,7 @@ namespace SyreMex
                     {
                         // The window lays itself out for the device type when it is built, so
                         // each node gets a new one.
-                        if (configHART != null)
-                        {
-                            configHART.vsportReaderEnabled = false;
-                            configHART.Dispose();
-                        }
+                        disposeNodeWindows();
                         configHART = new frmGW_ota_config_HART(this, frmMain.SupportsRemotePACTware((frmMain.DevType)configDeviceType, configMainVerNum, radioVerNum));
                         configHART.nodetype.Text = "Modbus ID " + id + "\n" + ((frmMain.DevType)configDeviceType).ToString();
                         configHART.ncconfiglist.Items[0].SubItems[1].Text = nodeInfo[6];   // Mainboard Version
@@ -400,11 +401,36 @@ namespace SyreMex
                     }
                 // Pressure Scout, Mini-A, Link Scout and Flow Totalizer nodes open their own
                 // remote configuration windows here.
+                case frmMain.DevType.FLOW_TOTALIZER_V2:
+                    {
+                        disposeNodeWindows();
+                        configTotalizer = new frmGW_ota_config_TotalizerV2(this);
+                        configTotalizer.Show();
+                        break;
+                    }
                 default:
                     {
                         gwstatuslabel.Text = "Modbus ID " + id + ": device type " + configDeviceType + " cannot be configured";
                         break;
                     }
+            }
+        }
+
+        /// <summary>
+        /// Closes the configuration window of the node configured before.
+        /// </summary>
+        private void disposeNodeWindows()
+        {
+            if (configHART != null)
+            {
+                configHART.vsportReaderEnabled = false;
+                configHART.Dispose();
+                configHART = null;
+            }
+            if (configTotalizer != null)
+            {
+                configTotalizer.Dispose();
+                configTotalizer = null;
             }
         }
 

@@ -173,6 +173,7 @@ namespace SyreMex
             this.registerTable.Size = new System.Drawing.Size(508, 352);
             this.registerTable.TabIndex = 11;
             this.registerTable.CurrentCellDirtyStateChanged += new System.EventHandler(this.registerTable_CurrentCellDirtyStateChanged);
+            this.registerTable.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.registerTable_EditingControlShowing);
             // 
             // displayhex
             // 

@@ -345,6 +345,8 @@ namespace SyreMex
                             tbRegQuantity.BackColor = SystemColors.Window;
 
                             registerTable.Rows.Clear();
+                            // Mono's grid clears only its own rows, not the bound list.
+                            MB_Regs.Clear();
 
                             int dummyAddr = curStartAddr;
 

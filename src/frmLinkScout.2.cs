@@ -118,18 +118,15 @@ namespace SyreMex
         /// <summary>
         /// In standalone mode one button both starts and cancels a report. When idle it runs
         /// check-in and then "hart show". While any command is running it sets ABORT instead. In
-        /// remote mode only a CHECKIN command is acted on; any other does nothing.
+        /// remote mode it asks the node for a check-in, as the Pressure Scout and Mini-A windows do.
         /// </summary>
         private void forceCheckin()
         {
             if (PARENT_CONFIG.GATEWAY == parentConfig || PARENT_CONFIG.NODECHECKER == parentConfig)
             {
                 // Currently, only command supported is checkin
-                if (sfConfig.NCConfigCommand.CHECKIN == curOtaCommand)
-                {
-                    RC_Checkin();
-                    return;
-                }
+                RC_Checkin();
+                return;
             }
             else
             {
@@ -417,9 +414,9 @@ namespace SyreMex
                 return false;
             }
 
-            // When online, values are read back from the node first, so the file holds the node's
-            // settings rather than unsent edits.
-            if (false == offline && false == RefreshInfo())
+            // Standalone and online, values are read back from the node first, so the file holds
+            // the node's settings rather than unsent edits.
+            if (PARENT_CONFIG.LINK_SCOUT == parentConfig && false == offline && false == RefreshInfo())
             {
                 return false;
             }

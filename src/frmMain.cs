@@ -88,6 +88,14 @@ namespace SyreMex
                     return new frmChemInj();
                 case "Link Scout":
                     return new frmLinkScout();
+                case "Pressure Scout":
+                    return new frmPressureScout();
+                case "Sentinel Analog (4-20mA)":
+                case "Sentinel Analog (1-5V)":
+                case "Sentinel HART™":
+                case "Sentinel Digital":
+                case "Sentinel Turbine":
+                    return new frmSentinel(null, row);
                 default:
                     return null;
             }
@@ -162,7 +170,12 @@ namespace SyreMex
             TANKTRACE_420MA = 29,
             SVLX_420MA = 30,
             FLOATSCOUT = 52,
-            INVENTORY_MANAGER = 31
+            INVENTORY_MANAGER = 31,
+            // Nodes with their own remote configuration window under the gateway; numbered as
+            // their products in ToolkitLocale.ExternalDeviceNames.
+            FLOW_TOTALIZER_V2 = 45,
+            LINK_SCOUT = 48,
+            WIO_MODULE_MINI_A = 49
         }
 
         /// <summary>Modbus function codes.</summary>

@@ -209,9 +209,9 @@ namespace SyreMex
             {
                 serialPort.Close();
             }
-            if (config != null)
+            if (config != null && !config.IsDisposed)
             {
-                config.Dispose();
+                config.Close();
             }
             if (vsport != null)
             {
@@ -389,10 +389,9 @@ namespace SyreMex
             {
                 return;
             }
-            if (config != null)
+            if (config != null && !config.IsDisposed)
             {
                 config.Close();
-                config.Dispose();
             }
             config = new frmNodeChecker_config(this);
             config.nodetype.Text = "Modbus ID " + cur_pactware_modbus_id + "\n" + ((frmMain.DevType)cur_pactware_device_type).ToString();

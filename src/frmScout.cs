@@ -21,8 +21,10 @@ namespace SyreMex
     {
         #region Members
         /// <summary>
-        /// Where the window was opened from: LINK_SCOUT is the main window (standalone, on its own
-        /// serial port); GATEWAY and NODECHECKER reach the node over the air through that parent.
+        /// Where the window was opened from: LINK_SCOUT is the Link Scout window opened standalone
+        /// from the main window, on its own serial port; GATEWAY and NODECHECKER reach the node over
+        /// the air through that parent. The Pressure Scout window leaves NONE when standalone; only
+        /// GATEWAY and NODECHECKER are tested for the remote path.
         /// </summary>
         public enum PARENT_CONFIG
         {
@@ -314,6 +316,7 @@ namespace SyreMex
                 SendCommand(SerialCommand.INFO, "info", 5);
             }
         }
+
         // Send a command out, while keeping an eye out for a busy-wait dialog that aborted the update attempt
         public bool SendCommand(SerialCommand cmd, String cmdstring, int timeout)
         {

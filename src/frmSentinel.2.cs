@@ -231,6 +231,11 @@ namespace SyreMex
             {
                 SENTINELlog.Close();
             }
+            // The child windows only hide when closed, so they go with this window.
+            foreach (Form child in new Form[] { debug, nfm, radioStatsConfig, cal, zero, specGravity, debounce, stateLatch, fastpoll })
+            {
+                child.Dispose();
+            }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -320,15 +319,17 @@ namespace SyreMex
         /// </summary>
         private void cryptoSet_Click(object sender, EventArgs e)
         {
+            // Read first: the reply to the erase puts the old corporate ID in the box.
+            string key = cryptoKey.Text;
             if (cryptoOn.Checked)
             {
-                setSetting(SerialCommand.RADIO_KEY, "radio key " + (cryptoAP.Checked ? "w" : "r") + cryptoKey.Text, "Setting encryption key...", SerialCommand.NONE, null);
+                setSetting(SerialCommand.RADIO_KEY, "radio key " + (cryptoAP.Checked ? "w" : "r") + key, "Setting encryption key...", SerialCommand.NONE, null);
             }
             else
             {
                 if (setSetting(SerialCommand.RADIO_KEY, "radio key e", "Erasing encryption key...", SerialCommand.NONE, null))
                 {
-                    setSetting(SerialCommand.RADIO_CORPID, "radio corpid " + cryptoKey.Text, "Setting corporate ID...", SerialCommand.NONE, null);
+                    setSetting(SerialCommand.RADIO_CORPID, "radio corpid " + key, "Setting corporate ID...", SerialCommand.NONE, null);
                 }
             }
         }
@@ -537,14 +538,25 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// Opens the HART sensor power and address window; its piece, frmSentinel.4.cs, builds
-        /// together with frmSensorPowerHART.
+        /// The HART sensor power and address window reads the port itself, so this window's reader
+        /// stops while it is open.
         /// </summary>
-        partial void openSensorPowerHART();
-
         private void sensorPowerHARTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openSensorPowerHART();
+            if (!serialPort.IsOpen)
+            {
+                return;
+            }
+            serialReaderEnabled = false;
+            reader.Join();
+            using (frmSensorPowerHART sensorpower = new frmSensorPowerHART(serialPort, debug, SENTINELlog, alwaysOn, false, extendedFind_supported))
+            {
+                sensorpower.ShowDialog(this);
+            }
+            serialReaderEnabled = true;
+            reader = new Thread(new ThreadStart(SerialReader));
+            reader.IsBackground = true;
+            reader.Start();
         }
 
         /// <summary>

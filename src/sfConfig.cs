@@ -208,7 +208,10 @@ namespace SyreMex
             MIOM_COMM_TIMEOUT = 0x38,
             MIOM_MESG_TIMEOUT = 0x39,
             MIOM_FAILSAFE_ENABLE = 0x3A,
-            MIOM_ADJUST1_FLOAT = 0x3B
+            MIOM_ADJUST1_FLOAT = 0x3B,
+            /// <summary>The Flow Totalizer's LCD screens to skip, a 16-bit mask (the display
+            /// configuration window writes it as the byte 0xD2).</summary>
+            FTV2_DISPLAY_CONFIG = 0xD2
         }
 
         /// <summary>
@@ -265,6 +268,7 @@ namespace SyreMex
                 case NCConfigTag.NEGATIVE_DEADBAND:
                 case NCConfigTag.DEBOUNCE3:
                 case NCConfigTag.DEBOUNCE4:
+                case NCConfigTag.FTV2_DISPLAY_CONFIG:
                     return 2;
                 case NCConfigTag.MONITOR_THRESHOLD:
                 case NCConfigTag.SENSOR_ALARM_HIGH:

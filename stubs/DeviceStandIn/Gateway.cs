@@ -16,7 +16,9 @@ namespace DeviceStandIn
     ///   radio ota pkt HEX           -> the target node's reply frames, each "OTA RSP HEX"
     ///   radio ota frame HEX         -> the reply of the target's HART device, "OTA RSP FRAME HEX"
     ///   radio ota pdu HEX           -> a Modbus RTU request to a node's holding registers, "OTA RSP PDU HEX" (ModbusRegisters.cs)
-    /// Each emulated node keeps its own parameters; they are listed by Modbus ID in the constructor.
+    /// Each emulated node keeps its own parameters; they are listed by Modbus ID in the constructor:
+    /// 1-3 HART/analog nodes (HartNode.cs), 20 a Pressure Scout, 21 a Mini-A, 22 a Link Scout and
+    /// 23 a Flow Totalizer (RemoteNode.cs).
     /// </summary>
     class Gateway : Device
     {
@@ -32,6 +34,11 @@ namespace DeviceStandIn
             nodes.Add(new HartNode(2, frmMain.DevType.SENTINEL_420, false));
             // Modbus ID and check-in interval set by the DIP and rotary switches: it refuses both.
             nodes.Add(new HartNode(3, frmMain.DevType.SENTINEL_HART, true));
+            // Nodes with their own remote configuration windows (RemoteNode.cs).
+            nodes.Add(new RemoteNode(20));
+            nodes.Add(new RemoteNode(21, frmMain.DevType.WIO_MODULE_MINI_A, "PUMP2"));
+            nodes.Add(new RemoteNode(22, frmMain.DevType.LINK_SCOUT, "TANKS"));
+            nodes.Add(new RemoteNode(23, frmMain.DevType.FLOW_TOTALIZER_V2, "METER1"));
         }
 
         public override string Answer(string line)

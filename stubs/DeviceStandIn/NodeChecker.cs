@@ -81,10 +81,15 @@ namespace DeviceStandIn
     /// </summary>
     class TagNode : Node
     {
-        readonly List<KeyValuePair<byte, byte[]>> values = new List<KeyValuePair<byte, byte[]>>();
+        protected readonly List<KeyValuePair<byte, byte[]>> values = new List<KeyValuePair<byte, byte[]>>();
         /// <summary>Zero offset: of the analog input (ZERO) or the pressure (non-standard).</summary>
         float zeroOffset;
         const float MeasuredCurrent = 4.02f, MeasuredPressure = 0.35f;
+
+        /// <summary>A node kind of a subclass, which sets its own values.</summary>
+        protected TagNode()
+        {
+        }
 
         public TagNode(byte modbusId, frmMain.DevType type)
         {
@@ -138,7 +143,7 @@ namespace DeviceStandIn
         }
 
         /// <summary>Replaces a tag's value in place, or adds the tag at the end.</summary>
-        void set(sfConfig.NCConfigTag tag, params byte[] value)
+        protected void set(sfConfig.NCConfigTag tag, params byte[] value)
         {
             int i = values.FindIndex(v => v.Key == (byte)tag);
             if (i < 0)
@@ -161,7 +166,7 @@ namespace DeviceStandIn
             switch (request.action)
             {
                 case sfConfig.ACTION_GET_ALL:
-                    return Split(request, values, 24);
+                    return Split(request, values, 64);
                 case (byte)sfConfig.NCConfigCommand.GET_PARAM:
                     {
                         List<KeyValuePair<byte, byte[]>> asked = new List<KeyValuePair<byte, byte[]>>();
@@ -243,7 +248,7 @@ namespace DeviceStandIn
         /// <summary>
         /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair.
         /// </summary>
-        bool setParameters(byte[] p)
+        protected bool setParameters(byte[] p)
         {
             List<KeyValuePair<byte, byte[]>> pairs = new List<KeyValuePair<byte, byte[]>>();
             for (int i = 0; i < p.Length;)

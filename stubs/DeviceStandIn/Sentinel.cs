@@ -130,7 +130,7 @@ namespace DeviceStandIn
             switch (cmd)
             {
                 case "program list":
-                    return "current wait time is " + waitRaw + " x 50ms\ncurrent node ID is " + modbusId;
+                    return "current wait time is " + waitRaw + " x 50ms\ncurrent node ID: " + modbusId;
                 case "program id":
                     if (!num || n < 1 || n > 240)
                         return "Invalid: Modbus address needs to be in the range of 1-240";

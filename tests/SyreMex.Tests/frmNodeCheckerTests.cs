@@ -22,6 +22,8 @@ namespace SyreMex.Tests
             public readonly frmMain Main;
             public readonly frmNodeChecker Checker;
             public frmNodeChecker_config Config;
+            /// <summary>Answers the message boxes the windows show (default button) and records them.</summary>
+            public readonly Dialogs Dialogs = Ui.Dialogs();
 
             public NC(int modbusId, string kind = "nodechecker")
             {
@@ -98,6 +100,7 @@ namespace SyreMex.Tests
 
             public void Dispose()
             {
+                Dialogs.Dispose();
                 Checker.Close();
                 Main.Dispose();
                 Device.Dispose();
@@ -109,17 +112,405 @@ namespace SyreMex.Tests
         {
             using (NC n = new NC(HART))
             {
-                Assert.Contains("Node Checker 1.8", Ui.Get<StatusStrip>(n.Checker, "statusStrip1").Items[0].Text);
+                Assert.Equal(1.80m, n.Checker.ncVersion);
                 Assert.True(n.Config.Visible);
                 Assert.Equal("Modbus ID 1\nHART", n.Config.nodetype.Text);
-                Assert.Equal(new[] { "0.74", "1.23", "0x2001", "0x0042", "3", "1" }.Take(0), new string[0]);
                 Assert.Equal(new[] { "0.74", "1.23", "0x1001", "0x0042", "3", "1" }, Enumerable.Range(0, 6).Select(i => n.Config.ncconfiglist.Items[i].SubItems[1].Text));
                 Assert.Equal(new[] { "10 minutes", "1", "not set" }, new[] { n.Row("Checkin Interval"), n.Row("Modbus ID"), n.Row("Node Name") });
                 Assert.Equal(new[] { "2", "OFF" }, new[] { n.Row("Sensor A On Time (sec)"), n.Row("Sensor Power") });
                 Assert.Equal(n.Text("radiomodebox"), n.Row("Radio Mode"));
-                Assert.Equal("Passed", n.Text("status"));
+                Assert.Equal("Passed", n.Get<ToolStripTextBox>("status").Text);
                 n.Refresh();
                 Assert.True(n.Get<Button>("pactware").Visible);
+            }
+        }
+            [Fact]
+        public void ConfigureReportsANodeThatIsNotFound()
+        {
+            using (NC n = new NC(0))
+            {
+                Ui.Get<NumericUpDown>(n.Checker, "modbusidbox").Value = 9;
+                Ui.Call(n.Checker, "configurebtn_Click");
+                Assert.Null(Ui.Get<frmNodeChecker_config>(n.Checker, "config"));
+                Assert.Equal("Modbus ID 9 was not found", Ui.Get<StatusStrip>(n.Checker, "statusStrip1").Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void CheckinIntervalIsSetAsAListCodeOrAsSeconds()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                Assert.Equal("1 minute", n.Row("Checkin Interval"));
+                n.Select("checkinbox", 1);
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Success", n.Status);
+                n.Refresh();
+                Assert.Equal("2 minutes", n.Row("Checkin Interval"));
+
+                // The Pressure Scout takes seconds (and samples per check-in).
+                n.Configure(PRESSURE_SCOUT);
+                Assert.Equal(new[] { "1 minute", "Disabled" }, new[] { n.Row("Checkin Interval"), n.Row("Sample Interval") });
+                // Sampling every 15 s, a 5 s check-in is refused and the box goes back.
+                n.Select("checkinbox2", 7);
+                Assert.True(Ui.WaitUntil(() => n.Dialogs.Last == "Checkin interval may not be less than Sample interval."));
+                Assert.Equal("1 minute", n.Text("checkinbox2"));
+                n.Select("checkinbox2", 8);
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Success", n.Status);
+                n.Refresh();
+                Assert.Equal("15 seconds", n.Row("Checkin Interval"));
+                Assert.Equal("Set Checkin Interval to 15 seconds", n.Config.changeLog[0]);
+            }
+        }
+
+        [Fact]
+        public void ModbusIdIsSetAndTheNodeIsFoundUnderIt()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                n.SetText("modbusidbox", "241");
+                n.Press("setmodbusidBtn_Click");
+                Assert.Equal("Invalid Modbus ID", n.Status);
+                n.SetText("modbusidbox", "12");
+                n.Press("setmodbusidBtn_Click");
+                Assert.Equal(new[] { "Success", "12" }, new[] { n.Status, n.Row("Modbus ID") });
+                Assert.Equal(12, n.Checker.cur_pactware_modbus_id);
+                n.Configure(12);
+                Assert.Equal("12", n.Row("Modbus ID"));
+            }
+        }
+
+        [Fact]
+        public void NodeNameIsSetWithUnderscoresForSpacesAndCleared()
+        {
+            using (NC n = new NC(HART))
+            {
+                n.SetText("nodenamebox", "TANK 7");
+                Assert.Equal("TANK_7", n.Text("nodenamebox"));
+                n.Press("setnodename_Click");
+                n.Refresh();
+                Assert.Equal("TANK_7", n.Row("Node Name"));
+                n.SetText("nodenamebox", "ABCDEFGHIJK");
+                n.Press("setnodename_Click");
+                Assert.StartsWith("Invalid Node Name", n.Status);
+                n.SetText("nodenamebox", "");
+                n.Press("setnodename_Click");
+                n.Refresh();
+                Assert.Equal("not set", n.Row("Node Name"));
+            }
+        }
+
+        [Fact]
+        public void RadioModeIsSetToRepeater()
+        {
+            using (NC n = new NC(HART))
+            {
+                Assert.Equal(2, n.Get<ComboBox>("radiomodebox").Items.Count);
+                n.Select("radiomodebox", 1);
+                n.Press("setradiomode_Click");
+                n.Refresh();
+                Assert.Equal(sfSettings.strRadioMode[3], n.Row("Radio Mode"));
+            }
+        }
+
+        [Fact]
+        public void SensorPowerIsSwitchedOnAndOff()
+        {
+            using (NC n = new NC(HART))
+            {
+                n.Press("sensorpower_Click");
+                Assert.Equal(new[] { "ON", "Turn Off" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+                n.Press("sensorpower_Click");
+                Assert.Equal(new[] { "OFF", "Turn On" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+            }
+        }
+
+        [Fact]
+        public void SensorOnTimeIsSentInFiftyMillisecondStepsOrAlwaysOn()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                n.SetText("sensoronbox", "1.23");
+                n.Press("setsensorontime_Click");
+                Assert.Equal(new[] { "1.25", "1.25" }, new[] { n.Text("sensoronbox"), n.Row("Sensor A On Time (sec)") });
+                Assert.Equal("Set Sensor On Time to 1.25 seconds", n.LastChange);
+                n.Check("alwaysonsensor", true);
+                n.Press("setsensorontime_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "Always On", "ALWAYS ON", "" }, new[] { n.Row("Sensor A On Time (sec)"), n.Row("Sensor Power"), n.Text("sensoronbox") });
+                // The node goes back to a 3 s on time: the box shows the time read, not the
+                // checkbox's default.
+                Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.SENSOR_ON_A, 60, 0 }));
+                n.Refresh();
+                Assert.Equal("3", n.Text("sensoronbox"));
+                Assert.False(n.Get<CheckBox>("alwaysonsensor").Checked);
+
+                n.Configure(HART);
+                n.SetText("sensoronboxB", "0.5");
+                n.Press("setsensorontimeB_Click");
+                n.Refresh();
+                Assert.Equal("0.5", n.Row("Sensor B On Time (sec)"));
+            }
+        }
+
+        [Fact]
+        public void SensorPowerModeIsSet()
+        {
+            using (NC n = new NC(HART))
+            {
+                n.Select("sensormodebox", 1);
+                n.Press("setsensormode_Click");
+                n.Refresh();
+                Assert.Equal("LOW", n.Row("Sensor Power Mode"));
+            }
+        }
+
+        [Fact]
+        public void AnalogScalingKeepsNegativeValues()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                Assert.Equal(new[] { "4-20mA", "0", "100" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value"), n.Row("Scale A High Value") });
+                n.SetText("scalelowboxA", "-10");
+                n.SetText("scalehighboxA", "250");
+                n.Select("scaletypeboxA", 2);
+                n.Press("setscalevaluesA_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "1-5V", "-10", "250" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value"), n.Row("Scale A High Value") });
+                n.Select("scaletypeboxA", 0);
+                n.Press("setscalevaluesA_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "None", "N/A" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value") });
+            }
+        }
+
+        [Fact]
+        public void AnalogZeroIsSetReadAndErased()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                n.Get<RadioButton>("btn420").Checked = true;
+                n.SetText("zeroval", "4");
+                n.Press("setzero_Click");
+                Assert.Equal("Success. Zero Offset: " + (4.02f - 4f).ToString(), n.Text("lblOffset"));
+                n.Press("resetzero_Click");
+                n.Press("readzero_Click");
+                Assert.Equal("Success. Zero Offset: 0", n.Text("lblOffset"));
+                // In scaled units the value typed is sent as mA and logged as typed.
+                n.Get<RadioButton>("btnScaled").Checked = true;
+                Assert.Equal("units", n.Text("units"));
+                n.SetText("zeroval", "50");
+                n.Press("setzero_Click");
+                Assert.Equal("Success. Zero Offset: " + (4.02f - 12f).ToString(), n.Text("lblOffset"));
+                Assert.Equal("Zeroed Sensor A at 50 units", n.LastChange);
+            }
+        }
+
+        [Fact]
+        public void StateChangeCheckinAndChannelModeAreSet()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                Assert.Equal(new[] { "Off", "Output", "Input" }, new[] { n.Row("State Change Checkin"), n.Row("Channel 1 Mode"), n.Row("Channel 2 Mode") });
+                n.Select("statechangebox", 1);
+                n.Press("setstatechange_Click");
+                n.Select("relay2mode", 0);
+                n.Press("relay2setmode_Click");
+                Assert.Equal(new[] { "Output", "DE-ENERGIZED" }, new[] { n.Row("Channel 2 Mode"), n.Row("Relay 2 State") });
+                Assert.True(n.Get<Button>("btnrelay2high").Enabled);
+                n.Refresh();
+                Assert.Equal(new[] { "On", "Output" }, new[] { n.Row("State Change Checkin"), n.Row("Channel 2 Mode") });
+            }
+        }
+
+        [Fact]
+        public void RelaysAreDrivenAndFailsafeTimersSet()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                n.Press("btnrelay1high_Click");
+                n.Refresh();
+                Assert.Equal("ENERGIZED", n.Row("Relay 1 State"));
+                n.Press("btnrelay1low_Click");
+                n.Refresh();
+                Assert.Equal("DE-ENERGIZED", n.Row("Relay 1 State"));
+                n.SetText("failsafetimer", "30");
+                n.Press("setfailsafetimer_Click");
+                Assert.Equal("30 minutes", n.Row("Relay Comm Failsafe"));
+                n.Select("failsafetimer2", 2);
+                n.Press("setfailsafetimer2_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "30", "30" }, new[] { n.Text("failsafetimer"), n.Text("failsafetimer2") });
+                n.Select("failsafetimer", 0);
+                n.Press("setfailsafetimer_Click");
+                n.Refresh();
+                Assert.Equal("Disabled", n.Row("Relay Comm Failsafe"));
+            }
+        }
+            [Fact]
+        public void HartDevicesAreReadScannedReaddressedAndReachedFromAPcTool()
+        {
+            using (NC n = new NC(HART))
+            {
+                // Advanced configuration: the HART window reads the device through the node checker.
+                n.Press("sensorpower_Click");
+                n.Press("hARTSensorConfigurationToolStripMenuItem_Click");
+                ListView hartlist = Ui.Get<ListView>(Ui.Get<frmGW_HART_provisioning>(n.Config, "HARTprovisioning"), "hartlist");
+                Assert.Equal("38", hartlist.Items.Cast<ListViewItem>().First(i => i.Text == "Manufacturer ID").SubItems[1].Text);
+
+                n.Press("scanHART_Click");
+                Assert.Equal("Found HART 0", n.Text("lblhartscansts"));
+                n.SetText("fromHART", "0");
+                n.SetText("toHART", "3");
+                n.Press("setHARTid_Click");
+                Assert.Equal("HART Device set to ID 3", n.Text("lblhartsetstatus"));
+                n.Press("scanHART_Click");
+                Assert.Equal("Found HART 3", n.Text("lblhartscansts"));
+
+                // PACTware: the virtual COM port is made; PACTware is not installed here (Cancel).
+                n.Dialogs.Answers.Enqueue(DialogResult.Cancel);
+                n.Press("pactware_Click");
+                Assert.StartsWith("Failed to find PACTware", n.Dialogs.Last);
+                using (System.IO.Ports.SerialPort tool = new System.IO.Ports.SerialPort(n.Checker.vsportCOM))
+                {
+                    tool.Open();
+                    // HART command 0 to polling address 3; the check byte is the XOR after the preamble.
+                    byte[] request = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x02, 0x83, 0x00, 0x00, 0x81 };
+                    tool.Write(request, 0, request.Length);
+                    Assert.True(Ui.WaitUntil(() => tool.BytesToRead >= 9 + 2 + 12 + 1));
+                    byte[] reply = new byte[tool.BytesToRead];
+                    tool.Read(reply, 0, reply.Length);
+                    Assert.Equal(new byte[] { 0x06, 0x83, 0x00 }, reply.Skip(5).Take(3).ToArray());
+                    tool.Close();
+                }
+                n.Config.Close();
+            }
+        }
+
+        [Fact]
+        public void PactwareNeedsNodeCheckerFirmware17()
+        {
+            using (NC n = new NC(HART, "nodechecker-old"))
+            {
+                Assert.False(n.Checker.IsPacketSuppressionSupported);
+                n.Press("pactware_Click");
+                Assert.StartsWith("Warning - Node Checker firmware should be updated to version 1.7", n.Dialogs.Last);
+            }
+        }
+
+        [Fact]
+        public void PressureScoutAlarmsScalingAndZeroAreSet()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                Assert.True(n.Get<GroupBox>("gbPressureScout").Visible);
+                Assert.Equal(new[] { "Disabled", "Disabled" }, new[] { n.Row("Alarm Low Threshold Interval"), n.Row("Alarm High Threshold Interval") });
+                n.Check("chkbxAlarmLo", true);
+                n.SetText("alarmLoVal", "10");
+                n.Check("chkbxAlarmHi", true);
+                n.SetText("alarmHiVal", "90");
+                n.Select("samplebox", 1);
+                n.Press("btnSetAlarmSettings_Click");
+                Assert.Equal("Success", n.Status);
+                n.Refresh();
+                Assert.Equal(new[] { "10", "90", "15 seconds", "1 minute" }, new[] { n.Row("Alarm Low Threshold Interval"), n.Row("Alarm High Threshold Interval"), n.Row("Sample Interval"), n.Row("Checkin Interval") });
+                Assert.Equal("Battery Life Estimate:\n9.2 years", n.Text("batteryLifeEstimate"));
+
+                n.Check("chkbxScaleA2on", true);
+                n.SetText("txtScaleA2Low", "0");
+                n.SetText("txtScaleA2High", "100");
+                n.SetText("txtScaleA2Offset", "1.5");
+                n.Press("btnSetScaleA2_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "100", "1.5" }, new[] { n.Text("txtScaleA2High"), n.Row("Scale Offset Value") });
+                n.Check("chkbxScaleA2on", false);
+                n.Refresh();
+                Assert.Equal("Disabled", n.Text("txtScaleA2High"));
+
+                n.Press("btnSetZero_Click");
+                Assert.Equal("Success. Zero Offset: 0.35", n.Text("lblOffset"));
+                n.Press("btnResetZero_Click");
+                n.Press("btnReadZero_Click");
+                Assert.Equal("Success. Zero Offset: 0", n.Text("lblOffset"));
+            }
+        }
+
+        [Fact]
+        public void CheckinCountersKFactorLatchDebounceStepsNetworkAndSpecificGravity()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                n.Press("forceCheckin_Click");
+                Assert.Equal("Success", n.Status);
+                n.Press("zeroBothCountersToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Zeroed Counter 1", "Zeroed Counter 2" }, n.Config.changeLog.Cast<string>().Skip(n.Config.changeLog.Count - 2));
+                n.SetText("kfactor", "2.5");
+                n.Press("setkfactor_Click");
+
+                frmGW_ota_config_HART_statelatch latch = n.Get<frmGW_ota_config_HART_statelatch>("stateLatch");
+                n.Press("stateChangeLatchSettingsToolStripMenuItem_Click");
+                Assert.True(latch.Visible);
+                Ui.Get<CheckBox>(latch, "chkLatch1").Checked = true;
+                Ui.Get<NumericUpDown>(latch, "latchDuration1").Value = 30;
+                Ui.Call(latch, "btnSet_Click");
+                frmGW_ota_config_HART_debounce debounce = n.Get<frmGW_ota_config_HART_debounce>("debounce");
+                debounce.debounce_Values[0].Text = "100";
+                Ui.Call(debounce, "btnSet_Click");
+
+                // A program step (function 3, holding register 40001, 2 registers, Modbus ID 5).
+                n.Select("funccodebox2", 2);
+                n.SetText("addrbox2", "1");
+                n.SetText("regcountbox2", "2");
+                n.SetText("mbdeviceidbox", "5");
+                n.Press("addnewstep2_Click");
+                ListViewItem step = n.Get<ListView>("modbussteps2").Items[0];
+                Assert.Equal(new[] { "5", "03", "40001", "2", "Not Saved" }, step.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text));
+                n.Select("baudbox2", 3);
+                n.Select("uartbox2", 0);
+                n.SetText("cmdpause2", "200");
+                n.SetText("cmdtimeout2", "1000");
+                Ui.Call(n.Config, "writenewsteps_Click", n.Get<Button>("writenewsteps2"), EventArgs.Empty);
+                Assert.Equal("Saved 1 Program Steps", n.LastChange);
+                Ui.Call(n.Config, "readcurrentsteps_Click", n.Get<Button>("readcurrentsteps2"), EventArgs.Empty);
+                step = n.Get<ListView>("modbussteps2").Items[0];
+                Assert.Equal(new[] { "5", "03", "40001", "2", "Saved" }, step.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text));
+                Assert.Equal(new[] { "9600", "200" }, new[] { n.Text("baudbox2"), n.Text("cmdpause2") });
+                Assert.Equal(new[] { "2.5", "100" }, new[] { n.Row("K Factor"), debounce.debounce_Values[0].Text });
+                Assert.True(Ui.Get<CheckBox>(latch, "chkLatch1").Checked);
+
+                n.Dialogs.OnForm = f =>
+                {
+                    Ui.Get<TextBox>(f, "radionetwork").Text = "7";
+                    Ui.Call(f, "btnProvision_Click");
+                    return DialogResult.None;
+                };
+                n.Press("networkProvisioningToolStripMenuItem_Click");
+                Assert.Equal("7", n.Row("Radio Network"));
+
+                frmSpecGravity sg = n.Get<frmSpecGravity>("specGravity");
+                sg.specGravbox.Text = "1.250";
+                Ui.Call(sg, "btnSetSG_Click");
+                Assert.Equal("1.250", n.Row("Specific Gravity"));
+
+                // Ctrl+D opens the node checker's terminal; closing the window closes its children.
+                Ui.Call(n.Config, "frmNodeChecker_config_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.D));
+                Assert.True(Ui.Get<frmDebug>(n.Checker, "debug").Visible);
+                n.Config.Close();
+                Assert.True(latch.IsDisposed);
+            }
+        }
+            [Fact]
+        public void ParseTagSkipsAValueItRefusesAndReadsTheNextTag()
+        {
+            using (NC n = new NC(DIGITAL))
+            {
+                // Modbus ID 250 is out of range: its byte is skipped, and the name after it is read.
+                byte[] payload = new byte[] { (byte)sfConfig.NCConfigTag.MODBUS_ID, 250, (byte)sfConfig.NCConfigTag.NAME, (byte)'P', (byte)'U', (byte)'M', (byte)'P', 0, 0, 0, 0, 0, 0 };
+                ota_frame frame = new ota_frame(0, 0xFF, 0, payload);
+                Assert.Equal(2, n.Config.parseTag(frame, 0));
+                Assert.Equal(11, n.Config.parseTag(frame, 2));
+                Assert.Equal(new[] { "2", "PUMP" }, new[] { n.Row("Modbus ID"), n.Row("Node Name") });
             }
         }
     }

@@ -53,6 +53,12 @@ namespace SyreMex.Tests
             Ui.Get<Control>(w, control).Text = text;
         }
 
+        /// <summary>The analog-zero window's status.</summary>
+        static string Cal(Form z)
+        {
+            return Ui.Get<ToolStripStatusLabel>(z, "calstatus").Text;
+        }
+
         static string Text(Form w, string control)
         {
             return Ui.Get<Control>(w, control).Text;
@@ -114,24 +120,19 @@ namespace SyreMex.Tests
         }
 
         [Fact]
-        public void AnotherDeviceTypeAbortsTheConnect()
+        public void AnotherDeviceNameAbortsTheVersionRead()
         {
-            using (StandIn s = StandIn.Start("minia"))
-            using (Dialogs d = Ui.Dialogs())
+            With("wiom", w =>
             {
-                frmWirelessIO_Module w = Open(s, false);
-                try
+                using (Dialogs d = Ui.Dialogs())
                 {
-                    Ui.Call(w, "mbconnect_Click");
-                    Assert.Equal("Process was aborted", Status(w));
+                    w.curCommand = frmWirelessIO_Module.WIOMCommand.INFO;
+                    Ui.Call(w, "StringParser", "Device Name: WIRELESS RSD MODULE\r\n");
+                    Assert.Equal(frmWirelessIO_Module.WIOMCommand.ABORT, w.curCommand);
                     Assert.Contains("Detected Device Type  : WIRELESS RSD MODULE", d.Last);
-                    Assert.Equal("Unknown", Row(w, 1));
+                    w.curCommand = frmWirelessIO_Module.WIOMCommand.NONE;
                 }
-                finally
-                {
-                    w.Close();
-                }
-            }
+            });
         }
 
         [Fact]
@@ -213,6 +214,8 @@ namespace SyreMex.Tests
                 Assert.Equal("Success", Status(w));
                 Assert.Equal("5 seconds", Row(w, 13));
 
+                // Typing a number leaves no list entry selected.
+                Ui.Get<ComboBox>(w, "checkinbox").SelectedIndex = -1;
                 Set(w, "checkinbox", "300");
                 Ui.Call(w, "setcheckininterval_Click");
                 Assert.Equal("Success", Status(w));
@@ -367,23 +370,23 @@ namespace SyreMex.Tests
             {
                 Ui.Call(w, "analogSensorZeroToolStripMenuItem_Click");
                 frmWirelessIO_Module_analog_zero z = Ui.Get<frmWirelessIO_Module_analog_zero>(w, "zero");
-                Assert.True(Ui.WaitUntil(() => Text(z, "calstatus") == "Success"), Text(z, "calstatus"));
+                Assert.True(Ui.WaitUntil(() => Cal(z) == "Success"), Cal(z));
                 Assert.StartsWith("Zero Offset: 0", Text(z, "lbloffset"));
 
                 Set(z, "zeroval", "1.5");
                 Ui.Call(z, "setzero_Click");
-                Assert.Equal("Success", Text(z, "calstatus"));
+                Assert.Equal("Success", Cal(z));
                 Assert.StartsWith("Zero Offset: 1.75 ", Text(z, "lbloffset"));
                 Assert.StartsWith("Non-Zeroed Reading: -0.25 ", Text(z, "lblnonzeroed"));
 
                 Set(z, "zeroval", "99");
                 Ui.Call(z, "setzero_Click");
-                Assert.Equal("ERROR: Check Zero Value", Text(z, "calstatus"));
+                Assert.Equal("ERROR: Check Zero Value", Cal(z));
 
                 Ui.Call(z, "readzero_Click");
                 Assert.StartsWith("Zero Offset: 1.75 ", Text(z, "lbloffset"));
                 Ui.Call(z, "resetzero_Click");
-                Assert.Equal("Success", Text(z, "calstatus"));
+                Assert.Equal("Success", Cal(z));
                 Assert.StartsWith("Zero Offset: 0 ", Text(z, "lbloffset"));
             });
         }

@@ -1,0 +1,137 @@
+using System;
+using System.Text;
+
+namespace SyreMex
+{
+    public partial class frmLinkScout
+    {
+        #region Remote configuration through a gateway
+        /// <summary>
+        /// GET_ALL_PARAMS reply frames seen (bit n for frame n+1) and the set of all of them.
+        /// </summary>
+        private int packet_mask = 0;
+        private int packet_mask_target = 0;
+
+        /// <summary>
+        /// Opens the window for the Link Scout node the gateway is configuring: its requests go over
+        /// the air through the parent (RC_Request) and the parent hands the replies to
+        /// ParseConfigResponse.
+        /// </summary>
+        public frmLinkScout(frmGW parent)
+        {
+            InitializeComponent();
+            ToolkitLocale.setup(this);
+            parentConfig = PARENT_CONFIG.GATEWAY;
+            theParent = parent;
+            hartDetails = new frmHARTDetails();
+            createScout(ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.LinkScout] + " - Modbus ID " + parent.configModbusDevice, "LINKSCOUT");
+            gbPort.Enabled = false;
+            unlockButtons();
+        }
+
+        /// <summary>
+        /// Handles a gateway line "OTA RSP &lt;frame&gt;" answering the last request (same seqnum):
+        /// 0xFF accepted, 0xFE refused. All parameters arrive in one or more frames and fill the
+        /// settings once the last is in; a HART scan answers with a bitmap of the polling addresses
+        /// found, which go to the HART addressing window.
+        /// </summary>
+        public void ParseConfigResponse(string response)
+        {
+            string[] tokens = response.Split(' ');
+            if (tokens.Length < 3)
+            {
+                return;
+            }
+            ota_frame frame = new ota_frame(tokens[2]);
+            if (frame.seqnum != seqnum)
+            {
+                return;
+            }
+            if (frame.command == (byte)sfConfig.NCConfigResponses.NAK)
+            {
+                statuslabel.Text = "Request was not accepted";
+                theParent.curCommand = frmGW.GWCommand.NONE;
+                curOtaCommand = sfConfig.NCConfigCommand.NAK;
+                return;
+            }
+            if (frame.command != (byte)sfConfig.NCConfigResponses.SUCCESSFUL)
+            {
+                return;
+            }
+            switch (curOtaCommand)
+            {
+                case sfConfig.NCConfigCommand.GET_ALL_PARAMS:
+                    {
+                        // packet_index: high nibble this frame's number, low nibble the frames in the set
+                        packet_mask |= 1 << (((frame.packet_index & 0xF0) >> 4) - 1);
+                        packet_mask_target = (1 << (frame.packet_index & total_mask)) - 1;
+                        int index = 0;
+                        while (index < frame.payload.Length)
+                        {
+                            int returned = parseTag(frame, index);
+                            if (returned == 0)
+                            {
+                                break;
+                            }
+                            index += returned;
+                        }
+                        if (packet_mask != packet_mask_target)
+                        {
+                            return;
+                        }
+                        packet_mask = 0;
+                        FILL_modbusId();
+                        FILL_nodename();
+                        FILL_checkinInterval();
+                        updateBatteryLife();
+                        break;
+                    }
+                case sfConfig.NCConfigCommand.SCAN_HART_ID:
+                    {
+                        ushort found = BitConverter.ToUInt16(frame.payload, 0);
+                        for (int i = 0; i < 16; i++)
+                        {
+                            if (0 != (found & (1 << i)) && null != sensorpower)
+                            {
+                                sensorpower.hartDevices.Add(i);
+                            }
+                        }
+                        break;
+                    }
+            }
+            statuslabel.Text = "Success";
+            theParent.curCommand = frmGW.GWCommand.NONE;
+            curOtaCommand = sfConfig.NCConfigCommand.NONE;
+        }
+
+        /// <summary>
+        /// Reads the tag at index and its value; returns the bytes used, tag included, or 0 to stop
+        /// (a tag this window does not show, or a value past the end).
+        /// </summary>
+        private int parseTag(ota_frame frame, int index)
+        {
+            sfConfig.NCConfigTag tag = (sfConfig.NCConfigTag)frame.payload[index];
+            int length = sfConfig.getLengthfromTag(tag);
+            if (index + 1 + length > frame.payload.Length)
+            {
+                return 0;
+            }
+            switch (tag)
+            {
+                case sfConfig.NCConfigTag.CHECKIN_SENT:
+                    currentCheckinIntSeconds = BitConverter.ToUInt16(frame.payload, index + 1);
+                    break;
+                case sfConfig.NCConfigTag.MODBUS_ID:
+                    currentModbusId = frame.payload[index + 1];
+                    break;
+                case sfConfig.NCConfigTag.NAME:
+                    currentNodeName = Encoding.Default.GetString(frame.payload, index + 1, sfConfig.cNCCONFIG_TAG_NAME_LEN).TrimEnd('\0');
+                    break;
+                default:
+                    return 0;
+            }
+            return 1 + length;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,486 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SyreMex.Tests
+{
+    /// <summary>
+    /// The Wireless-IO Module Mini-A window (serial), opened from the main window's row, against
+    /// stand-in kind "minia" picked in the window's own port list.
+    /// </summary>
+    public class frmWIOModule_MiniATests
+    {
+        #region Helpers
+        /// <summary>Opens the window as the main window does, picks the stand-in's port and opens it (which refreshes).</summary>
+        static frmWIOModule_MiniA Open(StandIn s)
+        {
+            frmWIOModule_MiniA w;
+            using (frmMain main = new frmMain())
+            {
+                w = (frmWIOModule_MiniA)main.OpenProduct("Wireless-IO Module Mini-A");
+            }
+            Ui.Get<ComboBox>(w, "comList").SelectedItem = s.Port;
+            Ui.Call(w, "btnOpenPort_Click");
+            Assert.Equal("Success", Status(w));
+            return w;
+        }
+
+        static string Status(frmWIOModule_MiniA w)
+        {
+            return Ui.Get<ToolStripStatusLabel>(w, "mbstatuslabel").Text;
+        }
+
+        /// <summary>The analog-zero window's status.</summary>
+        static string Cal(Form z)
+        {
+            return Ui.Get<ToolStripStatusLabel>(z, "calstatus").Text;
+        }
+
+        static string Text(Form w, string control)
+        {
+            return Ui.Get<Control>(w, control).Text;
+        }
+
+        static void Set(Form w, string control, string text)
+        {
+            Ui.Get<Control>(w, control).Text = text;
+        }
+
+        static Color Back(Form w, string control)
+        {
+            return Ui.Get<Control>(w, control).BackColor;
+        }
+
+        static string Reading(frmWIOModule_MiniA w, int row)
+        {
+            return Ui.Get<ListView>(w, "reportlist").Items[row].SubItems[1].Text;
+        }
+
+        /// <summary>Answers dialogs; the busy-wait dialog closes itself.</summary>
+        static Dialogs Answer(Func<Form, DialogResult> onForm = null)
+        {
+            Dialogs d = Ui.Dialogs();
+            d.OnForm = f => f is frmBusyWait ? DialogResult.None : onForm != null ? onForm(f) : DialogResult.Cancel;
+            return d;
+        }
+
+        static void Apply(frmWIOModule_MiniA w)
+        {
+            Ui.Call(w, "btnApplyAllSettings_Click");
+            Assert.Equal("Success", Status(w));
+        }
+
+        /// <summary>Runs a test body on an opened window and closes the window afterwards.</summary>
+        static void With(Action<frmWIOModule_MiniA> body)
+        {
+            using (StandIn s = StandIn.Start("minia"))
+            {
+                frmWIOModule_MiniA w = Open(s);
+                try
+                {
+                    body(w);
+                }
+                finally
+                {
+                    w.Close();
+                }
+            }
+        }
+        #endregion
+
+        [Fact]
+        public void OpensFromTheMainWindowAndReadsEverySetting()
+        {
+            using (StandIn s = StandIn.Start("minia"))
+            {
+                frmWIOModule_MiniA w = Open(s);
+                try
+                {
+                    Assert.Equal("Wireless-IO Module Mini-A", w.Text);
+                    Assert.Contains(s.Port, Ui.Get<ComboBox>(w, "comList").Items.Cast<string>());
+                    Assert.Equal(9600, w.serialPort.BaudRate);
+                    Assert.Equal(new[] { "3", "1", sfSettings.strRadioMode[1], "Long Range", "1 minute", "ON", "", "1" },
+                        new[] { "cbRadioNetwork", "cbRadioGroup", "cbRadioMode", "cbRadioRange", "cbCheckin", "cbStateChange", "tbNodeName", "modbusidbox" }.Select(c => Text(w, c)));
+                    Assert.Equal("Corporate ID:", Text(w, "lblPassphrase"));
+                    Assert.Equal("1234", Text(w, "tbPassphrase"));
+                    Assert.Equal("0", Text(w, "tbScaleLow"));
+                    Assert.Equal("100", Text(w, "tbScaleHigh"));
+                    Assert.Equal("", Text(w, "tbScaleAdj"));
+                    Assert.Equal("Disabled", Text(w, "cbCommFailSafeTime"));
+                    Assert.Equal("60", Text(w, "cbMsgFailSafeTime"));
+                    Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe1").Checked);
+                    Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
+                    Assert.Equal("50", w.debouncefrm.debounce0.Text);
+                    Assert.Equal("ON", w.stateLatchfrm.latch2.Text);
+                    Assert.Equal("30", w.stateLatchfrm.duration2.Text);
+                    Assert.Equal("10", Reading(w, 5));
+                    Assert.Equal("3600", Reading(w, 9));
+                    Assert.Equal("Energize Relay 1", Text(w, "btnRelay1"));
+
+                    Ui.Call(w, "btnClosePort_Click");
+                    Assert.Equal(s.Port + " Closed", Status(w));
+                    Assert.False(Ui.Get<Button>(w, "btnRefreshInfo").Enabled);
+                }
+                finally
+                {
+                    w.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void WritesAReadableOrWriteOnlyKeyAndTheCorporateId()
+        {
+            With(w =>
+            {
+                using (Dialogs d = Answer())
+                {
+                    Ui.Get<CheckBox>(w, "chkCryptoOn").Checked = true;
+                    Assert.Equal("              Key:", Text(w, "lblPassphrase"));
+                    Set(w, "tbPassphrase", "abc123");
+                    Apply(w);
+                    Assert.True(Ui.Get<CheckBox>(w, "chkCryptoOn").Checked);
+                    Assert.Equal("abc123", Text(w, "tbPassphrase"));
+
+                    Ui.Get<CheckBox>(w, "cryptoHide").Checked = true;
+                    Set(w, "tbPassphrase", "xyz789");
+                    d.Answers.Enqueue(DialogResult.Yes);
+                    Apply(w);
+                    Assert.Contains("write-only", d.Last);
+                    Assert.Equal("<not shown>", Text(w, "tbPassphrase"));
+                    Assert.True(Ui.Get<CheckBox>(w, "cryptoHide").Checked);
+
+                    Ui.Get<CheckBox>(w, "chkCryptoOn").Checked = false;
+                    Set(w, "tbPassphrase", "4321");
+                    Apply(w);
+                    Assert.False(Ui.Get<CheckBox>(w, "chkCryptoOn").Checked);
+                    Assert.Equal("4321", Text(w, "tbPassphrase"));
+                }
+            });
+        }
+
+        [Fact]
+        public void WritesTheScaleAndTheScaleAdjustment()
+        {
+            With(w =>
+            {
+                using (Answer())
+                {
+                    Set(w, "tbScaleLow", "2");
+                    Set(w, "tbScaleHigh", "20.5");
+                    Set(w, "tbScaleAdj", "0.5");
+                    Apply(w);
+                }
+                Assert.Equal(20.5f, w.curCheckinData.getAnalog_Scale_High_Float(0));
+                Assert.Equal(0.5f, w.curCheckinData.getAnalog_Adjust_Float(0));
+                Assert.Equal("2", Text(w, "tbScaleLow"));
+                Assert.Equal("20.5", Text(w, "tbScaleHigh"));
+                Assert.Equal("0.5", Text(w, "tbScaleAdj"));
+            });
+        }
+
+        [Fact]
+        public void WritesTheFailsafeTimersAndRelays()
+        {
+            With(w =>
+            {
+                using (Answer())
+                {
+                    Ui.Get<ComboBox>(w, "cbCommFailSafeTime").SelectedIndex = 2;
+                    Ui.Get<ComboBox>(w, "cbMsgFailSafeTime").SelectedIndex = 8;
+                    Ui.Get<CheckBox>(w, "chkFailsafe1").Checked = false;
+                    Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = true;
+                    Apply(w);
+                }
+                Assert.Equal("30", Text(w, "cbCommFailSafeTime"));
+                Assert.Equal("240", Text(w, "cbMsgFailSafeTime"));
+                Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe1").Checked);
+                Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
+                Assert.Equal(Wireless_IO_Data.RELAY2_FAILSAFE, w.curCheckinData.get_RLY_failmask());
+            });
+        }
+
+        [Fact]
+        public void WritesTheDebounceTimesLimitedToOneSecond()
+        {
+            With(w =>
+            {
+                using (Answer(f =>
+                {
+                    frmWIOModule_debounce debounce = (frmWIOModule_debounce)f;
+                    debounce.debounce0.Text = "100";
+                    debounce.debounce1.Text = "5000";
+                    Ui.Call(debounce, "btnWrite_Click");
+                    return DialogResult.OK;
+                }))
+                {
+                    Ui.Call(w, "digitalInputDebounceToolStripMenuItem_Click");
+                    Assert.Equal("Success", Text(w.debouncefrm, "lblstatus"));
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                }
+                Assert.Equal("100", w.debouncefrm.debounce0.Text);
+                Assert.Equal("1000", w.debouncefrm.debounce1.Text);
+                Assert.Equal(1000, w.curCheckinData.getDebounce(1));
+            });
+        }
+
+        [Fact]
+        public void WritesTheStateChangeLatches()
+        {
+            With(w =>
+            {
+                using (Answer(f =>
+                {
+                    frmWIOModule_statelatch latch = (frmWIOModule_statelatch)f;
+                    latch.latch1.Text = "ON";
+                    latch.duration1.Text = "45";
+                    latch.latch2.Text = "OFF";
+                    Ui.Call(latch, "btnWrite_Click");
+                    return DialogResult.OK;
+                }))
+                {
+                    Ui.Call(w, "stateChangeLatchSettingsToolStripMenuItem_Click");
+                    Assert.Equal("Success", Text(w.stateLatchfrm, "lblstatus"));
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                }
+                Assert.Equal("ON", w.stateLatchfrm.latch1.Text);
+                Assert.Equal("45", w.stateLatchfrm.duration1.Text);
+                Assert.Equal("OFF", w.stateLatchfrm.latch2.Text);
+                Assert.Equal("0", w.stateLatchfrm.duration2.Text);
+            });
+        }
+
+        [Fact]
+        public void SwitchesBothRelays()
+        {
+            With(w =>
+            {
+                Ui.Call(w, "BtnRelay1_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal("De-energize Relay 1", Text(w, "btnRelay1"));
+                Ui.Call(w, "BtnRelay2_Click");
+                Assert.Equal("De-energize Relay 2", Text(w, "btnRelay2"));
+                Ui.Call(w, "BtnRelay1_Click");
+                Assert.Equal("Energize Relay 1", Text(w, "btnRelay1"));
+
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("0", Reading(w, 7));
+                Assert.Equal("1", Reading(w, 8));
+            });
+        }
+
+        [Fact]
+        public void ClearsCounterOneTwoAndAll()
+        {
+            With(w =>
+            {
+                Ui.Call(w, "clearCounter2ToolStripMenuItem_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal("10", Reading(w, 5));
+                Assert.Equal("0", Reading(w, 6));
+                Ui.Call(w, "clearCounter1ToolStripMenuItem_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal("0", Reading(w, 5));
+                Ui.Call(w, "clearAllCountersToolStripMenuItem_Click");
+                Assert.Equal("Success", Status(w));
+
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("0", Reading(w, 5));
+                Assert.Equal("0", Reading(w, 6));
+            });
+        }
+
+        [Fact]
+        public void SavesTheSettingsToAFileAndLoadsThemBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "minia_settings_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                With(w =>
+                {
+                    using (Answer(f =>
+                    {
+                        if (f is frmSettingsSave)
+                        {
+                            ((frmSettingsSave)f).FileName = path;
+                            Ui.Call(f, "btnSave_Click");
+                        }
+                        else
+                        {
+                            ((frmSettingsLoad)f).FileName = path;
+                            Ui.Call(f, "btnLoad_Click");
+                        }
+                        return DialogResult.None;
+                    }))
+                    {
+                        Ui.Call(w, "saveSettingsToolStripMenuItem_Click");
+                        string xml = File.ReadAllText(path);
+                        Assert.Contains("type=\"WIRELESS_RSD_MODULE\"", xml);
+                        Assert.Contains("<modbusid>1</modbusid>", xml);
+                        Assert.Contains("<latch2duration>30</latch2duration>", xml);
+
+                        Set(w, "modbusidbox", "9");
+                        Set(w, "tbNodeName", "Other");
+                        Set(w, "tbScaleHigh", "50");
+                        Apply(w);
+                        Assert.Equal("9", Text(w, "modbusidbox"));
+
+                        Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
+                        Ui.Call(w, "btnRefreshInfo_Click");
+                    }
+                    Assert.Equal("1", Text(w, "modbusidbox"));
+                    Assert.Equal("", Text(w, "tbNodeName"));
+                    Assert.Equal("100", Text(w, "tbScaleHigh"));
+                });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ALoadStoppedByARefusedSettingLeavesTheControlsUnlocked()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "minia_bad_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><settings type=\"WIRELESS_RSD_MODULE\"><network>5</network><group>2</group>"
+                + "<mode>" + sfSettings.strRadioMode[1] + "</mode><range>Long Range</range><modbusid>0</modbusid></settings>");
+            try
+            {
+                With(w =>
+                {
+                    string status = null;
+                    using (Answer(f =>
+                    {
+                        ((frmSettingsLoad)f).FileName = path;
+                        Ui.Call(f, "btnLoad_Click");
+                        status = Text(f, "lblStatus");
+                        return DialogResult.Cancel;
+                    }))
+                    {
+                        Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
+                    }
+                    Assert.Equal("Failed: the settings were not loaded.", status);
+                    Assert.Equal("Invalid Modbus ID: Valid IDs are 1 to 240", Status(w));
+                    Assert.True(Ui.Get<GroupBox>(w, "gbSettings").Enabled);
+                    Assert.True(Ui.Get<Button>(w, "btnRefreshInfo").Enabled);
+                    Assert.Equal("5", Text(w, "cbRadioNetwork"));
+                });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UpgradesMainboardAndRadioFirmwareAndReadsAgain()
+        {
+            With(w =>
+            {
+                using (Dialogs d = Answer())
+                {
+                    Ui.Call(w, "upgradeMainboardFirmwareToolStripMenuItem_Click");
+                    Assert.Contains("WIOModule_Mini_A", Text(d.Forms.OfType<frmNodeLoad>().Single(), "lblFolder"));
+                    Assert.Equal("Success", Status(w));
+
+                    Ui.Call(w, "upgradeRadioFirmwareToolStripMenuItem_Click");
+                    Assert.Contains("spiNode_300mw", Text(d.Forms.OfType<frmRadioLoad>().Single(), "lblFolder"));
+                    Assert.Equal("Success", Status(w));
+                }
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Success", Status(w));
+            });
+        }
+
+        [Fact]
+        public void SetsReadsAndErasesTheAnalogZero()
+        {
+            With(w =>
+            {
+                frmWirelessIO_Module_analog_zero z = w.zerofrm;
+                string[] seen = null;
+                bool running = false;
+                using (Timer t = new Timer { Interval = 50 })
+                {
+                    // The window shows the zero dialog modally and it reads the offset when shown;
+                    // once that read is done the buttons are pressed and the dialog hidden.
+                    t.Tick += (o, e) =>
+                    {
+                        if (running || seen != null || !z.Visible || Cal(z) != "Success")
+                            return;
+                        running = true;
+                        string first = Text(z, "lbloffset");
+                        Set(z, "zeroval", "1.5");
+                        Ui.Call(z, "setzero_Click");
+                        string set = Cal(z) + "|" + Text(z, "lbloffset") + "|" + Text(z, "lblnonzeroed");
+                        Set(z, "zeroval", "99");
+                        Ui.Call(z, "setzero_Click");
+                        string refused = Cal(z);
+                        Ui.Call(z, "readzero_Click");
+                        string read = Text(z, "lbloffset");
+                        Ui.Call(z, "resetzero_Click");
+                        seen = new[] { first, set, refused, read, Cal(z) + "|" + Text(z, "lbloffset") };
+                        z.Hide();
+                    };
+                    t.Start();
+                    Ui.Call(w, "analogSensorZeroToolStripMenuItem_Click");
+                }
+                Assert.Equal(new[] { "Zero Offset: 0 V", "Success|Zero Offset: 1.75 V|Non-Zeroed Reading: -0.25 V", "ERROR: Check Zero Value",
+                    "Zero Offset: 1.75 V", "Success|Zero Offset: 0 V" }, seen);
+            });
+        }
+
+        [Fact]
+        public void OpensTheDebugTerminalHelpAndCryptoHelp()
+        {
+            With(w =>
+            {
+                using (Dialogs d = Answer())
+                {
+                    Ui.Call(w, "debugTerminalToolStripMenuItem_Click");
+                    Assert.True(Ui.Get<Form>(w, "debug").Visible);
+                    Assert.Contains("MODBUS Slave ID: 1", Text(Ui.Get<Form>(w, "debug"), "debugterminal"));
+
+                    Ui.Call(w, "cryptoHelp_Click");
+                    Assert.Single(d.Forms.OfType<frmCryptoHelp>());
+
+                    Ui.Call(w, "helpToolStripMenuItem1_Click");
+                }
+            });
+        }
+
+        [Fact]
+        public void ColoursChangedSettingsYellowAndInvalidOnesRed()
+        {
+            With(w =>
+            {
+                Set(w, "tbScaleLow", "5");
+                Assert.Equal(Color.Yellow, Back(w, "tbScaleLow"));
+                Assert.Equal(SystemColors.Window, Back(w, "tbScaleHigh"));
+                Set(w, "tbScaleHigh", "");
+                Assert.Equal(Color.Red, Back(w, "tbScaleLow"));
+                Assert.Equal(Color.Red, Back(w, "tbScaleHigh"));
+
+                Set(w, "tbPassphrase", "abc");
+                Assert.Equal(Color.Red, Back(w, "tbPassphrase"));
+                Set(w, "tbPassphrase", "1234");
+                Assert.Equal(SystemColors.Window, Back(w, "tbPassphrase"));
+                Set(w, "tbPassphrase", "99");
+                Assert.Equal(Color.Yellow, Back(w, "tbPassphrase"));
+
+                Ui.Get<ComboBox>(w, "cbCommFailSafeTime").SelectedIndex = 3;
+                Assert.Equal(Color.Yellow, Back(w, "cbCommFailSafeTime"));
+                Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = true;
+                Assert.Equal(Color.Yellow, Back(w, "chkFailsafe2"));
+
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(SystemColors.Window, Back(w, "tbScaleLow"));
+                Assert.Equal("0", Text(w, "tbScaleLow"));
+            });
+        }
+    }
+}
