@@ -54,10 +54,13 @@ namespace SyreMex
         /// </summary>
         private frmGW_ota_config_HART configHART;
         /// <summary>
-        /// Configuration window of a Flow Totalizer node being configured; the gateway's replies
-        /// go to it. One node window is open at a time.
+        /// Configuration window of a Flow Totalizer, Link Scout, Pressure Scout or Mini-A node
+        /// being configured; the gateway's replies go to it. One node window is open at a time.
         /// </summary>
         private frmGW_ota_config_TotalizerV2 configTotalizer;
+        private frmLinkScout configLinkScout;
+        private frmPressureScout configPressureScout;
+        private frmWIOModule_MiniA configMiniA;
         /// <summary>
         /// Open register editors, each for the Modbus ID in its Tag; the gateway's Modbus replies go
         /// to them.
@@ -346,6 +349,18 @@ namespace SyreMex
                 {
                     configTotalizer.ParseConfigResponse(s);
                 }
+                if (configLinkScout != null)
+                {
+                    configLinkScout.ParseConfigResponse(s);
+                }
+                if (configPressureScout != null)
+                {
+                    configPressureScout.ParseConfigResponse(s);
+                }
+                if (configMiniA != null)
+                {
+                    configMiniA.ParseConfigResponse(s);
+                }
             }
         }
         #endregion
@@ -408,6 +423,29 @@ namespace SyreMex
                         configTotalizer.Show();
                         break;
                     }
+                case frmMain.DevType.LINK_SCOUT:
+                    {
+                        disposeNodeWindows();
+                        configLinkScout = new frmLinkScout(this);
+                        configLinkScout.Show();
+                        break;
+                    }
+                // MINI_ANALOG is the Pressure Scout as the node checker knows it
+                case frmMain.DevType.PRESSURE_SCOUT:
+                case frmMain.DevType.MINI_ANALOG:
+                    {
+                        disposeNodeWindows();
+                        configPressureScout = new frmPressureScout(this);
+                        configPressureScout.Show();
+                        break;
+                    }
+                case frmMain.DevType.WIO_MODULE_MINI_A:
+                    {
+                        disposeNodeWindows();
+                        configMiniA = new frmWIOModule_MiniA(this);
+                        configMiniA.Show();
+                        break;
+                    }
                 default:
                     {
                         gwstatuslabel.Text = "Modbus ID " + id + ": device type " + configDeviceType + " cannot be configured";
@@ -431,6 +469,24 @@ namespace SyreMex
             {
                 configTotalizer.Dispose();
                 configTotalizer = null;
+            }
+            // The scout windows only hide when closed under a gateway; their logs are closed here
+            if (configLinkScout != null)
+            {
+                configLinkScout.SCOUTlog.Close();
+                configLinkScout.Dispose();
+                configLinkScout = null;
+            }
+            if (configPressureScout != null)
+            {
+                configPressureScout.SCOUTlog.Close();
+                configPressureScout.Dispose();
+                configPressureScout = null;
+            }
+            if (configMiniA != null)
+            {
+                configMiniA.Dispose();
+                configMiniA = null;
             }
         }
 

@@ -188,9 +188,20 @@ namespace SyreMex
             return RC_Request(sfConfig.NCConfigCommand.SCAN_HART_ID, sfConfig.SCAN_HART_ID, new byte[0]);
         }
 
+        /// <summary>
+        /// A change the node accepted is logged and listed for confirmation on close.
+        /// </summary>
         public bool RC_SetHART(byte fromID, byte toID)
         {
-            return RC_Request(sfConfig.NCConfigCommand.SET_HART_ID, sfConfig.SET_HART_ID, new byte[] { fromID, toID });
+            string change = "Set HART ID " + fromID + " to " + toID;
+            bool timeOut = RC_Request(sfConfig.NCConfigCommand.SET_HART_ID, sfConfig.SET_HART_ID, new byte[] { fromID, toID })
+                && sfConfig.NCConfigCommand.NAK != curOtaCommand;
+            if (timeOut)
+            {
+                remoteConfiglog.AppendToLog("Configuration Modbus ID " + remoteModbusId + ": " + change, true);
+                changeLog.Add(change);
+            }
+            return timeOut;
         }
         #endregion
     }

@@ -5,7 +5,7 @@ namespace SyreMex
 {
     public partial class frmLinkScout
     {
-        #region Remote configuration through a gateway
+        #region Remote configuration through a gateway or node checker
         /// <summary>
         /// GET_ALL_PARAMS reply frames seen (bit n for frame n+1) and the set of all of them.
         /// </summary>
@@ -30,6 +30,21 @@ namespace SyreMex
         }
 
         /// <summary>
+        /// Opens the window for the Link Scout node the node checker is configuring, the same way.
+        /// </summary>
+        public frmLinkScout(frmNodeChecker parent)
+        {
+            InitializeComponent();
+            ToolkitLocale.setup(this);
+            parentConfig = PARENT_CONFIG.NODECHECKER;
+            parentNC = parent;
+            hartDetails = new frmHARTDetails();
+            createScout(ToolkitLocale.ProductNames[(int)ToolkitLocale.ExternalDeviceNames.LinkScout] + " - Modbus ID " + parent.cur_pactware_modbus_id, "LINKSCOUT");
+            gbPort.Enabled = false;
+            unlockButtons();
+        }
+
+        /// <summary>
         /// Handles a gateway line "OTA RSP &lt;frame&gt;" answering the last request (same seqnum):
         /// 0xFF accepted, 0xFE refused. All parameters arrive in one or more frames and fill the
         /// settings once the last is in; a HART scan answers with a bitmap of the polling addresses
@@ -37,12 +52,13 @@ namespace SyreMex
         /// </summary>
         public void ParseConfigResponse(string response)
         {
+            // The node checker hands over the bare frame.
             string[] tokens = response.Split(' ');
-            if (tokens.Length < 3)
+            if (tokens.Length < 3 && PARENT_CONFIG.NODECHECKER != parentConfig)
             {
                 return;
             }
-            ota_frame frame = new ota_frame(tokens[2]);
+            ota_frame frame = new ota_frame(tokens[tokens.Length - 1]);
             if (frame.seqnum != seqnum)
             {
                 return;
@@ -50,7 +66,7 @@ namespace SyreMex
             if (frame.command == (byte)sfConfig.NCConfigResponses.NAK)
             {
                 statuslabel.Text = "Request was not accepted";
-                theParent.curCommand = frmGW.GWCommand.NONE;
+                endRemoteRequest();
                 curOtaCommand = sfConfig.NCConfigCommand.NAK;
                 return;
             }
@@ -88,10 +104,11 @@ namespace SyreMex
                     }
                 case sfConfig.NCConfigCommand.SCAN_HART_ID:
                     {
+                        // The scan is asked for by the HART addressing window, which lists them
                         ushort found = BitConverter.ToUInt16(frame.payload, 0);
                         for (int i = 0; i < 16; i++)
                         {
-                            if (0 != (found & (1 << i)) && null != sensorpower)
+                            if (0 != (found & (1 << i)))
                             {
                                 sensorpower.hartDevices.Add(i);
                             }
@@ -100,7 +117,7 @@ namespace SyreMex
                     }
             }
             statuslabel.Text = "Success";
-            theParent.curCommand = frmGW.GWCommand.NONE;
+            endRemoteRequest();
             curOtaCommand = sfConfig.NCConfigCommand.NONE;
         }
 

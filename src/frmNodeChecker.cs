@@ -80,6 +80,10 @@ namespace SyreMex
         /// Configuration window of the node being configured; the node checker's replies go to it.
         /// </summary>
         private frmNodeChecker_config config;
+        /// <summary>
+        /// Or the Link Scout window, when the node is a Link Scout.
+        /// </summary>
+        private frmLinkScout linkScout;
         private bool serialReaderEnabled = false;
         private Thread reader;
         /// <summary>
@@ -209,10 +213,7 @@ namespace SyreMex
             {
                 serialPort.Close();
             }
-            if (config != null && !config.IsDisposed)
-            {
-                config.Close();
-            }
+            closeNodeWindows();
             if (vsport != null)
             {
                 vsport.Delete();
@@ -336,6 +337,13 @@ namespace SyreMex
             {
                 if (curCommand == NCCommand.RPSUPPRESS) { curCommand = NCCommand.NONE; }
             }
+            else if (linkScout != null && !linkScout.IsDisposed)
+            {
+                if (curCommand == NCCommand.OTA_REQUEST && !s.StartsWith("o"))
+                {
+                    linkScout.ParseConfigResponse(s);
+                }
+            }
             else if (config != null && !config.IsDisposed)
             {
                 if (curCommand == NCCommand.HART_REQUEST)
@@ -379,9 +387,24 @@ namespace SyreMex
         }
 
         /// <summary>
+        /// Closes the window of the node configured before.
+        /// </summary>
+        private void closeNodeWindows()
+        {
+            if (config != null && !config.IsDisposed)
+            {
+                config.Close();
+            }
+            if (linkScout != null && !linkScout.IsDisposed)
+            {
+                linkScout.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Opens the configuration window for the node with the Modbus ID in the box, laid out
         /// for its device type; it reads all parameters when it shows. Each node gets a new
-        /// window.
+        /// window. A Link Scout node opens the Link Scout window in its node checker mode.
         /// </summary>
         private void configurebtn_Click(object sender, EventArgs e)
         {
@@ -389,9 +412,12 @@ namespace SyreMex
             {
                 return;
             }
-            if (config != null && !config.IsDisposed)
+            closeNodeWindows();
+            if (cur_pactware_device_type == (int)frmMain.DevType.LINK_SCOUT)
             {
-                config.Close();
+                linkScout = new frmLinkScout(this);
+                linkScout.Show();
+                return;
             }
             config = new frmNodeChecker_config(this);
             config.nodetype.Text = "Modbus ID " + cur_pactware_modbus_id + "\n" + ((frmMain.DevType)cur_pactware_device_type).ToString();

@@ -101,6 +101,16 @@ namespace SyreMex
 
         private void frmPressureScout_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Under a gateway the window only hides, once the changes made are confirmed.
+            if (bRemoteConfig)
+            {
+                if (confirmChanges())
+                {
+                    Hide();
+                }
+                e.Cancel = true;
+                return;
+            }
             serialReaderEnabled = false;
             autoRefreshTimer.Stop();
             if (serialPort.IsOpen)
@@ -311,7 +321,7 @@ namespace SyreMex
         #region Apply
         private void btnApplyAllSettings_Click(object sender, EventArgs e)
         {
-            if (serialPort.IsOpen)
+            if (serialPort.IsOpen || bRemoteConfig)
             {
                 busyWait = new frmBusyWait(this, ApplyAllSettings);
                 busyWait.ShowDialog();
@@ -321,7 +331,8 @@ namespace SyreMex
         /// <summary>
         /// Writes every setting, stops at the first failure and reads everything back. The node
         /// takes the check-in as a sample interval times a sample count: 5 minutes sampled every
-        /// minute is "program samplecount 5" and "program checkin 60".
+        /// minute is "program samplecount 5" and "program checkin 60". Under a gateway the
+        /// settings go over the air (the radio settings are not among them).
         /// </summary>
         private bool ApplyAllSettings()
         {
@@ -333,6 +344,14 @@ namespace SyreMex
             uint checkin = getCheckinBox();
             uint sample = getSampleBox();
             uint count = (0 != sample && sample < checkin) ? checkin / sample : 1;
+            if (bRemoteConfig)
+            {
+                return RC_SetModbusId()
+                    && RC_SetNodeName()
+                    && RC_SetAlarmSettings(count, (1 == count) ? checkin : sample)
+                    && RC_SetScaleSettings()
+                    && RC_RefreshInfo();
+            }
             return SET_radioSettings()
                 && SET_modbusId()
                 && SET_nodeName()

@@ -896,7 +896,7 @@ namespace SyreMex
         {
             if (changeLog.Count != 0)
             {
-                string MessageString = "The following configuration changes have been made to Modbus ID " + theParent.configModbusDevice + ":\n\n";
+                string MessageString = "The following configuration changes have been made to Modbus ID " + remoteModbusId + ":\n\n";
                 string MessageCaption;
                 MessageBoxButtons MessageButton;
                 MessageBoxIcon MessageIcon;
@@ -935,6 +935,34 @@ namespace SyreMex
             {
                 return true;
             }
+        }
+
+        /// <summary>
+        /// Ends the parent's wait for the reply of a remote request (gateway or node checker).
+        /// </summary>
+        protected void endRemoteRequest()
+        {
+            if (PARENT_CONFIG.NODECHECKER == parentConfig)
+            {
+                parentNC.curCommand = frmNodeChecker.NCCommand.NONE;
+            }
+            else
+            {
+                theParent.curCommand = frmGW.GWCommand.NONE;
+            }
+        }
+
+        /// <summary>
+        /// Modbus ID of the remote node, and the parent's configuration log.
+        /// </summary>
+        protected int remoteModbusId
+        {
+            get { return (PARENT_CONFIG.NODECHECKER == parentConfig) ? parentNC.cur_pactware_modbus_id : theParent.configModbusDevice; }
+        }
+
+        protected Logger remoteConfiglog
+        {
+            get { return (PARENT_CONFIG.NODECHECKER == parentConfig) ? parentNC.Configlog : theParent.GWConfiglog; }
         }
 
         /// <summary>

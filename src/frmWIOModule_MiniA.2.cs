@@ -251,6 +251,8 @@ namespace SyreMex
         /// Applies a settings file one stage at a time. Each setting is written only after the one
         /// before it succeeded, so the first failure stops the import and returns false. With
         /// offline true, the controls are filled but nothing is sent to the device.
+        /// Under a gateway the radio, state latch and debounce settings, which have no over-the-air
+        /// tag, are only filled in.
         /// </summary>
         public bool importSettings(string path, int step, ProgressBar bar, bool offline)
         {
@@ -265,19 +267,19 @@ namespace SyreMex
             {
                 lockButtons();
                 cbRadioNetwork.Text = XMLImporter.findElementGetChildText("network");
-                if (offline || SET_RadioNetwork())
+                if (offline || bRemoteConfig || SET_RadioNetwork())
                 {
                     bar.Value += stepSize;
                     cbRadioGroup.Text = XMLImporter.findElementGetChildText("group");
-                    if (offline || SET_RadioGroup())
+                    if (offline || bRemoteConfig || SET_RadioGroup())
                     {
                         bar.Value += stepSize;
                         cbRadioMode.Text = XMLImporter.findElementGetChildText("mode");
-                        if (offline || SET_Radiomode())
+                        if (offline || bRemoteConfig || SET_Radiomode())
                         {
                             bar.Value += stepSize;
                             cbRadioRange.Text = XMLImporter.findElementGetChildText("range");
-                            if (offline || SET_RadioRange())
+                            if (offline || bRemoteConfig || SET_RadioRange())
                             {
                                 bar.Value += stepSize;
                                 string modbusid = XMLImporter.findElementGetChildText("modbusid");
@@ -333,12 +335,12 @@ namespace SyreMex
                                                                         stateLatchfrm.duration1.Text = XMLImporter.findElementGetChildText("latch1duration");
                                                                         stateLatchfrm.latch2.Text = XMLImporter.findElementGetChildText("latch2state");
                                                                         stateLatchfrm.duration2.Text = XMLImporter.findElementGetChildText("latch2duration");
-                                                                        if (offline || stateLatchfrm.WriteLatch())
+                                                                        if (offline || bRemoteConfig || stateLatchfrm.WriteLatch())
                                                                         {
                                                                             bar.Value += stepSize;
                                                                             debouncefrm.debounce0.Text = XMLImporter.findElementGetChildText("debounce1time");
                                                                             debouncefrm.debounce1.Text = XMLImporter.findElementGetChildText("debounce2time");
-                                                                            if (offline || debouncefrm.writeDebounce())
+                                                                            if (offline || bRemoteConfig || debouncefrm.writeDebounce())
                                                                             {
                                                                                 bar.Value += stepSize;
                                                                                 unlockButtons();
@@ -381,7 +383,7 @@ namespace SyreMex
                     return false;
                 }
             }
-            if(!offline)
+            else if(!offline)
             {
                 if (!RefreshInfo())
                 {

@@ -838,17 +838,18 @@ namespace SyreMex
 
         /// <summary>
         /// Writes every setting in the order importSettings uses, the key or corporate ID only when
-        /// it was changed, stops at the first failure and reads everything back.
+        /// it was changed, stops at the first failure and reads everything back. Under a gateway
+        /// the radio settings, which have no over-the-air tag, are left as they are.
         /// </summary>
         private bool ApplyAllSettings()
         {
             bool cryptoChanged = HASCHANGED_EncryptionEnable() || (chkCryptoOn.Checked ? HASCHANGED_Passphrase() : HASCHANGED_CorpID());
-            bool bReturn = SET_RadioNetwork() && SET_RadioGroup() && SET_Radiomode() && SET_RadioRange()
+            bool bReturn = (bRemoteConfig || (SET_RadioNetwork() && SET_RadioGroup() && SET_Radiomode() && SET_RadioRange()))
                 && SET_ModbusId() && SET_NodeName() && SET_CheckinInterval() && SET_StateChangeCheckin()
                 && (!cryptoChanged || SET_RadioPassphrase())
                 && SET_ScaleSettings() && SET_ScaleAdjust()
                 && SET_FailsafeRelays() && SET_FailsafeComm() && SET_FailSafeMsg();
-            return bReturn && RefreshInfo();
+            return bReturn && (bRemoteConfig ? RC_RefreshInfo() : RefreshInfo());
         }
 
         /// <summary>

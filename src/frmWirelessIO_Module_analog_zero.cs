@@ -183,8 +183,10 @@ namespace SyreMex
 		/// </summary>
 		private void frmMultiIO_Module_analog_zero_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			//Tell the system that we want to cancel out of the close/dispose.
-			e.Cancel = true;
+			//Tell the system that we want to cancel out of the close/dispose. A modal (ShowDialog)
+			//close only hides the form, so it is not cancelled: cancelling it would leave the
+			//parent disabled.
+			e.Cancel = !this.Modal;
 
 			//Exit out.
 			this.Hide();

@@ -18,7 +18,8 @@ namespace DeviceStandIn
     ///   anything else     -> ERROR
     /// Nodes by Modbus ID: 1 a HART node (HartNode, with a HART device at polling address 0),
     /// 2 a digital I/O node (LEVELSAVER: two relay channels, state change check-in, failsafe
-    /// timers), 3 a Pressure Scout (MINI_ANALOG: alarms, sample count, scaling, zero).
+    /// timers), 3 a Pressure Scout (MINI_ANALOG: alarms, sample count, scaling, zero), 4 a Link
+    /// Scout (RemoteNode.cs).
     /// </summary>
     class NodeChecker : Device
     {
@@ -33,6 +34,7 @@ namespace DeviceStandIn
             nodes.Add(new HartNode(1, frmMain.DevType.HART, false));
             nodes.Add(new TagNode(2, frmMain.DevType.LEVELSAVER));
             nodes.Add(new TagNode(3, frmMain.DevType.MINI_ANALOG));
+            nodes.Add(new RemoteNode(4, frmMain.DevType.LINK_SCOUT, "TANKS"));
         }
 
         public override string Answer(string line)

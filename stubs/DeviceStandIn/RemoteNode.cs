@@ -8,10 +8,10 @@ namespace DeviceStandIn
     /// <summary>
     /// A node behind the gateway that has its own remote configuration window: Pressure Scout
     /// (the node checker's MINI_ANALOG tag node), Mini-A, Link Scout or Flow Totalizer. It answers
-    /// as a TagNode (NodeChecker.cs), and also: the Pressure Scout's settings frames, which carry
-    /// SET_PARAM as the command byte and TAG_MODE as the action; get-all sent as GET_ALL_PARAMS (the
-    /// Mini-A); and on a Link Scout SCAN_HART_ID (a bitmap of the HART polling addresses) and
-    /// SET_HART_ID (from, to).
+    /// as a TagNode (NodeChecker.cs), and also: the Pressure Scout's frames, which carry the request
+    /// (SET_PARAM, ZERO) in the command byte and TAG_MODE as the action, answered as that action;
+    /// get-all sent as GET_ALL_PARAMS (the Mini-A); and on a Link Scout SCAN_HART_ID (a bitmap of
+    /// the HART polling addresses) and SET_HART_ID (from, to).
     /// </summary>
     class RemoteNode : TagNode
     {
@@ -73,8 +73,8 @@ namespace DeviceStandIn
         public override List<ota_frame> Answer(ota_frame request)
         {
             byte[] p = request.payload;
-            if (request.command == (byte)sfConfig.NCConfigCommand.SET_PARAM && request.action == (byte)sfConfig.NCConfigSubcommand.TAG_MODE)
-                return One(Reply(request, setParameters(p), null));
+            if (request.command != sfConfig.OTA_config_command && request.action == (byte)sfConfig.NCConfigSubcommand.TAG_MODE)
+                return Answer(new ota_frame(request.seqnum, sfConfig.OTA_config_command, request.command, p));
             if (request.command == sfConfig.OTA_config_command)
             {
                 switch (request.action)

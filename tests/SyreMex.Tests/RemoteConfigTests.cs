@@ -48,6 +48,246 @@ namespace SyreMex.Tests
             return boxes.Select(b => Ui.Get<CheckBox>(f, b).Checked).ToArray();
         }
 
+        static string Text(Form f, string control)
+        {
+            return Ui.Get<Control>(f, control).Text;
+        }
+
+        static string Status(Form f)
+        {
+            return Ui.Get<ToolStripStatusLabel>(f, "statuslabel").Text;
+        }
+
+        [Fact]
+        public void LinkScoutReadsAllParametersAndAsksForACheckinWhenOpened()
+        {
+            using (Remote r = new Remote())
+            {
+                frmLinkScout w = r.Configure<frmLinkScout>(22, "configLinkScout");
+                Assert.Equal("Link Scout - Modbus ID 22", w.Text);
+                Assert.True(Ui.WaitUntil(() => Text(w, "modbusidbox") == "22"));
+                Assert.Equal(new[] { "TANKS", "2 minutes" }, new[] { Text(w, "nodenamebox"), Text(w, "checkinbox") });
+                Assert.True(Ui.WaitUntil(() => Status(w) == "Success"));
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Success", Status(w));
+            }
+        }
+
+        [Fact]
+        public void LinkScoutHARTWindowScansAndReaddressesADeviceAndClosingAsksToConfirmIt()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmLinkScout w = r.Configure<frmLinkScout>(22, "configLinkScout");
+                int[] found = null, after = null;
+                string set = null;
+                d.OnForm = f =>
+                {
+                    if (!(f is frmSensorPowerHART h))
+                        return DialogResult.None;
+                    Ui.Call(h, "scanHART_Click");
+                    found = h.hartDevices.ToArray();
+                    Ui.Get<Control>(h, "fromHART").Text = "2";
+                    Ui.Get<Control>(h, "toHART").Text = "5";
+                    Ui.Call(h, "setHARTid_Click");
+                    set = Status(h);
+                    Ui.Call(h, "scanHART_Click");
+                    after = h.hartDevices.ToArray();
+                    return DialogResult.Cancel;
+                };
+                Ui.Call(w, "hartAddressingToolStripMenuItem_Click");
+                Assert.Equal(new[] { 0, 2 }, found);
+                Assert.Equal("Success", set);
+                Assert.Equal(new[] { 0, 5 }, after);
+
+                // No (the default) keeps the window open
+                w.Close();
+                Assert.Contains("made to Modbus ID 22:\n\n- Set HART ID 2 to 5\n", d.Last);
+                Assert.True(w.Visible);
+                d.Answers.Enqueue(DialogResult.Yes);
+                w.Close();
+                Assert.False(w.Visible);
+            }
+        }
+
+        [Fact]
+        public void PressureScoutReadsAllAndAppliesModbusIdNameAlarmsAndScale()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                d.OnForm = f => DialogResult.None;
+                frmPressureScout w = r.Configure<frmPressureScout>(20, "configPressureScout");
+                Assert.Equal("Pressure Scout - Modbus ID 20", w.Text);
+                string[] boxes = { "modbusidbox", "nodenamebox", "checkinbox", "samplebox", "alarmHiVal", "alarmLoVal", "txtScaleHigh", "txtScaleOffset" };
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(new[] { "20", "", "1 minute", "5 seconds", "Disabled", "Disabled", "0", "0" }, boxes.Select(b => Text(w, b)));
+
+                string[] values = { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" };
+                for (int i = 0; i < boxes.Length; i++)
+                    Ui.Get<Control>(w, boxes[i]).Text = values[i];
+                Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal(24, r.Gateway.configModbusDevice);
+
+                // Apply reads the node back: the boxes show what it holds
+                for (int i = 0; i < boxes.Length; i++)
+                    Ui.Get<Control>(w, boxes[i]).Text = "";
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(values, boxes.Select(b => Text(w, b)));
+
+                w.Close();
+                Assert.Contains("made to Modbus ID 24:\n\n- Set Modbus ID to 24\n- Set Node Name to WELL7\n- Set Sensor Alarm Low to 10\n", d.Last);
+                Assert.Contains("- Set Sensor Offset 2\n", d.Last);
+            }
+        }
+
+        [Fact]
+        public void PressureScoutZeroWindowZeroesReadsAndErasesAndCheckinIsAskedFor()
+        {
+            using (Remote r = new Remote())
+            {
+                frmPressureScout w = r.Configure<frmPressureScout>(20, "configPressureScout");
+                Ui.Call(w, "zeroToolStripMenuItem_Click");
+                Form z = Ui.Get<Form>(w, "zerofrm");
+                Ui.Get<TextBox>(z, "zeroval").Text = "1";
+                Ui.Call(z, "setzero_Click");
+                // The node measures 4.02 where it is told the value is 1
+                Assert.Equal(new[] { "Success", "3.02" }, new[] { Text(z, "zerostatus"), Text(z, "lblZeroOffsetDisplay") });
+                Ui.Call(z, "resetzero_Click");
+                Assert.Equal("0", Text(z, "lblZeroOffsetDisplay"));
+                Ui.Call(z, "readzero_Click");
+                Assert.Equal(new[] { "Success", "0" }, new[] { Text(z, "zerostatus"), Text(z, "lblZeroOffsetDisplay") });
+                Assert.Equal("Zeroed Sensor at 1", Ui.Get<System.Collections.ArrayList>(w, "changeLog")[0]);
+
+                Ui.Call(w, "btnUpdateRegisters_Click");
+                Assert.Equal("Success", Status(w));
+            }
+        }
+
+        /// <summary>The Mini-A window opened for node 21, once it has read the node (the busy dialog closes itself).</summary>
+        static frmWIOModule_MiniA MiniA(Remote r, Dialogs d)
+        {
+            d.OnForm = f => DialogResult.None;
+            frmWIOModule_MiniA w = r.Configure<frmWIOModule_MiniA>(21, "configMiniA");
+            Assert.True(Ui.WaitUntil(() => Text(w, "tbNodeName") == "PUMP2"));
+            return w;
+        }
+
+        static string MiniAStatus(Form w)
+        {
+            return Ui.Get<ToolStripStatusLabel>(w, "mbstatuslabel").Text;
+        }
+
+        [Fact]
+        public void MiniAReadsAllAndAppliesIdNameCheckinStateChangeScaleAndFailsafes()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                Assert.Equal("Wireless-IO Module Mini-A - Modbus ID 21", w.Text);
+                string[] boxes = { "modbusidbox", "tbNodeName", "cbCheckin", "cbStateChange", "tbScaleLow", "tbScaleHigh", "tbScaleAdj", "cbCommFailSafeTime", "cbMsgFailSafeTime" };
+                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
+                Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
+
+                string[] values = { "25", "PUMP9", "1 minute", "ON", "4", "20", "0.5", "30", "240" };
+                for (int i = 0; i < boxes.Length; i++)
+                    Ui.Get<Control>(w, boxes[i]).Text = values[i];
+                Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = true;
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Success", MiniAStatus(w));
+
+                for (int i = 0; i < boxes.Length; i++)
+                    Ui.Get<Control>(w, boxes[i]).Text = "";
+                Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = false;
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(values, boxes.Select(b => Text(w, b)));
+                Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
+
+                w.Close();
+                Assert.Contains("made to Modbus ID 25:\n\n- ", d.Last);
+                Assert.Contains("- Set Failsafe Relays to 0x04\n", d.Last);
+                Assert.True(w.Visible);
+            }
+        }
+
+        [Fact]
+        public void MiniADrivesARelayClearsACounterChecksInAndZeroesTheAnalogInput()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                Ui.Call(w, "BtnRelay1_Click");
+                Assert.Equal("De-energize Relay 1", Text(w, "btnRelay1"));
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal("De-energize Relay 1", Text(w, "btnRelay1"));
+
+                Ui.Call(w, "clearCounter2ToolStripMenuItem_Click");
+                Assert.Equal("Success", MiniAStatus(w));
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Success", MiniAStatus(w));
+
+                frmWirelessIO_Module_analog_zero z = w.zerofrm;
+                Ui.Get<Control>(z, "zeroval").Text = "1.5";
+                Ui.Call(z, "setzero_Click");
+                // The node reads 4.02 where it is told the input is 1.5
+                Assert.Equal(new[] { "Success", "Zero Offset: 2.52 V" }, new[] { Ui.Get<ToolStripStatusLabel>(z, "calstatus").Text, Text(z, "lbloffset") });
+                Ui.Call(z, "resetzero_Click");
+                Ui.Call(z, "readzero_Click");
+                Assert.Equal("Zero Offset: 0 V", Text(z, "lbloffset"));
+                Assert.Equal(new[] { "Zeroed Counter 2", "Zeroed Sensor at 1.5 V", "Erased Sensor Zero" }, Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void MiniASavesTheNodesSettingsToAFileAndLoadsThemBack()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "remote_minia_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (Remote r = new Remote())
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    frmWIOModule_MiniA w = MiniA(r, d);
+                    d.OnForm = f =>
+                    {
+                        if (f is frmSettingsSave save)
+                        {
+                            save.FileName = path;
+                            Ui.Call(f, "btnSave_Click");
+                        }
+                        else if (f is frmSettingsLoad load)
+                        {
+                            load.FileName = path;
+                            Ui.Call(f, "btnLoad_Click");
+                        }
+                        return DialogResult.None;
+                    };
+                    Ui.Call(w, "saveSettingsToolStripMenuItem_Click");
+                    string xml = System.IO.File.ReadAllText(path);
+                    Assert.Contains("<name>PUMP2</name>", xml);
+                    Assert.Contains("<scalehigh>100</scalehigh>", xml);
+
+                    Ui.Get<Control>(w, "tbNodeName").Text = "Other";
+                    Ui.Get<Control>(w, "tbScaleHigh").Text = "50";
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                    Assert.Equal("Other", Text(w, "tbNodeName"));
+
+                    Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                    Assert.Equal(new[] { "PUMP2", "100" }, new[] { Text(w, "tbNodeName"), Text(w, "tbScaleHigh") });
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
         [Fact]
         public void TotalizerDisplayConfigurationIsReadAndSetThroughTheGateway()
         {

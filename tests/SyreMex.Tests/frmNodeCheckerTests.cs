@@ -9,7 +9,7 @@ namespace SyreMex.Tests
     /// The NodeChecker Utility, opened from the main window's row, against the "nodechecker"
     /// stand-in picked in its port list, and the node configuration window its Configure button
     /// opens. The stand-in's nodes: Modbus ID 1 a HART node, 2 a digital I/O node (LEVELSAVER),
-    /// 3 a Pressure Scout (MINI_ANALOG).
+    /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout.
     /// </summary>
     public class frmNodeCheckerTests
     {
@@ -511,6 +511,21 @@ namespace SyreMex.Tests
                 Assert.Equal(2, n.Config.parseTag(frame, 0));
                 Assert.Equal(11, n.Config.parseTag(frame, 2));
                 Assert.Equal(new[] { "2", "PUMP" }, new[] { n.Row("Modbus ID"), n.Row("Node Name") });
+            }
+        }
+            [Fact]
+        public void ALinkScoutNodeOpensTheLinkScoutWindowInNodeCheckerMode()
+        {
+            using (NC n = new NC(0))
+            {
+                Ui.Get<NumericUpDown>(n.Checker, "modbusidbox").Value = 4;
+                Ui.Call(n.Checker, "configurebtn_Click");
+                frmLinkScout w = Ui.Get<frmLinkScout>(n.Checker, "linkScout");
+                Assert.Equal("Link Scout - Modbus ID 4", w.Text);
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(w, "nodenamebox").Text == "TANKS"));
+                Assert.Equal("2 minutes", Ui.Get<Control>(w, "checkinbox").Text);
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Success", Ui.Get<ToolStripStatusLabel>(w, "statuslabel").Text);
             }
         }
     }

@@ -407,7 +407,7 @@ namespace SyreMex.Tests
                 using (Timer t = new Timer { Interval = 50 })
                 {
                     // The window shows the zero dialog modally and it reads the offset when shown;
-                    // once that read is done the buttons are pressed and the dialog hidden.
+                    // once that read is done the buttons are pressed and the dialog closed.
                     t.Tick += (o, e) =>
                     {
                         if (running || seen != null || !z.Visible || Cal(z) != "Success")
@@ -424,11 +424,13 @@ namespace SyreMex.Tests
                         string read = Text(z, "lbloffset");
                         Ui.Call(z, "resetzero_Click");
                         seen = new[] { first, set, refused, read, Cal(z) + "|" + Text(z, "lbloffset") };
-                        z.Hide();
+                        z.Close();
                     };
                     t.Start();
                     Ui.Call(w, "analogSensorZeroToolStripMenuItem_Click");
                 }
+                // Closing the modal dialog hands the window back to the user.
+                Assert.True(w.Enabled);
                 Assert.Equal(new[] { "Zero Offset: 0 V", "Success|Zero Offset: 1.75 V|Non-Zeroed Reading: -0.25 V", "ERROR: Check Zero Value",
                     "Zero Offset: 1.75 V", "Success|Zero Offset: 0 V" }, seen);
             });
