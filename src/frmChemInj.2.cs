@@ -79,15 +79,7 @@ namespace SyreMex
         /// </summary>
         private void fillcombox()
         {
-            comList.Items.Clear();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                comList.Items.Add(s);
-            }
-            if (comList.Items.Count > 0)
-            {
-                comList.SelectedIndex = 0;
-            }
+            SerialLink.FillPortList(comList, null);
         }
 
         /// <summary>
@@ -100,7 +92,7 @@ namespace SyreMex
             {
                 try
                 {
-                    frmWirelessIO_Module.OpenSerialPort(serialPort, comList.Text);
+                    SerialLink.Open(serialPort, comList.Text);
                     mbstatuslabel.Text = serialPort.PortName + " Open";
                     comList.Enabled = openButton.Enabled = offlineButton.Enabled = false;
                     serialReaderEnabled = true;
@@ -145,7 +137,7 @@ namespace SyreMex
 
         private void SerialReader()
         {
-            frmWirelessIO_Module.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(StringParser));
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(StringParser));
         }
 
         /// <summary>
@@ -153,7 +145,7 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            frmWirelessIO_Module.WriteLine(serialPort, s);
+            SerialLink.WriteLine(serialPort, s);
         }
 
         #endregion

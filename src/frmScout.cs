@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -93,8 +92,6 @@ namespace SyreMex
         protected CheckBox cryptoHide;
         protected TextBox cryptoKey;
         protected Label lblBattLifeBox;
-
-        private delegate void StringDelegate(string msg);
         #endregion
 
         #region What each window adds
@@ -138,17 +135,7 @@ namespace SyreMex
         /// </summary>
         protected void fillcombox()
         {
-            ArrayList devicelist = new ArrayList();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                devicelist.Add(s);
-            }
-            devicelist.Sort();
-
-            comList.Items.Clear();
-            comList.Items.AddRange(devicelist.ToArray());
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, Comparer.Default);
         }
 
         protected void refreshButton_Click(object sender, EventArgs e)
@@ -163,18 +150,9 @@ namespace SyreMex
                 comStatus.Text = "No COM port selected";
                 return;
             }
-            serialPort.PortName = comList.Text;
-            serialPort.BaudRate = 9600;
-            serialPort.Parity = Parity.None;
-            serialPort.StopBits = StopBits.One;
-            serialPort.DataBits = 8;
-            serialPort.Handshake = Handshake.None;
-            serialPort.DtrEnable = false;
-            serialPort.RtsEnable = false;
-            serialPort.ReadTimeout = 1;
             try
             {
-                serialPort.Open();
+                SerialLink.Open(serialPort, comList.Text);
             }
             catch (Exception)
             {
@@ -237,13 +215,7 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            if (serialPort.IsOpen)
-            {
-                Byte[] newString = new UTF8Encoding().GetBytes(s + '\r');
-                SendData(newString);
-                while (serialPort.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            SerialLink.WriteLine(serialPort, s);
         }
 
         public void SendData(byte[] data)
@@ -260,39 +232,7 @@ namespace SyreMex
         /// </summary>
         protected void SerialReader()
         {
-            StringBuilder inputBuffer = new StringBuilder();
-            while (serialReaderEnabled)
-            {
-                try
-                {
-                    while (serialPort.BytesToRead > 0)
-                    {
-                        int i = serialPort.ReadByte();
-                        if (i != -1)
-                        {
-                            inputBuffer.Append((char)i);
-                            if (i == 10)
-                            {
-                                string s = inputBuffer.ToString();
-                                inputBuffer = new StringBuilder();
-                                while (s.Contains("\x1B["))
-                                {
-                                    int esc = s.IndexOf('\x1B');
-                                    int end = esc + 2;
-                                    while (end < s.Length && !char.IsLetter(s[end]))
-                                        end++;
-                                    s = s.Remove(esc, Math.Min(end + 1, s.Length) - esc);
-                                }
-
-                                this.Invoke(new StringDelegate(terminal_print), new object[] { s });
-                                this.Invoke(new StringDelegate(StringParser), new object[] { s });
-                            }
-                        }
-                    }
-                }
-                catch { }
-                Thread.Sleep(1);
-            }
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new Action<string>(s => { terminal_print(s); StringParser(s); }));
         }
 
         private void terminal_print(string s)

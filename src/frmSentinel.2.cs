@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -85,8 +83,6 @@ namespace SyreMex
             get { return this.Name; }
             set { this.Name = value; }
         }
-
-        private delegate void StringDelegate(string msg);
         #endregion
 
         #region Constructor
@@ -149,17 +145,7 @@ namespace SyreMex
         /// </summary>
         void fillcombox()
         {
-            ArrayList devicelist = new ArrayList();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                devicelist.Add(s);
-            }
-            devicelist.Sort(new ComboBoxComparer(true));
-
-            comList.Items.Clear();
-            comList.Items.AddRange(devicelist.ToArray());
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, new ComboBoxComparer(true));
         }
 
         private void openButton_Click(object sender, EventArgs e)
@@ -169,18 +155,9 @@ namespace SyreMex
                 comStatus.Text = "No COM port selected";
                 return;
             }
-            serialPort.PortName = comList.Text;
-            serialPort.BaudRate = 9600;
-            serialPort.Parity = Parity.None;
-            serialPort.StopBits = StopBits.One;
-            serialPort.DataBits = 8;
-            serialPort.Handshake = Handshake.None;
-            serialPort.DtrEnable = false;
-            serialPort.RtsEnable = false;
-            serialPort.ReadTimeout = 1;
             try
             {
-                serialPort.Open();
+                SerialLink.Open(serialPort, comList.Text);
                 comStatus.Text = serialPort.PortName + " Open";
                 closeButton.Enabled = true;
                 openButton.Enabled = false;
@@ -243,13 +220,7 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            if (serialPort.IsOpen)
-            {
-                Byte[] newString = new UTF8Encoding().GetBytes(s + '\r');
-                SendData(newString);
-                while (serialPort.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            SerialLink.WriteLine(serialPort, s);
         }
 
         public void SendData(byte[] data)
@@ -296,39 +267,7 @@ namespace SyreMex
         /// </summary>
         private void SerialReader()
         {
-            StringBuilder inputBuffer = new StringBuilder();
-            while (serialReaderEnabled)
-            {
-                try
-                {
-                    while (serialPort.BytesToRead > 0)
-                    {
-                        int i = serialPort.ReadByte();
-                        if (i != -1)
-                        {
-                            inputBuffer.Append((char)i);
-                            if (i == 10)
-                            {
-                                string s = inputBuffer.ToString();
-                                inputBuffer = new StringBuilder();
-                                while (s.Contains("\x1B["))
-                                {
-                                    int esc = s.IndexOf('\x1B');
-                                    int end = esc + 2;
-                                    while (end < s.Length && !char.IsLetter(s[end]))
-                                        end++;
-                                    s = s.Remove(esc, Math.Min(end + 1, s.Length) - esc);
-                                }
-
-                                this.Invoke(new StringDelegate(terminal_print), new object[] { s });
-                                this.Invoke(new StringDelegate(StringParser), new object[] { s });
-                            }
-                        }
-                    }
-                }
-                catch { }
-                Thread.Sleep(1);
-            }
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new Action<string>(s => { terminal_print(s); StringParser(s); }));
         }
 
         private void terminal_print(string s)

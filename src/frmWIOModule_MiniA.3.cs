@@ -137,13 +137,7 @@ namespace SyreMex
 
         private void fillcombox()
         {
-            comList.Items.Clear();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                comList.Items.Add(s);
-            }
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, null);
         }
 
         /// <summary>
@@ -156,7 +150,7 @@ namespace SyreMex
             {
                 try
                 {
-                    frmWirelessIO_Module.OpenSerialPort(serialPort, comList.Text);
+                    SerialLink.Open(serialPort, comList.Text);
                 }
                 catch (Exception)
                 {
@@ -219,7 +213,7 @@ namespace SyreMex
 
         private void SerialReader()
         {
-            frmWirelessIO_Module.ReadLines(serialPort, () => serialReaderEnabled, this, new Action<string>(terminal_print));
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new Action<string>(terminal_print));
         }
 
         /// <summary>
@@ -237,7 +231,7 @@ namespace SyreMex
 
         public void SendString(string s)
         {
-            frmWirelessIO_Module.WriteLine(serialPort, s);
+            SerialLink.WriteLine(serialPort, s);
         }
 
         /// <summary>

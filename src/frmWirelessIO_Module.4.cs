@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -92,13 +91,7 @@ namespace SyreMex
         /// </summary>
         private void fillcombox()
         {
-            comList.Items.Clear();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                comList.Items.Add(s);
-            }
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, null);
         }
 
         private void openButton_Click(object sender, EventArgs e)
@@ -107,7 +100,7 @@ namespace SyreMex
             {
                 try
                 {
-                    OpenSerialPort(serialPort, comList.Text);
+                    SerialLink.Open(serialPort, comList.Text);
                     mbstatuslabel.Text = serialPort.PortName + " Open";
                     comList.Enabled = openButton.Enabled = offlineButton.Enabled = false;
                     // The flag must be true before the thread starts, or the reader loop would
@@ -168,7 +161,7 @@ namespace SyreMex
 
         private void SerialReader()
         {
-            ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(StringParser));
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(StringParser));
         }
 
         /// <summary>
@@ -176,78 +169,7 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            WriteLine(serialPort, s);
-        }
-
-        #endregion
-
-        #region Serial link shared with frmWIOModule_MiniA
-
-        /// <summary>
-        /// Opens the port at 9600 baud, 8N1, no handshake. Throws when the port cannot be opened.
-        /// </summary>
-        internal static void OpenSerialPort(SerialPort port, string portName)
-        {
-            port.PortName = portName;
-            port.BaudRate = 9600;
-            port.Parity = Parity.None;
-            port.StopBits = StopBits.One;
-            port.DataBits = 8;
-            port.Handshake = Handshake.None;
-            port.DtrEnable = false;
-            port.RtsEnable = false;
-            // The reader only reads while BytesToRead is above zero, so a short timeout never
-            // stalls it.
-            port.ReadTimeout = 1;
-            port.Open();
-        }
-
-        /// <summary>
-        /// Reads the port byte by byte while enabled() holds. Each line ending in '\n' has its ANSI
-        /// colour codes stripped and is handed to handleLine on the owner's UI thread; Invoke
-        /// blocks, so lines are handled in arrival order.
-        /// </summary>
-        internal static void ReadLines(SerialPort port, Func<bool> enabled, Control owner, Delegate handleLine)
-        {
-            StringBuilder inputBuffer = new StringBuilder();
-            while (enabled())
-            {
-                try
-                {
-                    while (port.BytesToRead > 0)
-                    {
-                        int i = port.ReadByte();
-                        if (i != -1)
-                        {
-                            inputBuffer.Append((char)i);
-                            if (i == 10)
-                            {
-                                string s = inputBuffer.ToString();
-                                while (s.Contains("\x1B["))
-                                    s = s.Remove(s.IndexOf('\x1B'), 8);
-                                owner.Invoke(handleLine, new object[] { s });
-                                inputBuffer = new StringBuilder();
-                            }
-                        }
-                    }
-                }
-                catch { /*catch and discard.*/ }
-                Thread.Sleep(1);
-            }
-        }
-
-        /// <summary>
-        /// Writes s and a carriage return, pumping messages while the output drains.
-        /// </summary>
-        internal static void WriteLine(SerialPort port, string s)
-        {
-            if (port != null && port.IsOpen)
-            {
-                Byte[] newString = new UTF8Encoding().GetBytes(s + '\r');
-                port.Write(newString, 0, newString.Length);
-                while (port.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            SerialLink.WriteLine(serialPort, s);
         }
 
         #endregion

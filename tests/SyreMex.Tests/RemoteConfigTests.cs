@@ -200,17 +200,16 @@ namespace SyreMex.Tests
                 Ui.Call(w, "btnApplyAllSettings_Click");
                 Assert.Equal("Success", MiniAStatus(w));
 
-                for (int i = 0; i < boxes.Length; i++)
-                    Ui.Get<Control>(w, boxes[i]).Text = "";
-                Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = false;
-                Ui.Call(w, "btnRefreshInfo_Click");
-                Assert.Equal(values, boxes.Select(b => Text(w, b)));
-                Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
-
                 w.Close();
                 Assert.Contains("made to Modbus ID 25:\n\n- ", d.Last);
                 Assert.Contains("- Set Failsafe Relays to 0x04\n", d.Last);
                 Assert.True(w.Visible);
+
+                // A new window for the node under its new ID reads what it holds
+                w = r.Configure<frmWIOModule_MiniA>(25, "configMiniA");
+                Assert.True(Ui.WaitUntil(() => Text(w, "tbNodeName") == "PUMP9"));
+                Assert.Equal(values, boxes.Select(b => Text(w, b)));
+                Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
             }
         }
 
