@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Drawing;
 using System.Globalization;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using VSPortLib;
@@ -123,16 +121,7 @@ namespace SyreMex
         /// </summary>
         void fillcombox()
         {
-            ArrayList devicelist = new ArrayList();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                devicelist.Add(s);
-            }
-            devicelist.Sort();
-            comList.Items.Clear();
-            comList.Items.AddRange(devicelist.ToArray());
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, Comparer.Default);
         }
 
         private void refreshButton_Click(object sender, EventArgs e)
@@ -159,18 +148,9 @@ namespace SyreMex
                 ncstatuslabel.Text = "No COM port selected";
                 return;
             }
-            serialPort.PortName = comList.Text;
-            serialPort.BaudRate = 9600;
-            serialPort.Parity = Parity.None;
-            serialPort.StopBits = StopBits.One;
-            serialPort.DataBits = 8;
-            serialPort.Handshake = Handshake.None;
-            serialPort.DtrEnable = false;
-            serialPort.RtsEnable = false;
-            serialPort.ReadTimeout = 1;
             try
             {
-                serialPort.Open();
+                SerialLink.Open(serialPort, comList.Text);
             }
             catch (Exception)
             {
@@ -229,49 +209,21 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            if (serialPort.IsOpen)
-            {
-                byte[] bytes = new UTF8Encoding().GetBytes(s + "\r");
-                serialPort.Write(bytes, 0, bytes.Length);
-                while (serialPort.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            SerialLink.WriteLine(serialPort, s);
         }
 
         /// <summary>
-        /// Reads the node checker byte by byte; each complete line is printed and parsed on the
-        /// UI thread.
+        /// Reads the node checker's lines; each is printed and parsed on the UI thread.
         /// </summary>
         void SerialReader()
         {
-            StringBuilder curMsg = new StringBuilder();
-            while (serialReaderEnabled)
-            {
-                try
-                {
-                    while (serialPort.BytesToRead > 0)
-                    {
-                        int data = serialPort.ReadByte();
-                        if (data != -1)
-                        {
-                            curMsg.Append((char)data);
-                            if (data == '\n')
-                            {
-                                string strdata = curMsg.ToString();
-                                while (strdata.Contains("\x1b["))
-                                    strdata = strdata.Remove(strdata.IndexOf('\x1b'), 8);
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(lineReceived));
+        }
 
-                                Invoke(new StringDelegate(terminal_print), strdata);
-                                Invoke(new StringDelegate(StringParser), strdata);
-
-                                curMsg = new StringBuilder();
-                            }
-                        }
-                    }
-                }
-                catch { }
-                Thread.Sleep(1);
-            }
+        private void lineReceived(string line)
+        {
+            terminal_print(line);
+            StringParser(line);
         }
 
         public void terminal_print(string s)
