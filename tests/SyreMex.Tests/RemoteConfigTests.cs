@@ -190,7 +190,7 @@ namespace SyreMex.Tests
                 frmWIOModule_MiniA w = MiniA(r, d);
                 Assert.Equal("Wireless-IO Module Mini-A - Modbus ID 21", w.Text);
                 string[] boxes = { "modbusidbox", "tbNodeName", "cbCheckin", "cbStateChange", "tbScaleLow", "tbScaleHigh", "tbScaleAdj", "cbCommFailSafeTime", "cbMsgFailSafeTime" };
-                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
+                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "0.25", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
                 Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
 
                 string[] values = { "25", "PUMP9", "1 minute", "ON", "4", "20", "0.5", "30", "240" };
@@ -264,12 +264,14 @@ namespace SyreMex.Tests
                             load.FileName = path;
                             Ui.Call(f, "btnLoad_Click");
                         }
-                        return DialogResult.None;
+                        // A dialog that failed stays open: closing it fails the test, not hangs it
+                        return (f is frmBusyWait || !f.Visible) ? DialogResult.None : DialogResult.Cancel;
                     };
                     Ui.Call(w, "saveSettingsToolStripMenuItem_Click");
                     string xml = System.IO.File.ReadAllText(path);
                     Assert.Contains("<name>PUMP2</name>", xml);
                     Assert.Contains("<scalehigh>100</scalehigh>", xml);
+                    Assert.Contains("<scaleadj>0.25</scaleadj>", xml);
 
                     Ui.Get<Control>(w, "tbNodeName").Text = "Other";
                     Ui.Get<Control>(w, "tbScaleHigh").Text = "50";
