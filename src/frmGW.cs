@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using VSPortLib;
@@ -101,16 +100,7 @@ namespace SyreMex
         /// </summary>
         void fillcombox()
         {
-            ArrayList devicelist = new ArrayList();
-            foreach (string s in frmMain.GetPortNames())
-            {
-                devicelist.Add(s);
-            }
-            devicelist.Sort();
-            comList.Items.Clear();
-            comList.Items.AddRange(devicelist.ToArray());
-            if (comList.Items.Count > 0)
-                comList.SelectedIndex = 0;
+            SerialLink.FillPortList(comList, Comparer.Default);
         }
 
         private void refreshButton_Click(object sender, EventArgs e)
@@ -137,18 +127,9 @@ namespace SyreMex
                 gwstatuslabel.Text = "No COM port selected";
                 return;
             }
-            serialPort.PortName = comList.Text;
-            serialPort.BaudRate = 9600;
-            serialPort.Parity = Parity.None;
-            serialPort.StopBits = StopBits.One;
-            serialPort.DataBits = 8;
-            serialPort.Handshake = Handshake.None;
-            serialPort.DtrEnable = false;
-            serialPort.RtsEnable = false;
-            serialPort.ReadTimeout = 1;
             try
             {
-                serialPort.Open();
+                SerialLink.Open(serialPort, comList.Text);
                 gwstatuslabel.Text = serialPort.PortName + " Open";
                 connectButton.Text = "Disconnect";
                 comList.Enabled = false;
@@ -204,13 +185,7 @@ namespace SyreMex
         /// </summary>
         public void SendString(string s)
         {
-            if (serialPort.IsOpen)
-            {
-                byte[] bytes = new UTF8Encoding().GetBytes(s + "\r");
-                serialPort.Write(bytes, 0, bytes.Length);
-                while (serialPort.BytesToWrite > 0)
-                    Application.DoEvents();
-            }
+            SerialLink.WriteLine(serialPort, s);
         }
 
         /// <summary>
@@ -219,34 +194,7 @@ namespace SyreMex
         /// </summary>
         void SerialReader()
         {
-            StringBuilder curMsg = new StringBuilder();
-            while (serialReaderEnabled)
-            {
-                try
-                {
-                    while (serialPort.BytesToRead > 0)
-                    {
-                        int data = serialPort.ReadByte();
-                        if (data != -1)
-                        {
-                            curMsg.Append((char)data);
-                            if (data == '\n')
-                            {
-                                string strdata = curMsg.ToString();
-                                while (strdata.Contains("\x1b["))
-                                    strdata = strdata.Remove(strdata.IndexOf('\x1b'), 8);
-
-                                Invoke(new StringDelegate(terminal_print), strdata);
-                                Invoke(new StringDelegate(StringParser), strdata);
-
-                                curMsg = new StringBuilder();
-                            }
-                        }
-                    }
-                }
-                catch { }
-                Thread.Sleep(1);
-            }
+            SerialLink.ReadLines(serialPort, () => serialReaderEnabled, this, new StringDelegate(s => { terminal_print(s); StringParser(s); }));
         }
 
         public void terminal_print(string s)
