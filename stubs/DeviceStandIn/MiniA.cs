@@ -15,6 +15,8 @@ namespace DeviceStandIn
         public MiniA()
         {
             channels = 1;
+            modeMask = 0;
+            input = new[] { 4000 };
         }
 
         protected override string Info
@@ -46,10 +48,10 @@ namespace DeviceStandIn
 
         protected override string Report()
         {
-            return "ai_mode_mask=00\nai0=0FA0mV"
+            return Inputs()
                 + "\ndi0=0001\ndi1=0000"
                 + "\ndo0=" + relay[0].ToString("X4") + "\ndo1=" + relay[1].ToString("X4")
-                + "\nscaled0=41200000"
+                + Scaled()
                 + "\ncounter0=" + counter[0].ToString("X8") + "\ncounter1=" + counter[1].ToString("X8")
                 + "\nbattery voltage (3600mV)";
         }

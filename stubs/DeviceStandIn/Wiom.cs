@@ -30,8 +30,13 @@ namespace DeviceStandIn
         protected int[] latchOpen = { 0, 1 }, latchPending = { 0, 0 };
         protected bool[] latch = { false, true };
 
-        /// <summary>The reading (V) an analog input sees; a zero value sets offset = reading - value.</summary>
-        const decimal sensorReading = 3.25m;
+        /// <summary>
+        /// What each analog input reads: uA on a 4-20 mA input (its bit set in modeMask), mV on a
+        /// 1-5 V one. A zero value sets offset = value - reading, so the window's "Non-Zeroed
+        /// Reading" (value - offset) is the reading.
+        /// </summary>
+        protected int modeMask = 0x05;
+        protected int[] input = { 12000, 4000, 8000, 3000 };
 
         public Wiom()
         {
@@ -290,20 +295,55 @@ namespace DeviceStandIn
             {
                 if (!decimal.TryParse(w[3], NumberStyles.Float, Inv, out v) || v < 0 || v > 25)
                     return "ZERO: ERROR value out of range";
-                zeroOffset[ch] = sensorReading - v;
+                zeroOffset[ch] = v - reading(ch);
             }
             return "ZERO: OFFS x=" + zeroOffset[ch].ToString(Inv);
+        }
+
+        bool currentInput(int ch)
+        {
+            return (modeMask & (1 << ch)) != 0;
+        }
+
+        /// <summary>An input's reading in mA or V.</summary>
+        decimal reading(int ch)
+        {
+            return input[ch] / 1000m;
+        }
+
+        /// <summary>
+        /// The input's reading with its zero offset and adjustment, in scale units: low at 4 mA / 1 V,
+        /// high at 20 mA / 5 V (0 while scaling is disabled).
+        /// </summary>
+        float scaled(int ch)
+        {
+            decimal x = reading(ch) + zeroOffset[ch] + (decimal)adjust[ch];
+            return (float)(currentInput(ch) ? SyreMex.Scaling.convert_mA_to_units(x, (decimal)scaleLow[ch], (decimal)scaleHigh[ch])
+                : SyreMex.Scaling.convert_V_to_units(x, (decimal)scaleLow[ch], (decimal)scaleHigh[ch]));
+        }
+
+        /// <summary>The check-in dump's analog input lines.</summary>
+        protected string Inputs()
+        {
+            return "ai_mode_mask=" + modeMask.ToString("X2") + string.Concat(Enumerable.Range(0, channels).Select(ch =>
+                "\nai" + ch + "=" + input[ch].ToString("X4") + (currentInput(ch) ? "uA" : "mV")));
+        }
+
+        /// <summary>The check-in dump's scaled readings, as float bits.</summary>
+        protected string Scaled()
+        {
+            return string.Concat(Enumerable.Range(0, channels).Select(ch =>
+                "\nscaled" + ch + "=" + BitConverter.ToUInt32(BitConverter.GetBytes(scaled(ch)), 0).ToString("X8")));
         }
 
         /// <summary>The check-in dump: readings as hex, ended by the battery line.</summary>
         protected virtual string Report()
         {
-            return "ai_mode_mask=05"
-                + "\nai0=2EE0uA\nai1=0FA0mV\nai2=1F40uA\nai3=0BB8mV"
+            return Inputs()
                 + "\nao0=" + ao[0].ToString("X4") + "uA\nao1=" + ao[1].ToString("X4") + "uA\nao2=" + ao[2].ToString("X4") + "uA\nao3=" + ao[3].ToString("X4") + "uA"
                 + "\ndi0=0001\ndi1=0000"
                 + "\ndo0=" + relay[0].ToString("X4") + "\ndo1=" + relay[1].ToString("X4")
-                + "\nscaled0=41200000\nscaled1=3F800000\nscaled2=00000000\nscaled3=00000000"
+                + Scaled()
                 + "\ncounter0=" + counter[0].ToString("X8") + "\ncounter1=" + counter[1].ToString("X8")
                 + "\ninstfreq0=0005\ninstfreq1=0000\nfreq0=0004\nfreq1=0000\nCnt/Minute0=0003\nCnt/Minute1=0000"
                 + "\nbattery voltage (3600mV)";

@@ -179,6 +179,9 @@ namespace SyreMex.Tests
                 Assert.Equal("2", Text(w, "tbScaleLow"));
                 Assert.Equal("20.5", Text(w, "tbScaleHigh"));
                 Assert.Equal("0.5", Text(w, "tbScaleAdj"));
+                // The input reads 4 V, adjusted to 4.5 V: 2 + 3.5 / 4 * 18.5.
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("18.1875", Reading(w, 2));
             });
         }
 
@@ -414,9 +417,10 @@ namespace SyreMex.Tests
                             return;
                         running = true;
                         string first = Text(z, "lbloffset");
-                        Set(z, "zeroval", "1.5");
+                        Set(z, "zeroval", "4.5");
                         Ui.Call(z, "setzero_Click");
-                        string set = Cal(z) + "|" + Text(z, "lbloffset") + "|" + Text(z, "lblnonzeroed");
+                        Ui.Call(w, "btnForceCheckin_Click");
+                        string set = Cal(z) + "|" + Text(z, "lbloffset") + "|" + Text(z, "lblnonzeroed") + "|" + Reading(w, 2);
                         Set(z, "zeroval", "99");
                         Ui.Call(z, "setzero_Click");
                         string refused = Cal(z);
@@ -429,10 +433,11 @@ namespace SyreMex.Tests
                     t.Start();
                     Ui.Call(w, "analogSensorZeroToolStripMenuItem_Click");
                 }
-                // Closing the modal dialog hands the window back to the user.
+                // Closing the modal dialog hands the window back to the user. The input reads 4 V;
+                // zeroed at 4.5 V it reads 87.5 on its 0 to 100 scale.
                 Assert.True(w.Enabled);
-                Assert.Equal(new[] { "Zero Offset: 0 V", "Success|Zero Offset: 1.75 V|Non-Zeroed Reading: -0.25 V", "ERROR: Check Zero Value",
-                    "Zero Offset: 1.75 V", "Success|Zero Offset: 0 V" }, seen);
+                Assert.Equal(new[] { "Zero Offset: 0 V", "Success|Zero Offset: 0.5 V|Non-Zeroed Reading: 4.0 V|87.5", "ERROR: Check Zero Value",
+                    "Zero Offset: 0.5 V", "Success|Zero Offset: 0 V" }, seen);
             });
         }
 

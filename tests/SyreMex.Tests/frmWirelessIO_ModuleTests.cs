@@ -262,7 +262,8 @@ namespace SyreMex.Tests
                 Assert.Equal("1", Reading(w, "reportlist_16bit", 12));
                 Assert.Equal("3", Reading(w, "reportlist_16bit", 18));
                 Assert.Equal("3600", Reading(w, "reportlist_16bit", 22));
-                Assert.Equal("10", Reading(w, "reportlist_32bit", 0));
+                // 12 mA on AI1, scaled 0 to 100.
+                Assert.Equal("50", Reading(w, "reportlist_32bit", 0));
                 Assert.Equal("20", Reading(w, "reportlist_32bit", 5));
                 Assert.Equal(5, w.curCheckinData.Analog_Mode_Mask);
             });
@@ -300,14 +301,17 @@ namespace SyreMex.Tests
             {
                 Set(w, "scalelow1", "-5.5");
                 Set(w, "scalehigh1", "250");
-                Set(w, "adjust1", "0.25");
+                Set(w, "adjust1", "0.5");
                 Ui.Call(w, "setScale_Click");
                 Assert.Equal("Success", Status(w));
                 Connect(w);
                 Assert.Equal("-5.5", Text(w, "scalelow1"));
                 Assert.Equal("250", Text(w, "scalehigh1"));
-                Assert.Equal("0.25", Text(w, "adjust1"));
+                Assert.Equal("0.5", Text(w, "adjust1"));
                 Assert.Equal(250f, w.curCheckinData.getAnalog_Scale_High_Float(1));
+                // AI2 reads 4 V, adjusted to 4.5 V: -5.5 + 3.5 / 4 * 255.5.
+                Ui.Call(w, "updateButton_Click");
+                Assert.Equal("218.0625", Reading(w, "reportlist_32bit", 1));
             });
         }
 
@@ -373,18 +377,21 @@ namespace SyreMex.Tests
                 Assert.True(Ui.WaitUntil(() => Cal(z) == "Success"), Cal(z));
                 Assert.StartsWith("Zero Offset: 0", Text(z, "lbloffset"));
 
-                Set(z, "zeroval", "1.5");
+                // AI1 reads 12 mA; zeroed at 12.5 it reads 53.125 on its 0 to 100 scale.
+                Set(z, "zeroval", "12.5");
                 Ui.Call(z, "setzero_Click");
                 Assert.Equal("Success", Cal(z));
-                Assert.StartsWith("Zero Offset: 1.75 ", Text(z, "lbloffset"));
-                Assert.StartsWith("Non-Zeroed Reading: -0.25 ", Text(z, "lblnonzeroed"));
+                Assert.StartsWith("Zero Offset: 0.5 ", Text(z, "lbloffset"));
+                Assert.StartsWith("Non-Zeroed Reading: 12.0 ", Text(z, "lblnonzeroed"));
+                Ui.Call(w, "updateButton_Click");
+                Assert.Equal("53.125", Reading(w, "reportlist_32bit", 0));
 
                 Set(z, "zeroval", "99");
                 Ui.Call(z, "setzero_Click");
                 Assert.Equal("ERROR: Check Zero Value", Cal(z));
 
                 Ui.Call(z, "readzero_Click");
-                Assert.StartsWith("Zero Offset: 1.75 ", Text(z, "lbloffset"));
+                Assert.StartsWith("Zero Offset: 0.5 ", Text(z, "lbloffset"));
                 Ui.Call(z, "resetzero_Click");
                 Assert.Equal("Success", Cal(z));
                 Assert.StartsWith("Zero Offset: 0 ", Text(z, "lbloffset"));
