@@ -25,6 +25,8 @@ namespace DeviceStandIn
         decimal scaleLow = 0m, scaleHigh = 100m, kfactor = 10m, zeroOffset = 0m, specGrav = 1m;
         decimal calLowUser = 4m, calHighUser = 20m;
         const int calLowCounts = 800, calHighCounts = 4000;
+        /// <summary>The analog loop's raw reading in counts (12 mA, or 3 V on a 1-5 V node, as calibrated at first).</summary>
+        const int loopCounts = 2400;
         int deadband = 0, alarmInterval = 0, alarmSource = 0;
         string alarmHigh = "16000", alarmLow = "Disabled";
         readonly bool[] latchOn = { false, true };
@@ -352,8 +354,13 @@ namespace DeviceStandIn
                 case "turbine":
                     return batt + "\nvolumeI " + volume.ToString("X8") + "\nvolumeF 0.25\nflow1 1.5\nK factor " + kfactor.ToString("0.000", Inv);
             }
-            string loop = family == "15v" ? "420 loop A 3000 mV\nSeq. Num.  = 42" : "420 loop A 12000 uA";
-            return batt + "\n420 loop A 1A3F\n" + loop + "\nscaled loop A 50.000\nalarmHighIsSet 0\nalarmLowIsSet 0\nalarm high threshold " + alarmHigh
+            // The calibration turns counts into mA (mV on a 1-5 V node); the zero offset (mA or V)
+            // is added before the scaling: low at 4 mA / 1 V, high at 20 mA / 5 V.
+            decimal cal = calLowUser + (loopCounts - calLowCounts) * (calHighUser - calLowUser) / (calHighCounts - calLowCounts);
+            decimal scaled = family == "15v" ? SyreMex.Scaling.convert_V_to_units(cal / 1000 + zeroOffset, scaleLow, scaleHigh)
+                : SyreMex.Scaling.convert_mA_to_units(cal + zeroOffset, scaleLow, scaleHigh);
+            string loop = family == "15v" ? "420 loop A " + cal.ToString("0", Inv) + " mV\nSeq. Num.  = 42" : "420 loop A " + (cal * 1000).ToString("0", Inv) + " uA";
+            return batt + "\n420 loop A " + loopCounts.ToString("X4") + "\n" + loop + "\nscaled loop A " + scaled.ToString("0.000", Inv) + "\nalarmHighIsSet 0\nalarmLowIsSet 0\nalarm high threshold " + alarmHigh
                 + "\nalarm low threshold " + alarmLow;
         }
     }

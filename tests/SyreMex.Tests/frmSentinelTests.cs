@@ -240,6 +240,9 @@ namespace SyreMex.Tests
                 Assert.Equal("ft", s.Config(16));
                 Assert.Equal("9.000", s.Config(17));
                 Assert.Equal("1.000", s.Config(18));
+                // The loop reads 12 mA: half way from 1 to 9.
+                s.Press("forcecheckin_Click", s.Get<Button>("a2forcecheckin"));
+                Assert.Equal("5.000", s.Report("a2reportlist", 3));
             }
         }
 
@@ -420,6 +423,9 @@ namespace SyreMex.Tests
                 Assert.Equal("20.5", Ui.Get<Label>(cal, "lblCalHighDisplay").Text);
                 Assert.Equal("0.005000", Ui.Get<Label>(cal, "lblScaleDisplay").Text);
                 Assert.Equal("0.500", Ui.Get<Label>(cal, "lblOffsetDisplay").Text);
+                // The loop's 2400 counts now read 12.5 mA.
+                s.Press("forcecheckin_Click", s.Get<Button>("a2forcecheckin"));
+                Assert.Equal(new[] { "12500", "53.125" }, new[] { s.Report("a2reportlist", 1), s.Report("a2reportlist", 3) });
                 Ui.Call(cal, "btnCalReset_Click");
                 Assert.Equal("20", Ui.Get<Label>(cal, "lblCalHighDisplay").Text);
                 Ui.Call(cal, "btnCalShow_Click");
@@ -437,9 +443,12 @@ namespace SyreMex.Tests
             using (Session s = new Session("sentinel"))
             {
                 frmSensorZero zero = s.Child<frmSensorZero>("zeroToolStripMenuItem_Click", "zero");
-                Set(Ui.Get<TextBox>(zero, "zeroval"), "0.25");
+                Set(Ui.Get<TextBox>(zero, "zeroval"), "0.5");
                 Ui.Call(zero, "setzero_Click");
-                Assert.Equal("0.25", Ui.Get<Label>(zero, "lblZeroOffsetDisplay").Text);
+                Assert.Equal("0.5", Ui.Get<Label>(zero, "lblZeroOffsetDisplay").Text);
+                // The loop's 12 mA, offset to 12.5 mA, on its 0 to 100 scale.
+                s.Press("forcecheckin_Click", s.Get<Button>("a2forcecheckin"));
+                Assert.Equal("53.125", s.Report("a2reportlist", 3));
                 Ui.Call(zero, "resetzero_Click");
                 Assert.Equal("0", Ui.Get<Label>(zero, "lblZeroOffsetDisplay").Text);
                 Ui.Call(zero, "readzero_Click");
@@ -563,7 +572,7 @@ namespace SyreMex.Tests
             using (Session s = new Session("sentinel"))
             {
                 s.Press("forcecheckin_Click", s.Get<Button>("a2forcecheckin"));
-                Assert.Equal("6719", s.Report("a2reportlist", 0));
+                Assert.Equal("2400", s.Report("a2reportlist", 0));
                 Assert.Equal("12000", s.Report("a2reportlist", 1));
                 Assert.Equal("50.000", s.Report("a2reportlist", 3));
                 Assert.Equal("16000", s.Report("a2reportlist", 6));
