@@ -15,6 +15,8 @@ namespace DeviceStandIn
         decimal scaleLow = 0m, scaleHigh = 0m, scaleOffset = 0m, gain = 1m, specGrav = 1m, zeroOffset = 0m;
         decimal calLowUser = 0m, calHighUser = 100m;
         const int calLowCounts = 400, calHighCounts = 3600;
+        /// <summary>The pressure (PSI) the sensor measures, and its span.</summary>
+        const decimal measured = 52.34m, span = 100m;
         string alarmHigh = "80", alarmLow = "Disabled";
 
         public PressureScout()
@@ -44,9 +46,14 @@ namespace DeviceStandIn
             switch (cmd)
             {
                 case "checkin":
-                    decimal psi = 52.34m;
-                    return "Using ID = " + modbusId + "\nsensor mV = 1234 mV\nPSI int = 52\nPSI x100 int = 5234\nalarm1 = 0\nalarm2 = 0\nlow batt = 0\nsensor span = 100"
-                        + "\nerror status = 0\nPSI float = " + psi.ToString(Inv) + "\nscaled 2f = " + psi.ToString(Inv) + "\nalarm threshold high = " + alarmHigh
+                    // The pressure takes the gain and the zero offset. The scaled value is that
+                    // pressure over the specific gravity, scaled (once low and high differ) from low
+                    // at 0 PSI to high at the span, plus the offset.
+                    decimal psi = measured * gain + zeroOffset, head = psi / specGrav;
+                    decimal scaled = scaleLow == scaleHigh ? head : scaleLow + head * (scaleHigh - scaleLow) / span + scaleOffset;
+                    return "Using ID = " + modbusId + "\nsensor mV = 1234 mV\nPSI int = " + (int)psi + "\nPSI x100 int = " + (int)System.Math.Round(psi * 100)
+                        + "\nalarm1 = 0\nalarm2 = 0\nlow batt = 0\nsensor span = " + span
+                        + "\nerror status = 0\nPSI float = " + psi.ToString("0.00", Inv) + "\nscaled 2f = " + scaled.ToString("0.00", Inv) + "\nalarm threshold high = " + alarmHigh
                         + "\nbattery = 3600mV\nalarm threshold low = " + alarmLow;
                 case "program samplecount":
                     if (int.TryParse(arg, out n) && n >= 1) samples = n;

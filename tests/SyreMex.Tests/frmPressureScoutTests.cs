@@ -147,6 +147,9 @@ namespace SyreMex.Tests
                 Set(w, "txtScaleOffset", "1.5");
                 Apply(w);
                 Assert.Equal(new[] { "0", "300", "1.5" }, new[] { Text(w, "txtScaleLow"), Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset") });
+                // 52.34 PSI of the 100 PSI span on 0 to 300, plus 1.5.
+                Ui.Call(w, "btnUpdateRegisters_Click");
+                Assert.Equal(new[] { "52.34", "158.52" }, new[] { Register(w, 8), Register(w, 9) });
             });
         }
 
@@ -163,6 +166,9 @@ namespace SyreMex.Tests
                 Set(sg, "specGravbox", "");
                 Ui.Call(w, "btnRefreshInfo_Click");
                 Assert.Equal("0.850", Text(sg, "specGravbox"));
+                // The unscaled value is the 52.34 PSI over the specific gravity.
+                Ui.Call(w, "btnUpdateRegisters_Click");
+                Assert.Equal(new[] { "52.34", "61.58" }, new[] { Register(w, 8), Register(w, 9) });
             });
         }
 
@@ -190,6 +196,9 @@ namespace SyreMex.Tests
                 Set(w, "txtGain", "1.02");
                 Ui.Call(w, "btnSetGain_Click");
                 Assert.Equal("1.020", Text(w, "txtGain"));
+                // 52.34 PSI times 1.02.
+                Ui.Call(w, "btnUpdateRegisters_Click");
+                Assert.Equal(new[] { "53", "5339", "53.39", "53.39" }, new[] { Register(w, 1), Register(w, 2), Register(w, 8), Register(w, 9) });
                 // The node refuses 1.2; the gain it keeps is shown again.
                 Set(w, "txtGain", "1.2");
                 Ui.Call(w, "btnSetGain_Click");
@@ -228,6 +237,9 @@ namespace SyreMex.Tests
                 Set(zero, "zeroval", "0.15");
                 Ui.Call(zero, "setzero_Click");
                 Assert.Equal(new[] { "Success", "0.15" }, new[] { Text(zero, "zerostatus"), Text(zero, "lblZeroOffsetDisplay") });
+                // 52.34 PSI plus the offset.
+                Ui.Call(w, "btnUpdateRegisters_Click");
+                Assert.Equal(new[] { "52.49", "52.49" }, new[] { Register(w, 8), Register(w, 9) });
                 Set(zero, "lblZeroOffsetDisplay", "");
                 Ui.Call(zero, "readzero_Click");
                 Assert.Equal("0.15", Text(zero, "lblZeroOffsetDisplay"));
