@@ -19,7 +19,11 @@ namespace DeviceStandIn
     /// Nodes by Modbus ID: 1 a HART node (HartNode, with a HART device at polling address 0),
     /// 2 a digital I/O node (LEVELSAVER: two relay channels, state change check-in, failsafe
     /// timers), 3 a Pressure Scout (MINI_ANALOG: alarms, sample count, scaling, zero), 4 a Link
-    /// Scout (RemoteNode.cs).
+    /// Scout (RemoteNode.cs), 5 a two-input analog node (SOURCFF: sensor on times, scaling and zero
+    /// of inputs A and B, state latch, debounce, counters), 6 a turbine flow meter (TURBIN_BIPHASE:
+    /// K-factor, total volume), 7 a Modbus master (TASK_1: program steps and their serial
+    /// settings), 8 a Float Scout (FLOATSCOUT: level zero and level cutoffs) and 9 a specific
+    /// gravity node (SG_SCOUT: analog input A and specific gravity).
     /// </summary>
     class NodeChecker : Device
     {
@@ -35,6 +39,11 @@ namespace DeviceStandIn
             nodes.Add(new TagNode(2, frmMain.DevType.LEVELSAVER));
             nodes.Add(new TagNode(3, frmMain.DevType.MINI_ANALOG));
             nodes.Add(new RemoteNode(4, frmMain.DevType.LINK_SCOUT, "TANKS"));
+            nodes.Add(new TagNode(5, frmMain.DevType.SOURCFF));
+            nodes.Add(new TagNode(6, frmMain.DevType.TURBIN_BIPHASE));
+            nodes.Add(new TagNode(7, frmMain.DevType.TASK_1));
+            nodes.Add(new TagNode(8, frmMain.DevType.FLOATSCOUT));
+            nodes.Add(new TagNode(9, frmMain.DevType.SG_SCOUT));
         }
 
         public override string Answer(string line)
@@ -78,15 +87,18 @@ namespace DeviceStandIn
 
     /// <summary>
     /// A node that keeps its parameters as tag/value pairs (sfConfig.NCConfigTag) in the order it
-    /// reports them, as the node checker's configuration window sends and reads them: the digital
-    /// I/O node and the Pressure Scout.
+    /// reports them, as the node checker's configuration window sends and reads them: every node
+    /// of the node checker but the HART node and the Link Scout.
     /// </summary>
     class TagNode : Node
     {
         protected readonly List<KeyValuePair<byte, byte[]>> values = new List<KeyValuePair<byte, byte[]>>();
-        /// <summary>Zero offset: of the analog input (ZERO) or the pressure (non-standard).</summary>
-        float zeroOffset;
-        const float MeasuredCurrent = 4.02f, MeasuredPressure = 0.35f;
+        /// <summary>Zero offsets of inputs A and B: analog signal, the pressure (non-standard, A) or the Float Scout's level (A).</summary>
+        readonly float[] zeroOffset = new float[2];
+        /// <summary>What the inputs read: the analog signal (mA or V), the pressure, the Float Scout's level in inches.</summary>
+        const float MeasuredCurrent = 4.02f, MeasuredPressure = 0.35f, MeasuredLevel = 100.5f;
+        /// <summary>Counters CLEAR_COUNTER clears by index: the digital inputs', or a turbine's total volume.</summary>
+        protected int counters;
 
         /// <summary>A node kind of a subclass, which sets its own values.</summary>
         protected TagNode()
@@ -113,35 +125,74 @@ namespace DeviceStandIn
             set(sfConfig.NCConfigTag.MODBUS_ID, modbusId);
             set(sfConfig.NCConfigTag.NAME, new byte[10]);
             set(sfConfig.NCConfigTag.RADIO_MODE_SENT, (byte)sfConfig.NCConfigRadioMode.RADIO_SLEEPING);
-            if (type == frmMain.DevType.MINI_ANALOG)
+            if (type == frmMain.DevType.MINI_ANALOG || type == frmMain.DevType.SOURCFF || type == frmMain.DevType.SG_SCOUT)
             {
+                // Analog input A: on time 2 s, 4-20 mA scaled 0 to 100.
                 set(sfConfig.NCConfigTag.SENSOR_ON_A, BitConverter.GetBytes((ushort)40));
                 set(sfConfig.NCConfigTag.SENSOR_POWER_STATUS, 0);
                 set(sfConfig.NCConfigTag.SCALE_TYPE_A, 4);
                 set(sfConfig.NCConfigTag.SCALE_LOW_A, BitConverter.GetBytes((short)0));
                 set(sfConfig.NCConfigTag.SCALE_HIGH_A, BitConverter.GetBytes((short)100));
-                set(sfConfig.NCConfigTag.CHEM_INJ_SPEC_GRAV, BitConverter.GetBytes(1f));
-                set(sfConfig.NCConfigTag.PROGRAM_SAMPLECOUNT, BitConverter.GetBytes((ushort)1));
-                set(sfConfig.NCConfigTag.SENSOR_SCALE2_LOW, BitConverter.GetBytes(0f));
-                set(sfConfig.NCConfigTag.SENSOR_SCALE2_HIGH, BitConverter.GetBytes(0f));
-                set(sfConfig.NCConfigTag.SENSOR_SCALE2_OFFSET, BitConverter.GetBytes(0f));
             }
-            else
+            switch (type)
             {
-                set(sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN, 0);
-                set(sfConfig.NCConfigTag.CHANNEL1_MODE, 0);
-                set(sfConfig.NCConfigTag.CHANNEL2_MODE, 1);
-                set(sfConfig.NCConfigTag.RELAY1_STATUS, 0);
-                set(sfConfig.NCConfigTag.RELAY2_STATUS, 0);
-                set(sfConfig.NCConfigTag.RSD_COMM_FAILSAFE, 0);
-                set(sfConfig.NCConfigTag.RSD_MESG_FAILSAFE, 0);
-                set(sfConfig.NCConfigTag.CHANNEL1_LATCH_STATE, 0);
-                set(sfConfig.NCConfigTag.CHANNEL1_LATCH_DURATION, 0);
-                set(sfConfig.NCConfigTag.CHANNEL2_LATCH_STATE, 0);
-                set(sfConfig.NCConfigTag.CHANNEL2_LATCH_DURATION, 0);
-                set(sfConfig.NCConfigTag.DEBOUNCE1, BitConverter.GetBytes((ushort)50));
-                set(sfConfig.NCConfigTag.DEBOUNCE2, BitConverter.GetBytes((ushort)50));
+                case frmMain.DevType.MINI_ANALOG:
+                    set(sfConfig.NCConfigTag.CHEM_INJ_SPEC_GRAV, BitConverter.GetBytes(1f));
+                    set(sfConfig.NCConfigTag.PROGRAM_SAMPLECOUNT, BitConverter.GetBytes((ushort)1));
+                    set(sfConfig.NCConfigTag.SENSOR_SCALE2_LOW, BitConverter.GetBytes(0f));
+                    set(sfConfig.NCConfigTag.SENSOR_SCALE2_HIGH, BitConverter.GetBytes(0f));
+                    set(sfConfig.NCConfigTag.SENSOR_SCALE2_OFFSET, BitConverter.GetBytes(0f));
+                    break;
+                case frmMain.DevType.LEVELSAVER:
+                    set(sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN, 0);
+                    set(sfConfig.NCConfigTag.CHANNEL1_MODE, 0);
+                    set(sfConfig.NCConfigTag.CHANNEL2_MODE, 1);
+                    set(sfConfig.NCConfigTag.RELAY1_STATUS, 0);
+                    set(sfConfig.NCConfigTag.RELAY2_STATUS, 0);
+                    set(sfConfig.NCConfigTag.RSD_COMM_FAILSAFE, 0);
+                    set(sfConfig.NCConfigTag.RSD_MESG_FAILSAFE, 0);
+                    digitalInputs();
+                    break;
+                case frmMain.DevType.SOURCFF:
+                    // Analog input B: on time 1 s, 1-5 V scaled 0 to 50.
+                    set(sfConfig.NCConfigTag.SENSOR_ON_B, BitConverter.GetBytes((ushort)20));
+                    set(sfConfig.NCConfigTag.SCALE_TYPE_B, 1);
+                    set(sfConfig.NCConfigTag.SCALE_LOW_B, BitConverter.GetBytes((short)0));
+                    set(sfConfig.NCConfigTag.SCALE_HIGH_B, BitConverter.GetBytes((short)50));
+                    digitalInputs();
+                    break;
+                case frmMain.DevType.TURBIN_BIPHASE:
+                    set(sfConfig.NCConfigTag.K_FACTOR, BitConverter.GetBytes(1f));
+                    counters = 1;
+                    break;
+                case frmMain.DevType.TASK_1:
+                    // 9600 baud, 8N1, 200 ms pause, 1000 ms timeout; no program steps yet.
+                    set(sfConfig.NCConfigTag.MODBUS_BAUD, 3);
+                    set(sfConfig.NCConfigTag.MODBUS_UART, 0);
+                    set(sfConfig.NCConfigTag.MODBUS_PAUSE, 4);
+                    set(sfConfig.NCConfigTag.MODBUS_TIMEOUT, 20);
+                    break;
+                case frmMain.DevType.FLOATSCOUT:
+                    // Product and interface level cutoffs, inches.
+                    set(sfConfig.NCConfigTag.SCALE_LOW_C, BitConverter.GetBytes(6f));
+                    set(sfConfig.NCConfigTag.SCALE_HIGH_C, BitConverter.GetBytes(3f));
+                    break;
+                case frmMain.DevType.SG_SCOUT:
+                    set(sfConfig.NCConfigTag.CHEM_INJ_SPEC_GRAV, BitConverter.GetBytes(1f));
+                    break;
             }
+        }
+
+        /// <summary>Two digital inputs: state change latches, debounce (ms) and counters.</summary>
+        void digitalInputs()
+        {
+            set(sfConfig.NCConfigTag.CHANNEL1_LATCH_STATE, 0);
+            set(sfConfig.NCConfigTag.CHANNEL1_LATCH_DURATION, 0);
+            set(sfConfig.NCConfigTag.CHANNEL2_LATCH_STATE, 0);
+            set(sfConfig.NCConfigTag.CHANNEL2_LATCH_DURATION, 0);
+            set(sfConfig.NCConfigTag.DEBOUNCE1, BitConverter.GetBytes((ushort)50));
+            set(sfConfig.NCConfigTag.DEBOUNCE2, BitConverter.GetBytes((ushort)50));
+            counters = 2;
         }
 
         /// <summary>Replaces a tag's value in place, or adds the tag at the end.</summary>
@@ -201,7 +252,7 @@ namespace DeviceStandIn
                         return One(Reply(request, true, null));
                     }
                 case (byte)sfConfig.NCConfigCommand.CLEAR_COUNTER:
-                    return One(Reply(request, p.Length == 1 && p[0] < 2 && get(sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN) != null, null));
+                    return One(Reply(request, p.Length == 1 && p[0] < counters, null));
                 case (byte)sfConfig.NCConfigCommand.NWK_PROVISION:
                     {
                         if (p.Length < 3)
@@ -212,14 +263,19 @@ namespace DeviceStandIn
                     }
                 case (byte)sfConfig.preable.ZERO_CMD:
                     {
-                        // [channel, mode, float]: set at the value given, read, or erase.
-                        if (p.Length < 6 || get(sfConfig.NCConfigTag.SCALE_TYPE_A) == null)
+                        // [channel, mode, float]: set at the value given, read, or erase. The
+                        // Float Scout's offset is added to the level it reads (its window shows
+                        // level - offset as the uncalibrated reading); an analog offset is taken
+                        // off the signal.
+                        bool level = Type == frmMain.DevType.FLOATSCOUT;
+                        if (p.Length < 6 || p[0] < 1 || p[0] > 2 || (get(sfConfig.NCConfigTag.SCALE_TYPE_A) == null && !level))
                             return One(Reply(request, false, null));
+                        float value = BitConverter.ToSingle(p, 2);
                         if (p[1] == (byte)sfConfig.NCConfigMode.CURRENT_4_20_MA || p[1] == (byte)sfConfig.NCConfigMode.VOLTAGE_1_5_V)
-                            zeroOffset = MeasuredCurrent - BitConverter.ToSingle(p, 2);
+                            zeroOffset[p[0] - 1] = level ? value - MeasuredLevel : MeasuredCurrent - value;
                         else if (p[1] == (byte)sfConfig.NCConfigMode.RESET)
-                            zeroOffset = 0;
-                        return One(Reply(request, true, zeroReply(p)));
+                            zeroOffset[p[0] - 1] = 0;
+                        return One(Reply(request, true, zeroReply(p, zeroOffset[p[0] - 1])));
                     }
                 case (byte)sfConfig.ota_cmds.OTA_CMD_NON_STANDARD:
                     {
@@ -227,10 +283,10 @@ namespace DeviceStandIn
                         if (p.Length < 2 || (p[1] & (byte)sfConfig.nc_nonstandard.NONSTANDARD_CAL) == 0 || Type != frmMain.DevType.MINI_ANALOG)
                             return One(Reply(request, false, null));
                         if ((p[1] & (byte)sfConfig.nc_nonstandard.NONSTANDARD_TEMP_ZERO) != 0)
-                            zeroOffset = MeasuredPressure;
+                            zeroOffset[0] = MeasuredPressure;
                         else if ((p[1] & (byte)sfConfig.nc_nonstandard.NONSTANDARD_CAL_RESET) != 0)
-                            zeroOffset = 0;
-                        return One(Reply(request, true, zeroReply(p)));
+                            zeroOffset[0] = 0;
+                        return One(Reply(request, true, zeroReply(p, zeroOffset[0])));
                     }
                 default:
                     return One(Reply(request, false, null));
@@ -238,12 +294,12 @@ namespace DeviceStandIn
         }
 
         /// <summary>The request's first two bytes, then the zero offset.</summary>
-        byte[] zeroReply(byte[] p)
+        static byte[] zeroReply(byte[] p, float offset)
         {
             byte[] reply = new byte[6];
             reply[0] = p[0];
             reply[1] = p[1];
-            BitConverter.GetBytes(zeroOffset).CopyTo(reply, 2);
+            BitConverter.GetBytes(offset).CopyTo(reply, 2);
             return reply;
         }
 

@@ -53,6 +53,7 @@ namespace DeviceStandIn
                     set(sfConfig.NCConfigTag.CHANNEL1_MODE, 0);
                     set(sfConfig.NCConfigTag.CHANNEL2_MODE, 0);
                     set(sfConfig.NCConfigTag.SCALE_TYPE_A, (byte)sfConfig.NCConfigMode.VOLTAGE_1_5_V);
+                    counters = 2;
                     break;
                 case frmMain.DevType.LINK_SCOUT:
                     set(sfConfig.NCConfigTag.CHECKIN_SENT, BitConverter.GetBytes((ushort)120));

@@ -9,11 +9,13 @@ namespace SyreMex.Tests
     /// The NodeChecker Utility, opened from the main window's row, against the "nodechecker"
     /// stand-in picked in its port list, and the node configuration window its Configure button
     /// opens. The stand-in's nodes: Modbus ID 1 a HART node, 2 a digital I/O node (LEVELSAVER),
-    /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout.
+    /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout, 5 a two-input analog node (SOURCFF),
+    /// 6 a turbine (TURBIN_BIPHASE), 7 a Modbus master (TASK_1), 8 a Float Scout, 9 a specific
+    /// gravity node (SG_SCOUT).
     /// </summary>
     public class frmNodeCheckerTests
     {
-        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3;
+        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9;
 
         /// <summary>The node checker window connected, and a node configured.</summary>
         sealed class NC : IDisposable
@@ -48,6 +50,25 @@ namespace SyreMex.Tests
             public void Press(string handler)
             {
                 Ui.Call(Config, handler);
+            }
+
+            /// <summary>
+            /// Clicks a button or menu item as the user can: it must be shown and enabled in the
+            /// layout of the node's device type.
+            /// </summary>
+            public void Click(string name)
+            {
+                ToolStripItem item = Get<object>(name) as ToolStripItem;
+                if (item != null)
+                {
+                    for (ToolStripItem i = item; i != null; i = i.OwnerItem)
+                        Assert.True(i.Available && i.Enabled, i.Name);
+                    item.PerformClick();
+                    return;
+                }
+                Button button = Get<Button>(name);
+                Assert.True(button.Visible && button.Enabled, name);
+                button.PerformClick();
             }
 
             public void Refresh()
@@ -129,10 +150,10 @@ namespace SyreMex.Tests
         {
             using (NC n = new NC(0))
             {
-                Ui.Get<NumericUpDown>(n.Checker, "modbusidbox").Value = 9;
+                Ui.Get<NumericUpDown>(n.Checker, "modbusidbox").Value = 99;
                 Ui.Call(n.Checker, "configurebtn_Click");
                 Assert.Null(Ui.Get<frmNodeChecker_config>(n.Checker, "config"));
-                Assert.Equal("Modbus ID 9 was not found", Ui.Get<StatusStrip>(n.Checker, "statusStrip1").Items[0].Text);
+                Assert.Equal("Modbus ID 99 was not found", Ui.Get<StatusStrip>(n.Checker, "statusStrip1").Items[0].Text);
             }
         }
 
@@ -229,14 +250,14 @@ namespace SyreMex.Tests
         [Fact]
         public void SensorOnTimeIsSentInFiftyMillisecondStepsOrAlwaysOn()
         {
-            using (NC n = new NC(PRESSURE_SCOUT))
+            using (NC n = new NC(SPECIFIC_GRAVITY))
             {
                 n.SetText("sensoronbox", "1.23");
-                n.Press("setsensorontime_Click");
+                n.Click("setsensorontime");
                 Assert.Equal(new[] { "1.25", "1.25" }, new[] { n.Text("sensoronbox"), n.Row("Sensor A On Time (sec)") });
                 Assert.Equal("Set Sensor On Time to 1.25 seconds", n.LastChange);
                 n.Check("alwaysonsensor", true);
-                n.Press("setsensorontime_Click");
+                n.Click("setsensorontime");
                 n.Refresh();
                 Assert.Equal(new[] { "Always On", "ALWAYS ON", "" }, new[] { n.Row("Sensor A On Time (sec)"), n.Row("Sensor Power"), n.Text("sensoronbox") });
                 // The node goes back to a 3 s on time: the box shows the time read, not the
@@ -246,9 +267,11 @@ namespace SyreMex.Tests
                 Assert.Equal("3", n.Text("sensoronbox"));
                 Assert.False(n.Get<CheckBox>("alwaysonsensor").Checked);
 
-                n.Configure(HART);
+                // Input B of the analog node.
+                n.Configure(ANALOG);
+                Assert.Equal("1", n.Row("Sensor B On Time (sec)"));
                 n.SetText("sensoronboxB", "0.5");
-                n.Press("setsensorontimeB_Click");
+                n.Click("setsensorontimeB");
                 n.Refresh();
                 Assert.Equal("0.5", n.Row("Sensor B On Time (sec)"));
             }
@@ -269,17 +292,17 @@ namespace SyreMex.Tests
         [Fact]
         public void AnalogScalingKeepsNegativeValues()
         {
-            using (NC n = new NC(PRESSURE_SCOUT))
+            using (NC n = new NC(ANALOG))
             {
                 Assert.Equal(new[] { "4-20mA", "0", "100" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value"), n.Row("Scale A High Value") });
                 n.SetText("scalelowboxA", "-10");
                 n.SetText("scalehighboxA", "250");
                 n.Select("scaletypeboxA", 2);
-                n.Press("setscalevaluesA_Click");
+                n.Click("setscalevaluesA");
                 n.Refresh();
                 Assert.Equal(new[] { "1-5V", "-10", "250" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value"), n.Row("Scale A High Value") });
                 n.Select("scaletypeboxA", 0);
-                n.Press("setscalevaluesA_Click");
+                n.Click("setscalevaluesA");
                 n.Refresh();
                 Assert.Equal(new[] { "None", "N/A" }, new[] { n.Row("Scale A Type"), n.Row("Scale A Low Value") });
             }
@@ -288,21 +311,27 @@ namespace SyreMex.Tests
         [Fact]
         public void AnalogZeroIsSetReadAndErased()
         {
-            using (NC n = new NC(PRESSURE_SCOUT))
+            using (NC n = new NC(ANALOG))
             {
                 n.Get<RadioButton>("btn420").Checked = true;
                 n.SetText("zeroval", "4");
-                n.Press("setzero_Click");
-                Assert.Equal("Success. Zero Offset: " + (4.02f - 4f).ToString(), n.Text("lblOffset"));
-                n.Press("resetzero_Click");
-                n.Press("readzero_Click");
-                Assert.Equal("Success. Zero Offset: 0", n.Text("lblOffset"));
-                // In scaled units the value typed is sent as mA and logged as typed.
+                n.Click("setzero");
+                Assert.Equal("Success. Zero Offset: " + (4.02f - 4f).ToString(), n.Text("zerolabel"));
+                // Each input keeps its own offset.
+                n.Get<RadioButton>("chBbutton").Checked = true;
+                n.Click("readzero");
+                Assert.Equal("Success. Zero Offset: 0", n.Text("zerolabel"));
+                n.Get<RadioButton>("chAbutton").Checked = true;
+                n.Click("resetzero");
+                n.Click("readzero");
+                Assert.Equal("Success. Zero Offset: 0", n.Text("zerolabel"));
+                // In scaled units the value typed is sent as mA, logged as typed, and the offset
+                // shown in units: 50 of 0-100 is 12 mA, an offset of -7.98 mA is -74.875.
                 n.Get<RadioButton>("btnScaled").Checked = true;
                 Assert.Equal("units", n.Text("units"));
                 n.SetText("zeroval", "50");
-                n.Press("setzero_Click");
-                Assert.Equal("Success. Zero Offset: " + (4.02f - 12f).ToString(), n.Text("lblOffset"));
+                n.Click("setzero");
+                Assert.Equal("Success. Zero Offset: -74.875", n.Text("zerolabel"));
                 Assert.Equal("Zeroed Sensor A at 50 units", n.LastChange);
             }
         }
@@ -437,47 +466,63 @@ namespace SyreMex.Tests
         }
 
         [Fact]
-        public void CheckinCountersKFactorLatchDebounceStepsNetworkAndSpecificGravity()
+        public void CheckinAndCountersAreAskedForAndCtrlDOpensTheTerminal()
         {
             using (NC n = new NC(DIGITAL))
             {
-                n.Press("forceCheckin_Click");
+                n.Click("forceCheckin");
                 Assert.Equal("Success", n.Status);
-                n.Press("zeroBothCountersToolStripMenuItem_Click");
+                n.Click("zeroBothCountersToolStripMenuItem");
                 Assert.Equal(new[] { "Zeroed Counter 1", "Zeroed Counter 2" }, n.Config.changeLog.Cast<string>().Skip(n.Config.changeLog.Count - 2));
-                n.SetText("kfactor", "2.5");
-                n.Press("setkfactor_Click");
 
+                // Ctrl+D opens the node checker's terminal; closing the window closes its children.
                 frmGW_ota_config_HART_statelatch latch = n.Get<frmGW_ota_config_HART_statelatch>("stateLatch");
-                n.Press("stateChangeLatchSettingsToolStripMenuItem_Click");
+                Ui.Call(n.Config, "frmNodeChecker_config_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.D));
+                Assert.True(Ui.Get<frmDebug>(n.Checker, "debug").Visible);
+                n.Config.Close();
+                Assert.True(latch.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void StateLatchAndDebounceAreSetAndReadBack()
+        {
+            using (NC n = new NC(ANALOG))
+            {
+                frmGW_ota_config_HART_statelatch latch = n.Get<frmGW_ota_config_HART_statelatch>("stateLatch");
+                n.Click("stateChangeLatchSettingsToolStripMenuItem");
                 Assert.True(latch.Visible);
                 Ui.Get<CheckBox>(latch, "chkLatch1").Checked = true;
                 Ui.Get<NumericUpDown>(latch, "latchDuration1").Value = 30;
                 Ui.Call(latch, "btnSet_Click");
                 frmGW_ota_config_HART_debounce debounce = n.Get<frmGW_ota_config_HART_debounce>("debounce");
+                n.Click("digitalInputDebounceToolStripMenuItem");
+                Assert.Equal("50", debounce.debounce_Values[0].Text);
                 debounce.debounce_Values[0].Text = "100";
                 Ui.Call(debounce, "btnSet_Click");
 
-                // A program step (function 3, holding register 40001, 2 registers, Modbus ID 5).
-                n.Select("funccodebox2", 2);
-                n.SetText("addrbox2", "1");
-                n.SetText("regcountbox2", "2");
-                n.SetText("mbdeviceidbox", "5");
-                n.Press("addnewstep2_Click");
-                ListViewItem step = n.Get<ListView>("modbussteps2").Items[0];
-                Assert.Equal(new[] { "5", "03", "40001", "2", "Not Saved" }, step.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text));
-                n.Select("baudbox2", 3);
-                n.Select("uartbox2", 0);
-                n.SetText("cmdpause2", "200");
-                n.SetText("cmdtimeout2", "1000");
-                Ui.Call(n.Config, "writenewsteps_Click", n.Get<Button>("writenewsteps2"), EventArgs.Empty);
-                Assert.Equal("Saved 1 Program Steps", n.LastChange);
-                Ui.Call(n.Config, "readcurrentsteps_Click", n.Get<Button>("readcurrentsteps2"), EventArgs.Empty);
-                step = n.Get<ListView>("modbussteps2").Items[0];
-                Assert.Equal(new[] { "5", "03", "40001", "2", "Saved" }, step.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text));
-                Assert.Equal(new[] { "9600", "200" }, new[] { n.Text("baudbox2"), n.Text("cmdpause2") });
-                Assert.Equal(new[] { "2.5", "100" }, new[] { n.Row("K Factor"), debounce.debounce_Values[0].Text });
+                Ui.Get<CheckBox>(latch, "chkLatch1").Checked = false;
+                debounce.debounce_Values[0].Text = "";
+                n.Refresh();
                 Assert.True(Ui.Get<CheckBox>(latch, "chkLatch1").Checked);
+                Assert.Equal(new[] { "30", "100" }, new[] { Ui.Get<NumericUpDown>(latch, "latchDuration1").Value.ToString(), debounce.debounce_Values[0].Text });
+            }
+        }
+
+        [Fact]
+        public void TurbineKFactorTotalVolumeAndNetworkAreSet()
+        {
+            using (NC n = new NC(TURBINE))
+            {
+                Assert.Equal("1", n.Row("K Factor"));
+                n.SetText("kfactor", "2.5");
+                n.Click("setkfactor");
+                n.SetText("kfactor", "");
+                n.Refresh();
+                Assert.Equal(new[] { "2.5", "2.5" }, new[] { n.Row("K Factor"), n.Text("kfactor") });
+
+                n.Click("zeroTotalVolumeToolStripMenuItem");
+                Assert.Equal(new[] { "Success", "Zeroed Total Volume" }, new[] { n.Status, n.LastChange });
 
                 n.Dialogs.OnForm = f =>
                 {
@@ -485,19 +530,130 @@ namespace SyreMex.Tests
                     Ui.Call(f, "btnProvision_Click");
                     return DialogResult.None;
                 };
-                n.Press("networkProvisioningToolStripMenuItem_Click");
+                n.Click("networkProvisioningToolStripMenuItem");
                 Assert.Equal("7", n.Row("Radio Network"));
+            }
+        }
 
+        [Fact]
+        public void ModbusProgramStepsAreEditedSavedToAFileWrittenAndReadBack()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ncsteps-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                using (NC n = new NC(MODBUS))
+                {
+                    ListView steps = n.Get<ListView>("modbussteps2");
+                    Func<int, string[]> step = i => steps.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(x => x.Text).ToArray();
+                    // Function 3, holding register 40001, 2 registers, Modbus ID 5; then function
+                    // 4, input register 30010.
+                    n.Select("funccodebox2", 2);
+                    n.SetText("addrbox2", "1");
+                    n.SetText("regcountbox2", "2");
+                    n.SetText("mbdeviceidbox", "5");
+                    n.Click("addnewstep2");
+                    n.Select("funccodebox2", 3);
+                    n.SetText("addrbox2", "10");
+                    n.SetText("regcountbox2", "1");
+                    n.Click("addnewstep2");
+                    Assert.Equal(new[] { "5", "03", "40001", "2", "Not Saved" }, step(0));
+                    Assert.Equal(new[] { "5", "04", "30010", "1", "Not Saved" }, step(1));
+                    // Only the checked step moves and changes device.
+                    steps.Items[0].Checked = true;
+                    steps.Items[2].Checked = true;
+                    Assert.False(steps.Items[2].Checked);
+                    n.Click("incrAddr2");
+                    n.Click("incrAddr2");
+                    n.Click("decrAddr2");
+                    n.SetText("changedevicebox2", "6");
+                    n.Click("setmbdeviceid");
+                    Assert.Equal(new[] { "6", "03", "40002", "2" }, step(0).Take(4));
+                    Assert.Equal("30010", step(1)[2]);
+
+                    FileDialog(n, "saveConfigDialog", file);
+                    n.Click("savetoFile2");
+                    Assert.Equal(new[] { "6,03,40002,2", "5,04,30010,1" }, System.IO.File.ReadAllLines(file));
+                    n.Click("mbcheckall2");
+                    n.Click("deletechecked2");
+                    Assert.Equal("", step(0)[1]);
+                    FileDialog(n, "openConfigDialog", file);
+                    n.Click("loadfromFile2");
+                    Assert.Equal(new[] { "5", "04", "30010", "1", "Not Saved" }, step(1));
+
+                    n.Select("baudbox2", 2);
+                    n.SetText("cmdpause2", "100");
+                    n.Click("writenewsteps2");
+                    Assert.Equal("Saved 2 Program Steps", n.LastChange);
+                    n.Click("deleteall2");
+                    n.Select("baudbox2", 0);
+                    n.Click("readcurrentsteps2");
+                    Assert.Equal(new[] { "6", "03", "40002", "2", "Saved" }, step(0));
+                    Assert.Equal(new[] { "5", "04", "30010", "1", "Saved" }, step(1));
+                    Assert.Equal(new[] { n.Get<ComboBox>("baudbox2").Items[2].ToString(), "100" }, new[] { n.Text("baudbox2"), n.Text("cmdpause2") });
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        /// <summary>Answers the window's file dialog with this file.</summary>
+        static void FileDialog(NC n, string dialog, string file)
+        {
+            n.Dialogs.OnForm = f =>
+            {
+                FileDialog fd = n.Get<FileDialog>(dialog);
+                Ui.Get<ComboBox>(fd, "fileNameComboBox").Text = file;
+                Ui.Get<Button>(fd, "openSaveButton").PerformClick();
+                return DialogResult.None;
+            };
+        }
+
+        [Fact]
+        public void FloatScoutLevelIsCalibratedAndItsCutoffsSet()
+        {
+            using (NC n = new NC(FLOAT_SCOUT))
+            {
+                frmNodeChecker_config_floatScout_cal cal = n.Get<frmNodeChecker_config_floatScout_cal>("floatScoutcal");
+                Assert.Equal(new[] { "6", "3" }, new[] { cal.prodLvlCutoff.Text, cal.intLvlCutoff.Text });
+                n.Click("floatScoutCalibrationToolStripMenuItem");
+                Assert.True(cal.Visible);
+                // The node reads 100.5 in (8 ft 4.5 in) where the level is 10 ft.
+                cal.zeroval_ft.Text = "10";
+                cal.zeroval_in.Text = "0";
+                Ui.Call(cal, "btnCalibrate_Click");
+                Assert.Equal(new[] { "Success", "Level Offset: 1 ft  7.5 in", "Uncalibrated Reading: 8 ft  4.5 in" }, new[] { cal.calstatus.Text, cal.lbloffset.Text, cal.lblnonzeroed.Text });
+                Assert.Equal("Calibrated Float Scout level to 120 in", n.LastChange);
+                cal.lbloffset.Text = "";
+                Ui.Call(cal, "btnReadOffset_Click");
+                Assert.Equal("Level Offset: 1 ft  7.5 in", cal.lbloffset.Text);
+
+                cal.prodLvlCutoff.Text = "12";
+                cal.intLvlCutoff.Text = "4.5";
+                Ui.Call(cal, "btnSetCutoffs_Click");
+                Assert.Equal("Success", cal.calstatus.Text);
+                cal.prodLvlCutoff.Text = cal.intLvlCutoff.Text = "";
+                n.Refresh();
+                Assert.Equal(new[] { "12", "4.5" }, new[] { cal.prodLvlCutoff.Text, cal.intLvlCutoff.Text });
+            }
+        }
+
+        [Fact]
+        public void SpecificGravityIsSetAndRead()
+        {
+            using (NC n = new NC(SPECIFIC_GRAVITY))
+            {
                 frmSpecGravity sg = n.Get<frmSpecGravity>("specGravity");
+                n.Click("specificGravityToolStripMenuItem");
+                Assert.True(sg.Visible);
+                Assert.Equal("1.000", sg.specGravbox.Text);
                 sg.specGravbox.Text = "1.250";
                 Ui.Call(sg, "btnSetSG_Click");
                 Assert.Equal("1.250", n.Row("Specific Gravity"));
-
-                // Ctrl+D opens the node checker's terminal; closing the window closes its children.
-                Ui.Call(n.Config, "frmNodeChecker_config_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.D));
-                Assert.True(Ui.Get<frmDebug>(n.Checker, "debug").Visible);
-                n.Config.Close();
-                Assert.True(latch.IsDisposed);
+                sg.specGravbox.Text = "";
+                Ui.Call(sg, "btnReadSG_Click");
+                Assert.Equal("1.250", sg.specGravbox.Text);
             }
         }
             [Fact]
