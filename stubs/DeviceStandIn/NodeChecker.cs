@@ -88,7 +88,7 @@ namespace DeviceStandIn
     /// <summary>
     /// A node that keeps its parameters as tag/value pairs (sfConfig.NCConfigTag) in the order it
     /// reports them, as the node checker's configuration window sends and reads them: every node
-    /// of the node checker but the HART node and the Link Scout.
+    /// of the node checker but the HART node (RemoteNode.cs builds on it).
     /// </summary>
     class TagNode : Node
     {
