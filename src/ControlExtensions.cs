@@ -13,5 +13,16 @@ namespace SyreMex
         {
             typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, enable, null);
         }
+
+        /// <summary>
+        /// Shows a text in an editable list box and selects the entry of that text, or none, so
+        /// what is shown is what a Set sends (Mono rewrites neither the text on the same index nor
+        /// the index on a text that is no entry).
+        /// </summary>
+        public static void ShowChoice(this ComboBox box, string text)
+        {
+            box.SelectedIndex = box.Items.IndexOf(text);
+            box.Text = text;
+        }
     }
 }

@@ -91,16 +91,8 @@ namespace SyreMex
         {
             decimal seconds = tenths ? interval * 6 : interval;
             int index = Array.IndexOf(checkinSeconds, seconds);
-            if (index >= 0)
-            {
-                checkinbox.SelectedIndex = index;
-                a2configlist.Items[12].SubItems[1].Text = checkinbox.Text;
-            }
-            else
-            {
-                checkinbox.Text = seconds.ToString() + " seconds";
-                a2configlist.Items[12].SubItems[1].Text = checkinbox.Text;
-            }
+            checkinbox.ShowChoice(index >= 0 ? checkinbox.Items[index].ToString() : seconds.ToString() + " seconds");
+            a2configlist.Items[12].SubItems[1].Text = checkinbox.Text;
         }
         /// <summary>
         /// The seconds of each checkinbox entry, in list order.
@@ -641,7 +633,7 @@ namespace SyreMex
             radiomodebox.Text = xml_Settings.findElementGetChildText("radiomode");
             modbusidbox.Text = xml_Settings.findElementGetChildText("modbusid");
             nodenamebox.Text = xml_Settings.findElementGetChildText("name");
-            checkinbox.Text = xml_Settings.findElementGetChildText("checkin");
+            checkinbox.ShowChoice(xml_Settings.findElementGetChildText("checkin"));
             bar.Value += localstep;
 
             if (offline || (setModbusID() && setNodeName() && setCheckin() && setRadio()))

@@ -29,51 +29,41 @@ namespace SyreMex
             // The cast drops any fraction before matching, so 5.9 takes the 5 second case.
             switch ((int)checkin)
             {
-                // Each interval's index must match the switch in setCheckin. The 5 and 15 second
-                // entries sit at indices 7 and 8, after the minute entries.
+                // Each interval's text must be the list entry whose index the switch in setCheckin
+                // sends as that interval.
                 case 5:
-                    checkinbox.SelectedIndex = 7;
                     mbconfiglist.Items[13].SubItems[1].Text = "5 seconds";
                     break;
                 case 15:
-                    checkinbox.SelectedIndex = 8;
                     mbconfiglist.Items[13].SubItems[1].Text = "15 seconds";
                     break;
                 case 60:
-                    checkinbox.SelectedIndex = 0;
                     mbconfiglist.Items[13].SubItems[1].Text = "1 minute";
                     break;
                 case 120:
-                    checkinbox.SelectedIndex = 1;
                     mbconfiglist.Items[13].SubItems[1].Text = "2 minutes";
                     break;
                 case 270:
-                    checkinbox.SelectedIndex = 2;
                     mbconfiglist.Items[13].SubItems[1].Text = "4.5 minutes";
                     break;
                 case 600:
-                    checkinbox.SelectedIndex = 3;
                     mbconfiglist.Items[13].SubItems[1].Text = "10 minutes";
                     break;
                 case 900:
-                    checkinbox.SelectedIndex = 4;
                     mbconfiglist.Items[13].SubItems[1].Text = "15 minutes";
                     break;
                 case 1800:
-                    checkinbox.SelectedIndex = 5;
                     mbconfiglist.Items[13].SubItems[1].Text = "30 minutes";
                     break;
                 case 3600:
-                    checkinbox.SelectedIndex = 6;
                     mbconfiglist.Items[13].SubItems[1].Text = "60 minutes";
                     break;
-                // Any other interval is shown as free text in seconds, and this code sets no list
-                // index for it.
+                // Any other interval is shown as free text in seconds, with no list entry selected.
                 default:
-                    checkinbox.Text = checkin.ToString() + " seconds";
                     mbconfiglist.Items[13].SubItems[1].Text = checkin.ToString() + " seconds";
                     break;
             }
+            checkinbox.ShowChoice(mbconfiglist.Items[13].SubItems[1].Text);
 
         }
         /// <summary>
@@ -847,11 +837,11 @@ namespace SyreMex
                     case 8:
                         retval = mbcommand(WIOMCommand.CHECKIN_INTERVAL, "program checkin 15", 5);
                         break;
-                    // A value typed into the box is sent as whole seconds and accepted only from 5
-                    // to 7200.
+                    // A value typed into the box (or read back as "N seconds") is sent as whole
+                    // seconds and accepted only from 5 to 7200.
                     default:
                         ushort sec = 0;
-                        if ((ushort.TryParse(checkinbox.Text, out sec) == true) && (sec >= 5) && (sec <= 7200))
+                        if ((ushort.TryParse(checkinbox.Text.Replace("seconds", "").Trim(), out sec) == true) && (sec >= 5) && (sec <= 7200))
                         {
                             retval = mbcommand(WIOMCommand.CHECKIN_INTERVAL, "program checkin " + sec.ToString(), 5);
                         }

@@ -479,7 +479,7 @@ namespace SyreMex
             radiorangebox.Text = XMLImporter.findElementGetChildText("range");
             if (!offline && !setRadioRange()) return false;
             bar.Value += stepSize;
-            checkinbox.Text = XMLImporter.findElementGetChildText("checkin");
+            checkinbox.ShowChoice(XMLImporter.findElementGetChildText("checkin"));
             if (!offline && !setCheckin()) return false;
             bar.Value += stepSize;
             nodenamebox.Text = XMLImporter.findElementGetChildText("name");

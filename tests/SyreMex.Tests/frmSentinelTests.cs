@@ -158,6 +158,33 @@ namespace SyreMex.Tests
                 box.Text = "45";
                 s.Press("setcheckininterval_Click");
                 Assert.Equal("45 seconds", s.Config(12));
+
+                // A read-back or loaded interval replaces the list choice shown, and Set sends it
+                // (read back after another choice, which the read-back must replace in turn).
+                Func<string> setAndReadBack = () =>
+                {
+                    s.Press("setcheckininterval_Click");
+                    box.SelectedItem = "1 minute";
+                    s.Press("btnConnectUpdate_Click");
+                    return box.Text;
+                };
+                box.SelectedItem = "5 seconds";
+                s.Press("btnConnectUpdate_Click");
+                Assert.Equal("45 seconds", box.Text);
+                Assert.Equal("45 seconds", setAndReadBack());
+                string path = Path.GetTempFileName();
+                try
+                {
+                    ProgressBar bar = new ProgressBar { Maximum = 100 };
+                    Assert.True(((ImportExport_PrimarySettings)s.Window).exportSettings(path, 30, bar, false));
+                    box.SelectedItem = "5 seconds";
+                    Assert.True(((ImportExport_PrimarySettings)s.Window).importSettings(path, 30, bar, true));
+                    Assert.Equal("45 seconds", setAndReadBack());
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
             }
         }
 

@@ -221,6 +221,27 @@ namespace SyreMex.Tests
                 Assert.Equal("Success", Status(w));
                 Connect(w);
                 Assert.Equal("300 seconds", Row(w, 13));
+
+                // Set sends the read-back "300 seconds" as it is shown, and Load sends the saved one
+                // rather than the list choice shown before.
+                Ui.Call(w, "setcheckininterval_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal("300 seconds", Text(w, "checkinbox"));
+                string path = System.IO.Path.GetTempFileName();
+                try
+                {
+                    ProgressBar bar = new ProgressBar { Maximum = 100 };
+                    Assert.True(((ImportExport_PrimarySettings)w).exportSettings(path, 10, bar, false));
+                    Ui.Get<ComboBox>(w, "checkinbox").SelectedIndex = 7;
+                    Ui.Call(w, "setcheckininterval_Click");
+                    Assert.Equal("5 seconds", Row(w, 13));
+                    Assert.True(((ImportExport_PrimarySettings)w).importSettings(path, 10, bar, false));
+                    Assert.Equal("300 seconds", Row(w, 13));
+                }
+                finally
+                {
+                    System.IO.File.Delete(path);
+                }
             });
         }
 
