@@ -116,7 +116,7 @@ namespace SyreMex
             fastpoll.switchMap(sent_type);
             switchConfig();
 
-            SENTINELlog = new Logger("SENTINEL_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log", frmMain.LogsDir);
+            SENTINELlog = new Logger("SENTINEL_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".log", frmMain.LogsDir);
             SENTINELlog.Open();
 
             if (port != null)

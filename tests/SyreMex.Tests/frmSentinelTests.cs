@@ -97,6 +97,25 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void TwoSentinelRowsOpenedOneAfterTheOtherBothShowAWindow()
+        {
+            using (frmMain main = new frmMain())
+            {
+                Form first = main.OpenProduct("Sentinel Analog (4-20mA)");
+                Form second = main.OpenProduct("Sentinel HART™");
+                try
+                {
+                    Assert.True(first.Visible && second.Visible);
+                }
+                finally
+                {
+                    first.Close();
+                    second.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void WrongFirmwareIsNamedByItsStrapCodeAndAModbusNodeClosesTheWindow()
         {
             using (Session s = new Session("sentinel_strap4"))
