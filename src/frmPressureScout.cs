@@ -895,17 +895,20 @@ namespace SyreMex
                     {
                         String[] cals;
                         cals = s.Split(' ');
-                        // The high-value line only updates the display. The SCALE/OFFS line ends
-                        // the command, so the HIGH, SHOW and RESET replies are expected to include
-                        // it.
-                        if (cals.Length == 4 && s.Contains("CH") && s.Contains("UH"))
+                        // The low-value (show and reset) and high-value lines only update the
+                        // displays. The SCALE/OFFS line ends the command, so the HIGH, SHOW and
+                        // RESET replies are expected to include it.
+                        if (cals.Length == 4 && (s.Contains("CH") && s.Contains("UH") || s.Contains("CL") && s.Contains("UL")))
                         {
                             String[] vals;
                             vals = cals[3].Split('=');
                             decimal value;
                             if (decimal.TryParse(vals[1], out value))
                             {
-                                calfrm.updateCalHighDisplay(value);
+                                if (s.Contains("CL"))
+                                    calfrm.updateCalLowDisplay(value);
+                                else
+                                    calfrm.updateCalHighDisplay(value);
                             }
                         }
                         else if (cals.Length == 4 && s.Contains("SCALE") && s.Contains("OFFS"))

@@ -96,18 +96,20 @@ namespace SyreMex
 
         /// <summary>
         /// "Turn ON" powers the sensor (the node holds its check-ins meanwhile) and "Turn OFF"
-        /// powers it down; an always-on sensor has nothing to switch. The owner's parser sets the
-        /// caption from the reply.
+        /// powers it down; an always-on sensor has nothing to switch. A command the node answers
+        /// turns the caption over (an owner's parser may also set it from the reply).
         /// </summary>
         private void sensorpower_Click(object sender, EventArgs e)
         {
             if (sensorpower.Text == "Turn ON")
             {
-                runCommand(SerialCommand.SENSOR, "sensor on", "Turning sensor power on...");
+                if (runCommand(SerialCommand.SENSOR, "sensor on", "Turning sensor power on..."))
+                    sensorpower.Text = "Turn OFF";
             }
             else if (sensorpower.Text == "Turn OFF")
             {
-                runCommand(SerialCommand.SENSOR, "sensor off", "Turning sensor power off...");
+                if (runCommand(SerialCommand.SENSOR, "sensor off", "Turning sensor power off..."))
+                    sensorpower.Text = "Turn ON";
             }
         }
 

@@ -1366,15 +1366,19 @@ namespace SyreMex
                     {
                         split = temp.Split(separators);
                         decimal returnedCHdec;
-                        // The CH/UH line only refreshes the display. The SCALE/OFFS line that
-                        // follows ends the command, so high-cal, show and reset all finish there.
-                        if (split.Length == 4 && temp.Contains("CH") && temp.Contains("UH"))
+                        // The CL/UL (show and reset) and CH/UH lines only refresh the displays. The
+                        // SCALE/OFFS line that follows ends the command, so high-cal, show and reset
+                        // all finish there.
+                        if (split.Length == 4 && (temp.Contains("CH") && temp.Contains("UH") || temp.Contains("CL") && temp.Contains("UL")))
                         {
                             if (!decimal.TryParse((split[3].Split('='))[1], out returnedCHdec))
                             {
                                 break;
                             }
-                            cal.updateCalHighDisplay(returnedCHdec);
+                            if (temp.Contains("CL"))
+                                cal.updateCalLowDisplay(returnedCHdec);
+                            else
+                                cal.updateCalHighDisplay(returnedCHdec);
                             break;
                         }
                         decimal returnedSCALEdec;

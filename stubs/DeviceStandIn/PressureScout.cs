@@ -100,7 +100,7 @@ namespace DeviceStandIn
                     string low = "CAL: A2 CL=" + calLowCounts + " UL=" + calLowUser.ToString(Inv);
                     string high = "CAL: A2 CH=" + calHighCounts + " UH=" + calHighUser.ToString(Inv)
                         + "\nCAL: A2 SCALE=" + scale.ToString("0.000000", Inv) + " OFFS=" + (calLowUser - scale * calLowCounts).ToString("0.000", Inv);
-                    return what == "low" ? low : what == "high" ? high : what == "reset" ? high : low + "\n" + high;
+                    return what == "low" ? low : what == "high" ? high : low + "\n" + high;
                 case "sensor zero":
                     // sensor zero <channel> <value> | show | reset
                     string z = args.Length > 1 ? args[1].ToLowerInvariant() : "";

@@ -211,10 +211,16 @@ namespace SyreMex.Tests
                 Ui.Call(cal, "btnCalHigh_Click");
                 Assert.Equal(new[] { "20", "0.005000", "2.000" }, new[] { Text(cal, "lblCalHighDisplay"), Text(cal, "lblScaleDisplay"), Text(cal, "lblOffsetDisplay") });
                 Ui.Call(cal, "btnCalReset_Click");
-                Assert.Equal(new[] { "100", "0.031250" }, new[] { Text(cal, "lblCalHighDisplay"), Text(cal, "lblScaleDisplay") });
+                Assert.Equal(new[] { "0", "100", "0.031250" }, new[] { Text(cal, "lblCalLowDisplay"), Text(cal, "lblCalHighDisplay"), Text(cal, "lblScaleDisplay") });
                 Set(cal, "lblCalHighDisplay", "");
                 Ui.Call(cal, "btnCalShow_Click");
                 Assert.Equal(new[] { "Success", "100" }, new[] { Text(cal, "calstatus"), Text(cal, "lblCalHighDisplay") });
+
+                // The sensor power button turns over, so the sensor can be turned off again.
+                Ui.Call(cal, "sensorpower_Click");
+                Assert.Equal("Turn OFF", cal.sensorpower.Text);
+                Ui.Call(cal, "sensorpower_Click");
+                Assert.Equal(new[] { "Success", "Turn ON" }, new[] { Text(cal, "calstatus"), cal.sensorpower.Text });
             });
         }
 

@@ -468,8 +468,11 @@ namespace SyreMex.Tests
                 Assert.Equal("0.500", Ui.Get<Label>(cal, "lblOffsetDisplay").Text);
                 Ui.Call(cal, "btnCalReset_Click");
                 Assert.Equal("20", Ui.Get<Label>(cal, "lblCalHighDisplay").Text);
+                Assert.Equal("4", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
+                Set(Ui.Get<Label>(cal, "lblCalLowDisplay"), "");
                 Ui.Call(cal, "btnCalShow_Click");
                 Assert.Equal("Success", Ui.Get<Label>(cal, "calstatus").Text);
+                Assert.Equal("4", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
 
                 Set(Ui.Get<TextBox>(cal, "calLowVal"), "low");
                 Ui.Call(cal, "btnCalLow_Click");
