@@ -283,6 +283,12 @@ namespace SyreMex
             }
             FILL_gain();
 
+            statuslabel.Text = "Getting sensor warm-up time...";
+            if (!SendCommand(SerialCommand.PROGRAM_WAIT, "program wait", 5))
+            {
+                return false;
+            }
+
             statuslabel.Text = "Getting specific gravity...";
             if (!SendCommand(SerialCommand.PROGRAM_SPECGRAV, "program specgrav", 5))
             {

@@ -828,8 +828,13 @@ namespace SyreMex
 
 
                 case SerialCommand.PROGRAM_WAIT:
+                    // "Wait time set to N" answers both the set and the refresh's query.
                     if (s.Contains("Wait time set to"))
+                    {
+                        subTokens = s.Split(t1);
+                        txtWait.Text = subTokens[subTokens.Length - 1];
                         curCommand = SerialCommand.NONE;
+                    }
                     break;
 
 

@@ -80,13 +80,20 @@ namespace SyreMex.Tests
                 Assert.Equal(new[] { "7", "5 minutes", "1 minute", "Network 1", "1" },
                     new[] { Text(w, "modbusidbox"), Text(w, "checkinbox"), Text(w, "samplebox"), Text(w, "cbRadioNetwork"), Text(w, "cbRadioGroup") });
                 // The node is unscaled (low equals high): the scale boxes stay empty.
-                Assert.Equal(new[] { "", "", "", "1.000" }, new[] { Text(w, "txtScaleLow"), Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "txtGain") });
+                Assert.Equal(new[] { "", "", "", "1.000", "20" }, new[] { Text(w, "txtScaleLow"), Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "txtGain"), Text(w, "txtWait") });
                 Assert.Equal(new[] { "80", "Disabled" }, new[] { Text(w, "alarmHiVal"), Text(w, "alarmLoVal") });
                 Assert.True(Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked);
                 Assert.False(Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked);
                 Assert.Equal("1.000", Text(Ui.Get<frmSpecGravity>(w, "specGravity"), "specGravbox"));
                 Assert.Equal("Connected -62dBm", Ui.Get<ToolStripMenuItem>(w, "radioStateMenuItem").Text);
                 Assert.Equal("10+ years", Text(w, "lblBattLifeBox"));
+
+                // The warm-up time Set writes is what the next refresh reads.
+                Set(w, "txtWait", "40");
+                Ui.Call(w, "btnSetWait_Click");
+                Set(w, "txtWait", "");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal("40", Text(w, "txtWait"));
             });
         }
 
