@@ -233,10 +233,10 @@ namespace SyreMex
             bool ok = command(SerialCommand.INFO, "info", "Getting version numbers")
                 && command(SerialCommand.LIST, "program list", "Getting Modbus ID")
                 && command(SerialCommand.DEVNAME, "program devname", "Getting node name")
+                && command(SerialCommand.RADIO_SHOW, "radio show", "Getting radio settings")
                 && command(SerialCommand.CHECKIN_INTERVAL, "program checkin", "Getting checkin interval")
                 && command(SerialCommand.RADIO, "radio", "Checking radio connection")
                 && (!Properties.Settings.Default.unlockedFenleTec || command(SerialCommand.RADIO_CAL, "radio cal", "Checking radio calibration"))
-                && command(SerialCommand.RADIO_SHOW, "radio show", "Getting radio settings")
                 && (!encryption_supported || command(SerialCommand.RADIO_KEY, "radio key", "Getting encryption key"))
                 && command(SerialCommand.FTV2_UNITS, "ftv2 volumeunits", "Getting volume units")
                 && command(SerialCommand.FTV2_UNITS, "ftv2 kfactorunits", "Getting K-factor units")
@@ -357,7 +357,7 @@ namespace SyreMex
 
         /// <summary>
         /// Sets network and group, puts the radio in duty-cycle (sleeping) mode for battery use,
-        /// then reads the radio settings and versions back.
+        /// then reads the versions and radio settings back (the version read resets the group box).
         /// </summary>
         private bool setRadio()
         {
@@ -376,8 +376,8 @@ namespace SyreMex
             bool ok = command(SerialCommand.RADIO_NETWORK, "radio network " + (radionetworkbox.SelectedIndex + 16).ToString(), "Setting radio network")
                 && command(SerialCommand.RADIO_GROUP, "radio group " + group.ToString(), "Setting radio group")
                 && command(SerialCommand.RADIO_MODE, "radio mode 0", "Setting radio mode")
-                && command(SerialCommand.RADIO_SHOW, "radio show", "Getting radio settings")
-                && command(SerialCommand.INFO, "info", "Getting version numbers");
+                && command(SerialCommand.INFO, "info", "Getting version numbers")
+                && command(SerialCommand.RADIO_SHOW, "radio show", "Getting radio settings");
             unlockButtons();
             return ok;
         }

@@ -179,6 +179,8 @@ namespace SyreMex.Tests
             Run((w, s) =>
             {
                 Assert.Equal("60 minutes", Row(w, "configlist", 12));
+                // The node's radio is a repeater until Set Radio puts it in duty cycle.
+                Assert.StartsWith("Use Solar or DC power", Text(w, "lblbattlife"));
                 Ui.Call(w, "setradio_Click");
                 Set(w, "checkinbox", "15 seconds");
                 Ui.Call(w, "setcheckininterval_Click");
@@ -256,6 +258,7 @@ namespace SyreMex.Tests
                 Assert.Equal("Success", Status(w));
                 Assert.Equal("3", Row(w, "configlist", 9));
                 Assert.Equal("5", Row(w, "configlist", 10));
+                Assert.Equal("5", Text(w, "radiogroupbox"));
                 Assert.Equal(sfSettings.strRadioMode[0], Row(w, "configlist", 8));
                 Assert.Equal("2.6 (sleeping)", Row(w, "configlist", 5));
                 Assert.False(Ui.Get<ToolStripTextBox>(w, "radioWarning").Visible);
