@@ -343,6 +343,10 @@ namespace SyreMex
                                                                             if (offline || bRemoteConfig || debouncefrm.writeDebounce())
                                                                             {
                                                                                 bar.Value += stepSize;
+                                                                                if (offline)
+                                                                                {
+                                                                                    keepLoadedSettings();
+                                                                                }
                                                                                 unlockButtons();
                                                                                 return true;
                                                                             }
@@ -364,6 +368,23 @@ namespace SyreMex
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Keeps what an offline load put in the scale, adjust, failsafe relay and debounce
+        /// controls in curCheckinData, where the FILL_ calls after the load and a save read them.
+        /// </summary>
+        private void keepLoadedSettings()
+        {
+            float value;
+            curCheckinData.setAnalog_Scale_Low_Float(0, float.TryParse(tbScaleLow.Text, out value) ? value : 0);
+            curCheckinData.setAnalog_Scale_High_Float(0, float.TryParse(tbScaleHigh.Text, out value) ? value : 0);
+            curCheckinData.setAnalog_Adjust_Float(0, float.TryParse(tbScaleAdj.Text, out value) ? value : 0);
+            for (int i = 0; i < 2; i++)
+            {
+                curCheckinData.set_RLY_failsafe_enabled(i, relay_failsafeButtons[i].Checked ? 1 : 0);
+            }
+            readDebounceData();
         }
 
         /// <summary>

@@ -838,12 +838,41 @@ namespace SyreMex
         private bool ApplyAllSettings()
         {
             bool cryptoChanged = HASCHANGED_EncryptionEnable() || (chkCryptoOn.Checked ? HASCHANGED_Passphrase() : HASCHANGED_CorpID());
+            if (!ISVALID_AllSettings(cryptoChanged))
+            {
+                return false;
+            }
             bool bReturn = (bRemoteConfig || (SET_RadioNetwork() && SET_RadioGroup() && SET_Radiomode() && SET_RadioRange()))
                 && SET_ModbusId() && SET_NodeName() && SET_CheckinInterval() && SET_StateChangeCheckin()
                 && (!cryptoChanged || SET_RadioPassphrase())
                 && SET_ScaleSettings() && SET_ScaleAdjust()
                 && SET_FailsafeRelays() && SET_FailsafeComm() && SET_FailSafeMsg();
             return bReturn && (bRemoteConfig ? RC_RefreshInfo() : RefreshInfo());
+        }
+
+        /// <summary>
+        /// Checks every field Apply sends, before the first send, so a refused field changes
+        /// nothing on the node; the status names the refused field.
+        /// </summary>
+        private Boolean ISVALID_AllSettings(bool cryptoChanged)
+        {
+            String key = "";
+            UInt16 corpId = 0;
+            if (!ISVALID_ModbusId(out _) || !ISVALID_NodeName(out _) || !ISVALID_CheckinInterval(out _))
+            {
+                return false;
+            }
+            if (!ISVALID_Scale())
+            {
+                mbstatuslabel.Text = "Invalid analog scaling: Enter both the low and the high value";
+                return false;
+            }
+            if (cryptoChanged && !(chkCryptoOn.Checked ? ISVALID_Passphrase(ref key) : ISVALID_CorpID(ref corpId)))
+            {
+                mbstatuslabel.Text = chkCryptoOn.Checked ? "Invalid encryption key: 1 - 16 characters without spaces" : "Invalid corporate ID";
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
@@ -926,11 +955,20 @@ namespace SyreMex
         /// <summary>
         /// Modbus IDs run from 1 to 240.
         /// </summary>
-        private Boolean SET_ModbusId()
+        private Boolean ISVALID_ModbusId(out byte id)
         {
-            if (!byte.TryParse(modbusidbox.Text, out byte id) || (id < 1) || (id > 240))
+            if (!byte.TryParse(modbusidbox.Text, out id) || (id < 1) || (id > 240))
             {
                 mbstatuslabel.Text = "Invalid Modbus ID: Valid IDs are 1 to 240";
+                return false;
+            }
+            return true;
+        }
+
+        private Boolean SET_ModbusId()
+        {
+            if (!ISVALID_ModbusId(out byte id))
+            {
                 return false;
             }
             if (bRemoteConfig)
@@ -943,12 +981,21 @@ namespace SyreMex
         /// <summary>
         /// Names are up to 10 characters without spaces; an empty name clears it.
         /// </summary>
-        private Boolean SET_NodeName()
+        private Boolean ISVALID_NodeName(out string name)
         {
-            string name = tbNodeName.Text.Trim();
+            name = tbNodeName.Text.Trim();
             if (name.Contains(" ") || (name.Length > 10))
             {
                 mbstatuslabel.Text = "Invalid Node Name. Name must be 1 - 10 characters and cannot include spaces.";
+                return false;
+            }
+            return true;
+        }
+
+        private Boolean SET_NodeName()
+        {
+            if (!ISVALID_NodeName(out string name))
+            {
                 return false;
             }
             if (bRemoteConfig)
@@ -961,9 +1008,8 @@ namespace SyreMex
         /// <summary>
         /// A list entry gives its seconds; a typed number is accepted from 5 to 7200 seconds.
         /// </summary>
-        private Boolean SET_CheckinInterval()
+        private Boolean ISVALID_CheckinInterval(out UInt32 sec)
         {
-            UInt32 sec;
             if (cbCheckin.SelectedIndex >= 0)
             {
                 sec = checkinSeconds[cbCheckin.SelectedIndex];
@@ -971,6 +1017,15 @@ namespace SyreMex
             else if (!UInt32.TryParse(cbCheckin.Text, out sec) || (sec < 5) || (sec > 7200))
             {
                 mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 7200sec)";
+                return false;
+            }
+            return true;
+        }
+
+        private Boolean SET_CheckinInterval()
+        {
+            if (!ISVALID_CheckinInterval(out UInt32 sec))
+            {
                 return false;
             }
             if (bRemoteConfig)

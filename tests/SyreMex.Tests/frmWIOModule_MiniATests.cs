@@ -343,6 +343,76 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void ARefusedApplySendsNothing()
+        {
+            With(w =>
+            {
+                using (Answer())
+                {
+                    Ui.Get<ComboBox>(w, "cbRadioNetwork").SelectedIndex = 5;
+                    Set(w, "modbusidbox", "0");
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                    Assert.Equal("Invalid Modbus ID: Valid IDs are 1 to 240", Status(w));
+                    Set(w, "modbusidbox", "1");
+                    Set(w, "tbScaleHigh", "");
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                    Assert.StartsWith("Invalid analog scaling", Status(w));
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                }
+                Assert.Equal("3", Text(w, "cbRadioNetwork"));
+            });
+        }
+
+        [Fact]
+        public void AnOfflineLoadKeepsTheLoadedValuesForTheWindowAndAnOfflineSave()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "minia_offline_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><settings type=\"WIRELESS_RSD_MODULE\"><network>5</network><group>2</group>"
+                + "<mode>" + sfSettings.strRadioMode[1] + "</mode><range>Long Range</range><checkin>1 minute</checkin><modbusid>7</modbusid>"
+                + "<statechange>ON</statechange><scalelow>2</scalelow><scalehigh>20.5</scalehigh><scaleadj>0.5</scaleadj>"
+                + "<failsafe1>true</failsafe1><failsafe2>false</failsafe2><debounce1time>250</debounce1time><debounce2time>40</debounce2time></settings>");
+            frmWIOModule_MiniA w;
+            using (frmMain main = new frmMain())
+            {
+                w = (frmWIOModule_MiniA)main.OpenProduct("Wireless-IO Module Mini-A");
+            }
+            try
+            {
+                using (Answer(f =>
+                {
+                    if (f is frmSettingsSave)
+                    {
+                        ((frmSettingsSave)f).FileName = path;
+                        Ui.Call(f, "btnSave_Click");
+                    }
+                    else
+                    {
+                        ((frmSettingsLoad)f).FileName = path;
+                        Ui.Call(f, "btnLoad_Click");
+                    }
+                    return DialogResult.None;
+                }))
+                {
+                    Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
+                    Assert.Equal(new[] { "7", "2", "20.5", "0.5", "250" },
+                        new[] { Text(w, "modbusidbox"), Text(w, "tbScaleLow"), Text(w, "tbScaleHigh"), Text(w, "tbScaleAdj"), w.debouncefrm.debounce0.Text });
+                    Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe1").Checked);
+                    File.Delete(path);
+                    Ui.Call(w, "saveSettingsToolStripMenuItem_Click");
+                }
+                string xml = File.ReadAllText(path);
+                Assert.Contains("<scalehigh>20.5</scalehigh>", xml);
+                Assert.Contains("<failsafe1>true</failsafe1>", xml);
+                Assert.Contains("<debounce1time>250</debounce1time>", xml);
+            }
+            finally
+            {
+                w.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void ALoadStoppedByARefusedSettingLeavesTheControlsUnlocked()
         {
             string path = Path.Combine(Path.GetTempPath(), "minia_bad_" + Guid.NewGuid().ToString("N") + ".xml");
