@@ -126,6 +126,39 @@ namespace SyreMex
             lockButtons();
         }
 
+        /// <summary>
+        /// Offline, the settings can be edited (and loaded or saved) with no port open; pressed
+        /// again, the port list is offered again.
+        /// </summary>
+        private void offlineButton_Click(object sender, EventArgs e)
+        {
+            if (offlineButton.Text == "Offline")
+            {
+                offlineButton.Text = "Online";
+                mbstatuslabel.Text = "Offline Mode";
+                comList.Enabled = openButton.Enabled = false;
+                unlockButtons();
+            }
+            else
+            {
+                offlineButton.Text = "Offline";
+                fillcombox();
+                mbstatuslabel.Text = "No COM Port Open";
+                comList.Enabled = openButton.Enabled = true;
+                lockButtons();
+            }
+        }
+
+        private void oilModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            switchType(Chem_Inj_Data.CIC_TYPE.OIL);
+        }
+
+        private void gasModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            switchType(Chem_Inj_Data.CIC_TYPE.GAS);
+        }
+
         private void frmChemInj_FormClosing(object sender, FormClosingEventArgs e)
         {
             serialReaderEnabled = false;

@@ -242,11 +242,13 @@ namespace SyreMex
             this.oilModeToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.oilModeToolStripMenuItem.Name = "oilModeToolStripMenuItem";
             this.oilModeToolStripMenuItem.Text = "Oil (Liquid Phase)";
+            this.oilModeToolStripMenuItem.Click += new System.EventHandler(this.oilModeToolStripMenuItem_Click);
             // 
             // gasModeToolStripMenuItem
             // 
             this.gasModeToolStripMenuItem.Name = "gasModeToolStripMenuItem";
             this.gasModeToolStripMenuItem.Text = "Gas Phase";
+            this.gasModeToolStripMenuItem.Click += new System.EventHandler(this.gasModeToolStripMenuItem_Click);
             // 
             // portBox
             // 
@@ -300,6 +302,7 @@ namespace SyreMex
             this.offlineButton.Size = new System.Drawing.Size(75, 23);
             this.offlineButton.TabIndex = 5;
             this.offlineButton.Text = "Offline";
+            this.offlineButton.Click += new System.EventHandler(this.offlineButton_Click);
             // 
             // mbconnect
             // 

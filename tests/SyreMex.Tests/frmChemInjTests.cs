@@ -109,6 +109,41 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void OfflineEditsWithoutAPortAndTheModeMenuSwitchesOilAndGas()
+        {
+            using (frmMain main = new frmMain())
+            {
+                Form w = main.OpenProduct("Chemical Injection Controller V3");
+                try
+                {
+                    Ui.Call(w, "offlineButton_Click");
+                    Assert.Equal("Offline Mode", Ui.Get<ToolStripStatusLabel>(w, "mbstatuslabel").Text);
+                    Assert.True(Ui.Get<TextBox>(w, "nodenamebox").Enabled);
+                    Assert.False(Ui.Get<Button>(w, "setnodename").Enabled);
+                    Assert.False(Ui.Get<ComboBox>(w, "comList").Enabled);
+
+                    Ui.Call(w, "gasModeToolStripMenuItem_Click");
+                    Assert.Equal("CIC/Gas Phase", Ui.Get<ListView>(w, "mbconfiglist").Items[0].SubItems[1].Text);
+                    Assert.Equal("Production Rate (MCF/day)", Ui.Get<ListView>(w, "reportlist").Items[3].SubItems[1].Text);
+                    Assert.True(Ui.Get<GroupBox>(w, "cicparams_g").Visible);
+                    Assert.False(Ui.Get<ToolStripMenuItem>(w, "oilModeToolStripMenuItem").Checked);
+                    Ui.Call(w, "oilModeToolStripMenuItem_Click");
+                    Assert.Equal("CIC/Liquid Phase", Ui.Get<ListView>(w, "mbconfiglist").Items[0].SubItems[1].Text);
+                    Assert.True(Ui.Get<GroupBox>(w, "cicparams_o").Visible);
+
+                    Ui.Call(w, "offlineButton_Click");
+                    Assert.Equal("No COM Port Open", Ui.Get<ToolStripStatusLabel>(w, "mbstatuslabel").Text);
+                    Assert.False(Ui.Get<TextBox>(w, "nodenamebox").Enabled);
+                    Assert.True(Ui.Get<ComboBox>(w, "comList").Enabled);
+                }
+                finally
+                {
+                    w.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void SetRadioRangeReadsTheRangeBack()
         {
             using (Connected c = new Connected("cic"))
