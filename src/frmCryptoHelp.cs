@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace SyreMex
 {
     /// <summary>
-    /// Shows the encryption help text (Properties.Resources.CryptoHelp). The text is written with
-    /// HTML line breaks; they become new lines in the text box.
+    /// Shows the encryption help text (Properties.Resources.CryptoHelp). The text is written as
+    /// HTML: its own line ends are not breaks, its line breaks become new lines in the text box.
     /// </summary>
     public partial class frmCryptoHelp : Form, IToolkitForm
     {
@@ -36,7 +36,7 @@ namespace SyreMex
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            tbHelp.Text = Properties.Resources.CryptoHelp.Replace("<br>", Environment.NewLine);
+            tbHelp.Text = Properties.Resources.CryptoHelp.Replace("\r", "").Replace("\n", "").Replace("<br>", Environment.NewLine);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -280,7 +280,8 @@ namespace SyreMex.Tests
                 {
                     Ui.Call(w, "cryptoHelp_Click");
                     Assert.IsType<frmCryptoHelp>(d.Forms.Single());
-                    Assert.NotEmpty(Ui.Get<TextBox>(d.Forms.Single(), "tbHelp").Text);
+                    Assert.StartsWith("Configurable Radio Outputs" + Environment.NewLine + "Change the Operating Mode, Frequncy Channel Selection",
+                        Ui.Get<TextBox>(d.Forms.Single(), "tbHelp").Text);
                 }
             }, false);
         }
