@@ -744,15 +744,13 @@ namespace SyreMex
             }
             
             bool repeater = true; //buy default will assume sleeping for extreme caluc
+            // The radio mode the node reports (radiomodebox) decides: the radio version row holds
+            // the version number the gateway lists, never a "sleeping" mark.
             if (lastDevType == (int)frmMain.DevType.SENTINEL_420 || 
-                lastDevType == (int)frmMain.DevType.SENTINEL_420_WELLCAP
-                )
+                lastDevType == (int)frmMain.DevType.SENTINEL_420_WELLCAP ||
+                lastDevType == (int)frmMain.DevType.KINGFISHER_HART)
             {
-                 //extreme scenario, sensor awake 100%
-                if (ncconfiglist.Items[1].SubItems[1].ToString().Contains("sleeping")) { repeater = false; }
-            } else if (lastDevType == (int)frmMain.DevType.KINGFISHER_HART) 
-            {
-                if (radiomodebox.Text != sfSettings.strRadioMode[(int)sfSettings.radioMode.DUTY_CYCLE]) { repeater = false; }
+                if (radiomodebox.Text == sfSettings.strRadioMode[(int)sfSettings.radioMode.DUTY_CYCLE]) { repeater = false; }
             }
             
             // The type is checked after the repeater decision, so unsupported types show Unknown
@@ -2323,12 +2321,12 @@ namespace SyreMex
             else if (decimal.TryParse(sensoronbox.Text, out duration))
             {
                 // The value is rounded up to the next 0.05 s step, then converted to 1/20 s units.
-                // Example: 1.23 has remainder 0.03, becomes 1.28, and 1.28 × 20 = 25.6 truncates
-                // to 25, which is 1.25 s. A value already on a step, such as 2.00, gives 40.
+                // Example: 1.23 has remainder 0.03, becomes 1.25, and 1.25 × 20 = 25, which is the
+                // 1.25 s the change list shows. A value already on a step, such as 2.00, gives 40.
                 duration = decimal.Round(duration, 2);
                 if (decimal.Remainder(duration, 0.05m) != 0)
                 {
-                    duration += 0.05m;
+                    duration += 0.05m - decimal.Remainder(duration, 0.05m);
                 }
                 // 2400 units is 120 s, the largest on time accepted.
                 parameter = (int)(duration * 20);
@@ -2381,7 +2379,7 @@ namespace SyreMex
                 duration = decimal.Round(duration, 2);
                 if (decimal.Remainder(duration, 0.05m) != 0)
                 {
-                    duration += 0.05m;
+                    duration += 0.05m - decimal.Remainder(duration, 0.05m);
                 }
                 // Same encoding as channel A: round up to a 0.05 s step, then multiply by 20.
                 int parameter = (int)(duration * 20);

@@ -189,11 +189,12 @@ namespace SyreMex.Tests
                 n.Press("setsensorontime_Click");
                 Assert.Equal("Invalid sensor on time: On times are 0 to 120 seconds", n.Status);
 
-                n.SetText("sensoronbox", "5");
+                // 1.23 s is sent as the next 0.05 s step, and the change list says so.
+                n.SetText("sensoronbox", "1.23");
                 n.Press("setsensorontime_Click");
-                Assert.Equal("Set Sensor On Time to 5 seconds", n.Hart.changeLog[0]);
+                Assert.Equal("Set Sensor On Time to 1.25 seconds", n.Hart.changeLog[0]);
                 n.Refresh();
-                Assert.Equal("5", n.Row("Sensor A On Time (sec)"));
+                Assert.Equal("1.25", n.Row("Sensor A On Time (sec)"));
 
                 // What was sent decides the log: the value read before (5 s) does not.
                 n.Get<CheckBox>("alwaysonsensor").Checked = true;
@@ -433,15 +434,28 @@ namespace SyreMex.Tests
         [Fact]
         public void BatteryLifeEstimate()
         {
+            // The Kingfisher node reports duty cycle: an estimate; as a repeater it gets the advice.
             using (Node n = new Node(1))
             {
-                n.SetText("radiomodebox", sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER]);
+                n.Refresh();
                 n.Select("sensormodebox", 0);
                 n.Select("checkinbox", 0);
                 n.SetText("sensoronbox", "2");
                 Assert.Equal("2.39 years", n.Text("lblBattLifeBox"));
                 n.Get<CheckBox>("alwaysonsensor").Checked = true;
                 Assert.Equal("Use Solar or DC power with Sensor Always On.", n.Text("lblBattLifeBox"));
+                n.Get<CheckBox>("alwaysonsensor").Checked = false;
+                n.SetText("radiomodebox", sfSettings.strRadioMode[(int)sfSettings.radioMode.REPEATER]);
+                Assert.Equal("Use Solar or DC power with Repeater radio.", n.Text("lblBattLifeBox"));
+            }
+            // So does the Sentinel 4-20 node (1 sensor, 2 s on, 10 minute check-in).
+            using (Node n = new Node(2))
+            {
+                n.Refresh();
+                n.Select("cbNumSensors", 1);
+                n.Select("checkinbox", 3);
+                n.SetText("sensoronbox", "2");
+                Assert.Equal("9.75 years", n.Text("lblBattLifeBox"));
             }
         }
 
