@@ -97,6 +97,25 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void TwoSentinelRowsOpenedOneAfterTheOtherBothShowAWindow()
+        {
+            using (frmMain main = new frmMain())
+            {
+                Form first = main.OpenProduct("Sentinel Analog (4-20mA)");
+                Form second = main.OpenProduct("Sentinel HART™");
+                try
+                {
+                    Assert.True(first.Visible && second.Visible);
+                }
+                finally
+                {
+                    first.Close();
+                    second.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void WrongFirmwareIsNamedByItsStrapCodeAndAModbusNodeClosesTheWindow()
         {
             using (Session s = new Session("sentinel_strap4"))
@@ -158,6 +177,33 @@ namespace SyreMex.Tests
                 box.Text = "45";
                 s.Press("setcheckininterval_Click");
                 Assert.Equal("45 seconds", s.Config(12));
+
+                // A read-back or loaded interval replaces the list choice shown, and Set sends it
+                // (read back after another choice, which the read-back must replace in turn).
+                Func<string> setAndReadBack = () =>
+                {
+                    s.Press("setcheckininterval_Click");
+                    box.SelectedItem = "1 minute";
+                    s.Press("btnConnectUpdate_Click");
+                    return box.Text;
+                };
+                box.SelectedItem = "5 seconds";
+                s.Press("btnConnectUpdate_Click");
+                Assert.Equal("45 seconds", box.Text);
+                Assert.Equal("45 seconds", setAndReadBack());
+                string path = Path.GetTempFileName();
+                try
+                {
+                    ProgressBar bar = new ProgressBar { Maximum = 100 };
+                    Assert.True(((ImportExport_PrimarySettings)s.Window).exportSettings(path, 30, bar, false));
+                    box.SelectedItem = "5 seconds";
+                    Assert.True(((ImportExport_PrimarySettings)s.Window).importSettings(path, 30, bar, true));
+                    Assert.Equal("45 seconds", setAndReadBack());
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
             }
         }
 
@@ -428,8 +474,11 @@ namespace SyreMex.Tests
                 Assert.Equal(new[] { "12500", "53.125" }, new[] { s.Report("a2reportlist", 1), s.Report("a2reportlist", 3) });
                 Ui.Call(cal, "btnCalReset_Click");
                 Assert.Equal("20", Ui.Get<Label>(cal, "lblCalHighDisplay").Text);
+                Assert.Equal("4", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
+                Set(Ui.Get<Label>(cal, "lblCalLowDisplay"), "");
                 Ui.Call(cal, "btnCalShow_Click");
                 Assert.Equal("Success", Ui.Get<Label>(cal, "calstatus").Text);
+                Assert.Equal("4", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
 
                 Set(Ui.Get<TextBox>(cal, "calLowVal"), "low");
                 Ui.Call(cal, "btnCalLow_Click");
