@@ -74,9 +74,20 @@ namespace SyreMex
         }
         #endregion
 
+        /// <summary>
+        /// A job that throws ends the dialog as not successful, after its error is shown.
+        /// </summary>
         private void frmBusyWait_Shown(object sender, EventArgs e)
         {
-            WasSuccessful = work();
+            try
+            {
+                WasSuccessful = work();
+            }
+            catch (Exception ex)
+            {
+                WasSuccessful = false;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             DialogResult = WasSuccessful ? DialogResult.OK : DialogResult.Cancel;
             Close();
         }

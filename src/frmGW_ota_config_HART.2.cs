@@ -52,8 +52,8 @@ namespace SyreMex
 
         #region sendConfigFrame
         /// <summary>
-        /// Sends one request of the child windows (state latch, debounce, network provisioning)
-        /// to the node and waits for its reply; true when the node accepted it.
+        /// Sends one request of the child windows (state latch, debounce, network provisioning,
+        /// adaptive reporting) to the node and waits for its reply; true when the node accepted it.
         /// </summary>
         public bool sendConfigFrame(byte action, sfConfig.NCConfigCommand command, byte[] payload)
         {
@@ -66,6 +66,16 @@ namespace SyreMex
                 && curCommand != sfConfig.NCConfigCommand.NAK;
             UnlockButtonsForDeviceType(lastDevType);
             return success;
+        }
+
+        /// <summary>
+        /// A change a child window made goes to the gateway's configuration log and the list
+        /// confirmed on close.
+        /// </summary>
+        public void logChange(string change)
+        {
+            theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": " + change, true);
+            changeLog.Add(change);
         }
         #endregion
     }

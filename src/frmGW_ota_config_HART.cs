@@ -108,11 +108,11 @@ namespace SyreMex
             InitializeComponent();
             ToolkitLocale.setup(this);
             theParent = parent;
-            stateLatch = new frmGW_ota_config_HART_statelatch(theParent, this);
-            debounce = new frmGW_ota_config_HART_debounce(theParent, this);
+            stateLatch = new frmGW_ota_config_HART_statelatch(sendConfigFrame, logChange);
+            debounce = new frmGW_ota_config_HART_debounce(sendConfigFrame, logChange);
             // sensorOn is passed by value and is false at this point.
             HARTprovisioning = new frmGW_HART_provisioning(theParent, sensorOn);
-            fastpoll = new frmSentinel_fastpoll(this);
+            fastpoll = new frmSentinel_fastpoll(sendConfigFrame, logChange);
             fastpoll.switchMap(frmSentinel.SentinelType.HART);
             radioStatsConfig = new frmRadioStatsConfig(this as IRemoteConfig, true);
 
@@ -2770,7 +2770,7 @@ namespace SyreMex
             if (ncconfiglist.Items[3].SubItems[1].Text != "Unknown" &&
                ncconfiglist.Items[4].SubItems[1].Text != "Unknown")
             {
-                networkProvisioning = new frmGW_ota_nwk_provisioning(this);
+                networkProvisioning = new frmGW_ota_nwk_provisioning(sendConfigFrame, logChange);
                 networkProvisioning.radionetwork.Text = ncconfiglist.Items[3].SubItems[1].Text;
                 networkProvisioning.radionetworkgroup.Text = ncconfiglist.Items[4].SubItems[1].Text;
                 networkProvisioning.ShowDialog();

@@ -40,15 +40,6 @@ namespace SyreMex
             get { return null; }
         }
 
-        public frmGW_ota_config_HART_statelatch(frmGW parent, frmGW_ota_config_HART config)
-            : this(config.sendConfigFrame, change =>
-            {
-                parent.GWConfiglog.AppendToLog("Configuration Modbus ID " + parent.configModbusDevice + ": " + change, true);
-                config.changeLog.Add(change);
-            })
-        {
-        }
-
         public frmGW_ota_config_HART_statelatch(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();

@@ -39,15 +39,6 @@ namespace SyreMex
             get { return null; }
         }
 
-        public frmGW_ota_nwk_provisioning(frmGW_ota_config_HART config)
-            : this(config.sendConfigFrame, change =>
-            {
-                config.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + config.theParent.configModbusDevice + ": " + change, true);
-                config.changeLog.Add(change);
-            })
-        {
-        }
-
         public frmGW_ota_nwk_provisioning(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();

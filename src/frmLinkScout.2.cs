@@ -791,9 +791,7 @@ namespace SyreMex
         {
             if ((null != serialPort && serialPort.IsOpen) || PARENT_CONFIG.LINK_SCOUT != parentConfig)
             {
-                busyWait = new frmBusyWait(this, ApplyAllSettings);
-                busyWait.ShowDialog();
-                return busyWait.WasSuccessful;
+                return ShowBusyWait(ApplyAllSettings);
             }
             return false;
         }

@@ -129,10 +129,15 @@ namespace SyreMex
 
         #region Apply
         /// <summary>
-        /// Writes every setting, stops at the first failure and reads everything back.
+        /// Writes every setting, stops at the first failure and reads everything back. Under a
+        /// gateway or node checker the settings go over the air (RC_ApplyAllSettings).
         /// </summary>
         public bool ApplyAllSettings()
         {
+            if (PARENT_CONFIG.LINK_SCOUT != parentConfig)
+            {
+                return RC_ApplyAllSettings();
+            }
             return SET_radioSettings()
                 && SET_checkinInterval(getCheckinBox())
                 && SET_modbusId()
@@ -188,20 +193,9 @@ namespace SyreMex
             return RC_Request(sfConfig.NCConfigCommand.SCAN_HART_ID, sfConfig.SCAN_HART_ID, new byte[0]);
         }
 
-        /// <summary>
-        /// A change the node accepted is logged and listed for confirmation on close.
-        /// </summary>
         public bool RC_SetHART(byte fromID, byte toID)
         {
-            string change = "Set HART ID " + fromID + " to " + toID;
-            bool timeOut = RC_Request(sfConfig.NCConfigCommand.SET_HART_ID, sfConfig.SET_HART_ID, new byte[] { fromID, toID })
-                && sfConfig.NCConfigCommand.NAK != curOtaCommand;
-            if (timeOut)
-            {
-                remoteConfiglog.AppendToLog("Configuration Modbus ID " + remoteModbusId + ": " + change, true);
-                changeLog.Add(change);
-            }
-            return timeOut;
+            return RC_Change(sfConfig.NCConfigCommand.SET_HART_ID, sfConfig.SET_HART_ID, new byte[] { fromID, toID }, "Set HART ID " + fromID + " to " + toID);
         }
         #endregion
     }

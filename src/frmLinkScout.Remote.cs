@@ -149,6 +149,51 @@ namespace SyreMex
             }
             return 1 + length;
         }
+
+        /// <summary>
+        /// Sends the settings that have an over-the-air tag (Modbus ID, node name and check-in
+        /// interval), stops at the first the node does not accept and reads the node back. The
+        /// radio settings and the HART device selection have no tag and are left as they are.
+        /// </summary>
+        private bool RC_ApplyAllSettings()
+        {
+            byte modbusId;
+            byte[] name = Encoding.Default.GetBytes(nodenamebox.Text.Trim());
+            if (!byte.TryParse(modbusidbox.Text, out modbusId) || name.Length > sfConfig.cNCCONFIG_TAG_NAME_LEN)
+            {
+                statuslabel.Text = "Invalid Modbus ID or node name (at most " + sfConfig.cNCCONFIG_TAG_NAME_LEN + " characters)";
+                return false;
+            }
+            byte[] namePayload = new byte[sfConfig.cNAME_CONFIG_DATA_LEN];
+            namePayload[0] = (byte)sfConfig.NCConfigTag.NAME;
+            name.CopyTo(namePayload, 1);
+            byte[] checkin = BitConverter.GetBytes((ushort)getCheckinBox());
+            if (!RC_Change(sfConfig.NCConfigCommand.SET_PARAM, sfConfig.ACTION_SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.MODBUS_ID, modbusId }, "Set Modbus ID to " + modbusId))
+            {
+                return false;
+            }
+            // The parent reaches the node, and logs its changes, under its new ID.
+            remoteModbusId = modbusId;
+            return RC_Change(sfConfig.NCConfigCommand.SET_PARAM, sfConfig.ACTION_SET_PARAM, namePayload, "Set Node Name to " + nodenamebox.Text.Trim())
+                && RC_Change(sfConfig.NCConfigCommand.SET_PARAM, sfConfig.ACTION_SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.CHECKIN_SENT, checkin[0], checkin[1] }, "Set Checkin Interval to " + checkinbox.Text)
+                && RC_RefreshInfo();
+        }
+
+        /// <summary>
+        /// Sends one request that changes the node. A change the node accepted is logged and listed
+        /// for confirmation on close.
+        /// </summary>
+        private bool RC_Change(sfConfig.NCConfigCommand cmd, byte action, byte[] payload, string change)
+        {
+            statuslabel.Text = change + "...";
+            bool accepted = RC_Request(cmd, action, payload) && sfConfig.NCConfigCommand.NAK != curOtaCommand;
+            if (accepted)
+            {
+                remoteConfiglog.AppendToLog("Configuration Modbus ID " + remoteModbusId + ": " + change, true);
+                changeLog.Add(change);
+            }
+            return accepted;
+        }
         #endregion
     }
 }

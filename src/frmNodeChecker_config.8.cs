@@ -81,7 +81,7 @@ namespace SyreMex
             stateLatch = new frmGW_ota_config_HART_statelatch(sendConfigFrame, logChange);
             debounce = new frmGW_ota_config_HART_debounce(sendConfigFrame, logChange);
             HARTprovisioning = new frmGW_HART_provisioning(theParent.SendHARTFrame);
-            fastpoll = new frmSentinel_fastpoll(this);
+            fastpoll = new frmSentinel_fastpoll(sendConfigFrame, logChange);
             specGravity = new frmSpecGravity(specGravityRequest);
             floatScoutcal = new frmNodeChecker_config_floatScout_cal(this);
 

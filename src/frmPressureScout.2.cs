@@ -1179,10 +1179,7 @@ namespace SyreMex
         /// </summary>
         public bool RC_Checkin_BusyWait()
         {
-            busyWait = new frmBusyWait(this, this.RC_Checkin);
-            busyWait.ShowDialog();
-
-            return busyWait.WasSuccessful;
+            return ShowBusyWait(this.RC_Checkin);
         }
     }
 }

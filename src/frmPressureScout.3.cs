@@ -323,8 +323,7 @@ namespace SyreMex
         {
             if (serialPort.IsOpen || bRemoteConfig)
             {
-                busyWait = new frmBusyWait(this, ApplyAllSettings);
-                busyWait.ShowDialog();
+                ShowBusyWait(ApplyAllSettings);
             }
         }
 

@@ -260,10 +260,10 @@ namespace SyreMex
         // Send a command out, while keeping an eye out for a busy-wait dialog that aborted the update attempt
         public bool SendCommand(SerialCommand cmd, String cmdstring, int timeout)
         {
-            // While the busy-wait dialog is visible, a command is retried until it succeeds or the
-            // dialog is cancelled or disposed. Otherwise it is tried once. A failure resets
-            // curCommand so that late reply lines are parsed as unsolicited data rather than as
-            // this command.
+            // While the busy-wait dialog is visible, a command is retried until it succeeds, the
+            // dialog is cancelled or disposed, or the port is closed. Otherwise it is tried once.
+            // A failure resets curCommand so that late reply lines are parsed as unsolicited data
+            // rather than as this command.
             bool result = true;
 
             if (null != busyWait && busyWait.Visible)
@@ -273,13 +273,10 @@ namespace SyreMex
                     // Each failed attempt is reported to the dialog before the cancel check, so
                     // the dialog gets a chance to cancel after every timeout.
                     busyWait.HandleTimeout();
-                    // the busy wait dialog has asked us to shut down the entire process
-                    if(busyWait.WasCancelled || busyWait.Disposing || busyWait.IsDisposed)
+                    // the busy wait dialog has asked us to shut down the entire process, or the
+                    // port is closed and no retry can be answered
+                    if(busyWait.WasCancelled || busyWait.Disposing || busyWait.IsDisposed || !serialPort.IsOpen)
                     {
-                        // It is technically possible that we could get stuck waiting forever here
-                        //      modem and device off, and the bridge is broadcasting a baud rate (specifically 115200).
-                        //      * But nobody on a connection that slow would have chosen to connect
-                        //      * serial read does exit when the port gets closed, so...
                         curCommand = SerialCommand.NONE;
                         return false;
                     }
@@ -354,20 +351,30 @@ namespace SyreMex
                 // ShowDialog blocks, so bRefreshing is true only while the busy dialog runs the
                 // refresh.
                 bRefreshing = true;
-                busyWait = new frmBusyWait(this, RC_RefreshInfo);
-                busyWait.ShowDialog();
+                bool success = ShowBusyWait(RC_RefreshInfo);
                 bRefreshing = false;
-                return busyWait.WasSuccessful;
+                return success;
             }
             else if (null != serialPort && serialPort.IsOpen)
             {
                 bRefreshing = true;
-                busyWait = new frmBusyWait(this, RefreshInfo);
-                busyWait.ShowDialog();
+                bool success = ShowBusyWait(RefreshInfo);
                 bRefreshing = false;
-                return busyWait.WasSuccessful;
+                return success;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Runs work behind the busy dialog and returns whether it succeeded. The status line,
+        /// hidden while the dialog is up, shows the work's last message again afterwards.
+        /// </summary>
+        protected bool ShowBusyWait(Func<bool> work)
+        {
+            busyWait = new frmBusyWait(this, work);
+            busyWait.ShowDialog();
+            statuslabel.Visible = true;
+            return busyWait.WasSuccessful;
         }
 
         /// <summary>
@@ -898,6 +905,17 @@ namespace SyreMex
         protected int remoteModbusId
         {
             get { return (PARENT_CONFIG.NODECHECKER == parentConfig) ? parentNC.cur_pactware_modbus_id : theParent.configModbusDevice; }
+            set
+            {
+                if (PARENT_CONFIG.NODECHECKER == parentConfig)
+                {
+                    parentNC.cur_pactware_modbus_id = value;
+                }
+                else
+                {
+                    theParent.configModbusDevice = (byte)value;
+                }
+            }
         }
 
         protected Logger remoteConfiglog

@@ -424,27 +424,7 @@ namespace SyreMex
                             // answered.
                             if (byte.TryParse(fromHART.Text, out outNum) && byte.TryParse(toHART.Text, out toNum))
                             {
-                                // This moves the address in the list from the old ID to the new
-                                // one, so later validation sees the new ID as in use.
-                                hartDevices.Remove(outNum);
-                                hartDevices.Add(toNum);
-                                lblHartSetStatus.Text = "HART ID " + fromHART.Text + " set to ID " + toHART.Text;
-                                //update found devices list
-                                if (hartDevices.Count == 0)
-                                    lblhartfindsts.Text = "No HART devices found";
-                                else
-                                {
-                                    lblhartfindsts.Text = "Found HART ";
-
-                                    foreach (int num in hartDevices)
-                                    {
-                                        lblhartfindsts.Text += num.ToString() + ", ";
-                                    }
-                                    // This drops the trailing ", ". For devices 1 and 4 the label
-                                    // reads "Found HART 1, 4". It is only reached when the list is
-                                    // non-empty.
-                                    lblhartfindsts.Text = lblhartfindsts.Text.Substring(0, lblhartfindsts.Text.Length - 2);
-                                }
+                                showHARTIdSet(outNum, toNum);
                             }
                             curCommand = SENSORCommand.NONE;
                         }
@@ -477,20 +457,7 @@ namespace SyreMex
                             else if (s2.Contains("All HART Devices Found"))
                             {
                                 //find hart is complete
-
-                                //update found devices list
-                                if (hartDevices.Count == 0)
-                                    lblhartfindsts.Text = "No HART devices found";
-                                else
-                                {
-                                    lblhartfindsts.Text = "Found HART ";
-
-                                    foreach (int num in hartDevices)
-                                    {
-                                        lblhartfindsts.Text += num.ToString() + ", ";
-                                    }
-                                    lblhartfindsts.Text = lblhartfindsts.Text.Substring(0, lblhartfindsts.Text.Length - 2);
-                                }
+                                showHARTDevices();
 
                                 curCommand = SENSORCommand.NONE;
                             }
@@ -519,6 +486,38 @@ namespace SyreMex
                     }
                     break;
             }
+        }
+
+        /// <summary>
+        /// Lists the devices found: for devices 1 and 4 the label reads "Found HART 1, 4".
+        /// </summary>
+        private void showHARTDevices()
+        {
+            if (hartDevices.Count == 0)
+                lblhartfindsts.Text = "No HART devices found";
+            else
+            {
+                lblhartfindsts.Text = "Found HART ";
+
+                foreach (int num in hartDevices)
+                {
+                    lblhartfindsts.Text += num.ToString() + ", ";
+                }
+                // This drops the trailing ", ".
+                lblhartfindsts.Text = lblhartfindsts.Text.Substring(0, lblhartfindsts.Text.Length - 2);
+            }
+        }
+
+        /// <summary>
+        /// A device answered at its new address: the list moves it from the old ID to the new one,
+        /// so later validation sees the new ID as in use.
+        /// </summary>
+        private void showHARTIdSet(byte fromID, byte toID)
+        {
+            hartDevices.Remove(fromID);
+            hartDevices.Add(toID);
+            lblHartSetStatus.Text = "HART ID " + fromID + " set to ID " + toID;
+            showHARTDevices();
         }
 
         public bool sensorcommand(SENSORCommand cmd, string cmdstring, int timeout)
@@ -703,8 +702,10 @@ namespace SyreMex
             hartDevices.Clear();
             if (bRemoteConfig)
             {
-                //issue command for rmt device
+                //issue command for rmt device; its reply fills hartDevices
                 bSuccess = theParentConfig.RC_ScanHART();
+                if (bSuccess)
+                    showHARTDevices();
             }
             else
                 bSuccess = sensorcommand(SENSORCommand.HART_FIND, "hart find", 15);
@@ -769,6 +770,8 @@ namespace SyreMex
             {
                 //issue command for rmt device
                 bSuccess = theParentConfig.RC_SetHART(fromID, toID);
+                if (bSuccess)
+                    showHARTIdSet(fromID, toID);
             }
             else
                 bSuccess = sensorcommand(SENSORCommand.HART_ADDR, "hart addr " + fromID.ToString() + " " + toID.ToString(), 5);

@@ -6,16 +6,19 @@ namespace SyreMex
     /// <summary>
     /// Adaptive reporting (fast poll): when the chosen register of the node's report map moves
     /// past the threshold, the node reports for the given number of seconds. The register map
-    /// follows the Sentinel type; a register's address is its row in the node's report.
+    /// follows the Sentinel type; a register's address is its row in the node's report. A remote
+    /// configuration window reads and sets it as the MONITOR_ tags, which its parser shows here.
     /// </summary>
     public partial class frmSentinel_fastpoll : Form, IToolkitForm
     {
         #region Members
         /// <summary>
         /// The Sentinel window's request/wait routine; null when a remote configuration window
-        /// owns this one and fills it from the node's parameters.
+        /// owns this one, whose request routine and change log are the other two.
         /// </summary>
         private Func<SerialCommand, string, int, bool> sendCommand;
+        private Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame;
+        private Action<string> logChange;
 
         public CheckBox encryptionCheckBox => null;
         public ToolStripMenuItem websiteMenuStrip => null;
@@ -28,14 +31,15 @@ namespace SyreMex
 
         #region Constructors
         /// <summary>
-        /// For a remote configuration window (gateway or node checker), which fills the settings
-        /// with setDuration, setAddress and setThreshold.
+        /// For a remote configuration window (gateway or node checker): its request routine, whose
+        /// replies it shows here with setDuration, setAddress and setThreshold, and its change log.
         /// </summary>
-        public frmSentinel_fastpoll(Form owner)
+        public frmSentinel_fastpoll(Func<byte, sfConfig.NCConfigCommand, byte[], bool> sendConfigFrame, Action<string> logChange)
         {
             InitializeComponent();
             ToolkitLocale.setup(this);
-            btnReadMonitor.Visible = btnSetMonitor.Visible = false;
+            this.sendConfigFrame = sendConfigFrame;
+            this.logChange = logChange;
         }
 
         /// <summary>
@@ -51,7 +55,8 @@ namespace SyreMex
 
         #region Methods
         /// <summary>
-        /// Lists the registers of the report of the given Sentinel type.
+        /// Lists the registers of the report of the given Sentinel type. The register chosen stays
+        /// chosen: the node checker's window lists them again after each of its requests.
         /// </summary>
         public void switchMap(frmSentinel.SentinelType type)
         {
@@ -72,11 +77,13 @@ namespace SyreMex
                     map = analogMap;
                     break;
             }
+            int selected = cbRegister.SelectedIndex;
             cbRegister.Items.Clear();
             for (int i = 0; i < map.Length; i++)
             {
                 cbRegister.Items.Add(i.ToString() + " - " + map[i]);
             }
+            cbRegister.SelectedIndex = (selected < map.Length) ? selected : -1;
         }
 
         public void monitorON(ushort address, byte duration, bool thresholdOn, float threshold)
@@ -118,29 +125,55 @@ namespace SyreMex
         #endregion
 
         #region Handlers
-        private void runCommand(string cmdstring, string status)
+        /// <summary>
+        /// Sends the serial command, or else runs the remote request.
+        /// </summary>
+        private void runCommand(string cmdstring, string status, Func<bool> remote)
         {
             monitorstatus.Text = status;
             btnReadMonitor.Enabled = btnSetMonitor.Enabled = false;
-            bool success = sendCommand(SerialCommand.MONITOR, cmdstring, 5);
+            bool success = (null != sendCommand) ? sendCommand(SerialCommand.MONITOR, cmdstring, 5) : remote();
             monitorstatus.Text = success ? "Success" : "Failed: " + status.TrimEnd('.');
             btnReadMonitor.Enabled = btnSetMonitor.Enabled = true;
         }
 
+        /// <summary>
+        /// Over the air each tag is asked for on its own: the parsers read one tag of a reply.
+        /// </summary>
+        private bool getTag(sfConfig.NCConfigTag tag)
+        {
+            return sendConfigFrame((byte)sfConfig.preable.CONFIG_GET_CMD, sfConfig.NCConfigCommand.GET_PARAM, new byte[] { (byte)tag });
+        }
+
+        /// <summary>
+        /// Sets the tags of the payload; a change the node accepted goes to the change log.
+        /// </summary>
+        private bool setTags(byte[] payload, string change)
+        {
+            if (!sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, payload))
+            {
+                return false;
+            }
+            logChange(change);
+            return true;
+        }
+
         private void btnReadMonitor_Click(object sender, EventArgs e)
         {
-            runCommand("monitor", "Reading Adaptive Reporting...");
+            runCommand("monitor", "Reading Adaptive Reporting...",
+                () => getTag(sfConfig.NCConfigTag.MONITOR_DURATION) && getTag(sfConfig.NCConfigTag.MONITOR_ADDRESS) && getTag(sfConfig.NCConfigTag.MONITOR_THRESHOLD));
         }
 
         /// <summary>
         /// Sends the register address, the seconds of fast reporting and the threshold (0 when
-        /// unchecked), or "off".
+        /// unchecked), or "off" (over the air a duration of 0).
         /// </summary>
         private void btnSetMonitor_Click(object sender, EventArgs e)
         {
             if (!chkMonitor.Checked)
             {
-                runCommand("monitor off", "Turning Adaptive Reporting off...");
+                runCommand("monitor off", "Turning Adaptive Reporting off...",
+                    () => setTags(new byte[] { (byte)sfConfig.NCConfigTag.MONITOR_DURATION, 0 }, "Turned Adaptive Reporting off"));
                 return;
             }
             byte duration;
@@ -151,7 +184,15 @@ namespace SyreMex
                 monitorstatus.Text = "Select a register and enter the seconds (0-255) and threshold";
                 return;
             }
-            runCommand("monitor " + cbRegister.SelectedIndex.ToString() + " " + duration.ToString() + " " + threshold.ToString(), "Setting Adaptive Reporting...");
+            byte[] payload = new byte[10];
+            payload[0] = (byte)sfConfig.NCConfigTag.MONITOR_DURATION;
+            payload[1] = duration;
+            payload[2] = (byte)sfConfig.NCConfigTag.MONITOR_ADDRESS;
+            BitConverter.GetBytes((ushort)cbRegister.SelectedIndex).CopyTo(payload, 3);
+            payload[5] = (byte)sfConfig.NCConfigTag.MONITOR_THRESHOLD;
+            BitConverter.GetBytes(threshold).CopyTo(payload, 6);
+            runCommand("monitor " + cbRegister.SelectedIndex.ToString() + " " + duration.ToString() + " " + threshold.ToString(), "Setting Adaptive Reporting...",
+                () => setTags(payload, "Set Adaptive Reporting to register " + cbRegister.Text + " for " + duration + " seconds, threshold " + threshold));
         }
 
         private void chkThreshold_CheckedChanged(object sender, EventArgs e)

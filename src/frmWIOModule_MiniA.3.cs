@@ -724,6 +724,7 @@ namespace SyreMex
                 bRefreshing = true;
                 busyWait = new frmBusyWait(this, bRemoteConfig ? new Func<bool>(RC_RefreshInfo) : new Func<bool>(RefreshInfo));
                 busyWait.ShowDialog();
+                mbstatuslabel.Visible = true;
                 bRefreshing = false;
                 return busyWait.WasSuccessful;
             }
@@ -828,19 +829,20 @@ namespace SyreMex
         {
             busyWait = new frmBusyWait(this, ApplyAllSettings);
             busyWait.ShowDialog();
+            mbstatuslabel.Visible = true;
         }
 
         /// <summary>
         /// Writes every setting in the order importSettings uses, the key or corporate ID only when
         /// it was changed, stops at the first failure and reads everything back. Under a gateway
-        /// the radio settings, which have no over-the-air tag, are left as they are.
+        /// the radio settings and the key, which have no over-the-air tag, are left as they are.
         /// </summary>
         private bool ApplyAllSettings()
         {
             bool cryptoChanged = HASCHANGED_EncryptionEnable() || (chkCryptoOn.Checked ? HASCHANGED_Passphrase() : HASCHANGED_CorpID());
             bool bReturn = (bRemoteConfig || (SET_RadioNetwork() && SET_RadioGroup() && SET_Radiomode() && SET_RadioRange()))
                 && SET_ModbusId() && SET_NodeName() && SET_CheckinInterval() && SET_StateChangeCheckin()
-                && (!cryptoChanged || SET_RadioPassphrase())
+                && (bRemoteConfig || !cryptoChanged || SET_RadioPassphrase())
                 && SET_ScaleSettings() && SET_ScaleAdjust()
                 && SET_FailsafeRelays() && SET_FailsafeComm() && SET_FailSafeMsg();
             return bReturn && (bRemoteConfig ? RC_RefreshInfo() : RefreshInfo());

@@ -38,12 +38,16 @@ namespace DeviceStandIn
             set(sfConfig.NCConfigTag.SENSOR_ON_A, BitConverter.GetBytes((ushort)40));
             set(sfConfig.NCConfigTag.SENSOR_POWER_STATUS, 0);
             set(sfConfig.NCConfigTag.NAME, new byte[10]);
-            if (type == frmMain.DevType.KINGFISHER_HART)
+            // Adaptive reporting, which the windows of these two kinds offer
+            if (type == frmMain.DevType.KINGFISHER_HART || type == frmMain.DevType.HART)
             {
-                set(sfConfig.NCConfigTag.SENSOR_PWR_MODE, 1);
                 set(sfConfig.NCConfigTag.MONITOR_DURATION, 0);
                 set(sfConfig.NCConfigTag.MONITOR_ADDRESS, BitConverter.GetBytes((ushort)0));
                 set(sfConfig.NCConfigTag.MONITOR_THRESHOLD, BitConverter.GetBytes(0f));
+            }
+            if (type == frmMain.DevType.KINGFISHER_HART)
+            {
+                set(sfConfig.NCConfigTag.SENSOR_PWR_MODE, 1);
                 set(sfConfig.NCConfigTag.SENSOR_ALARM_HIGH, BitConverter.GetBytes(0f));
                 set(sfConfig.NCConfigTag.SENSOR_ALARM_LOW, BitConverter.GetBytes(0f));
                 set(sfConfig.NCConfigTag.ALARM_INTERVAL, BitConverter.GetBytes((ushort)0));

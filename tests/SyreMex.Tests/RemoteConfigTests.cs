@@ -58,6 +58,22 @@ namespace SyreMex.Tests
             return Ui.Get<ToolStripStatusLabel>(f, "statuslabel").Text;
         }
 
+        /// <summary>
+        /// Fills the boxes and presses Apply Settings, then empties them and reads the node again:
+        /// they show what it holds.
+        /// </summary>
+        static void ApplyAndReadBack(Form w, string[] boxes, string[] values)
+        {
+            for (int i = 0; i < boxes.Length; i++)
+                Ui.Get<Control>(w, boxes[i]).Text = values[i];
+            Ui.Call(w, "btnApplyAllSettings_Click");
+            Assert.Equal("Success", Status(w));
+            foreach (string b in boxes)
+                Ui.Get<Control>(w, b).Text = "";
+            Ui.Call(w, "btnRefreshInfo_Click");
+            Assert.Equal(values, boxes.Select(b => Text(w, b)));
+        }
+
         [Fact]
         public void LinkScoutReadsAllParametersAndAsksForACheckinWhenOpened()
         {
@@ -81,24 +97,25 @@ namespace SyreMex.Tests
             {
                 frmLinkScout w = r.Configure<frmLinkScout>(22, "configLinkScout");
                 int[] found = null, after = null;
-                string set = null;
+                string[] shown = null;
                 d.OnForm = f =>
                 {
                     if (!(f is frmSensorPowerHART h))
                         return DialogResult.None;
                     Ui.Call(h, "scanHART_Click");
                     found = h.hartDevices.ToArray();
+                    string scanned = Text(h, "lblhartfindsts");
                     Ui.Get<Control>(h, "fromHART").Text = "2";
                     Ui.Get<Control>(h, "toHART").Text = "5";
                     Ui.Call(h, "setHARTid_Click");
-                    set = Status(h);
+                    shown = new[] { scanned, Status(h), Text(h, "lblHartSetStatus"), Text(h, "lblhartfindsts") };
                     Ui.Call(h, "scanHART_Click");
                     after = h.hartDevices.ToArray();
                     return DialogResult.Cancel;
                 };
                 Ui.Call(w, "hartAddressingToolStripMenuItem_Click");
                 Assert.Equal(new[] { 0, 2 }, found);
-                Assert.Equal("Success", set);
+                Assert.Equal(new[] { "Found HART 0, 2", "Success", "HART ID 2 set to ID 5", "Found HART 0, 5" }, shown);
                 Assert.Equal(new[] { 0, 5 }, after);
 
                 // No (the default) keeps the window open
@@ -108,6 +125,23 @@ namespace SyreMex.Tests
                 d.Answers.Enqueue(DialogResult.Yes);
                 w.Close();
                 Assert.False(w.Visible);
+            }
+        }
+
+        [Fact]
+        public void LinkScoutAppliesModbusIdNameAndCheckinOverTheAir()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                d.OnForm = f => DialogResult.None;
+                frmLinkScout w = r.Configure<frmLinkScout>(22, "configLinkScout");
+                Assert.True(Ui.WaitUntil(() => Text(w, "nodenamebox") == "TANKS" && Status(w) == "Success"));
+                ApplyAndReadBack(w, new[] { "modbusidbox", "nodenamebox", "checkinbox" }, new[] { "26", "TANK9", "5 minutes" });
+                Assert.Equal(26, r.Gateway.configModbusDevice);
+
+                w.Close();
+                Assert.Contains("made to Modbus ID 26:\n\n- Set Modbus ID to 26\n- Set Node Name to TANK9\n- Set Checkin Interval to 5 minutes\n", d.Last);
             }
         }
 
@@ -124,19 +158,9 @@ namespace SyreMex.Tests
                 Ui.Call(w, "btnRefreshInfo_Click");
                 Assert.Equal(new[] { "20", "", "1 minute", "5 seconds", "Disabled", "Disabled", "0", "0" }, boxes.Select(b => Text(w, b)));
 
-                string[] values = { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" };
-                for (int i = 0; i < boxes.Length; i++)
-                    Ui.Get<Control>(w, boxes[i]).Text = values[i];
                 Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
-                Ui.Call(w, "btnApplyAllSettings_Click");
-                Assert.Equal("Success", Status(w));
+                ApplyAndReadBack(w, boxes, new[] { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" });
                 Assert.Equal(24, r.Gateway.configModbusDevice);
-
-                // Apply reads the node back: the boxes show what it holds
-                for (int i = 0; i < boxes.Length; i++)
-                    Ui.Get<Control>(w, boxes[i]).Text = "";
-                Ui.Call(w, "btnRefreshInfo_Click");
-                Assert.Equal(values, boxes.Select(b => Text(w, b)));
 
                 w.Close();
                 Assert.Contains("made to Modbus ID 24:\n\n- Set Modbus ID to 24\n- Set Node Name to WELL7\n- Set Sensor Alarm Low to 10\n", d.Last);
@@ -189,6 +213,10 @@ namespace SyreMex.Tests
             {
                 frmWIOModule_MiniA w = MiniA(r, d);
                 Assert.Equal("Wireless-IO Module Mini-A - Modbus ID 21", w.Text);
+                // Only the port controls are off; the debounce and state latch windows do not write
+                Assert.Equal(new[] { false, false, true, true, false, false },
+                    new[] { "comList", "btnOpenPort", "btnRefreshInfo", "btnApplyAllSettings" }.Select(b => Ui.Get<Control>(w, b).Enabled)
+                    .Concat(new[] { w.debouncefrm.btnWrite.Enabled, w.stateLatchfrm.btnWrite.Enabled }));
                 string[] boxes = { "modbusidbox", "tbNodeName", "cbCheckin", "cbStateChange", "tbScaleLow", "tbScaleHigh", "tbScaleAdj", "cbCommFailSafeTime", "cbMsgFailSafeTime" };
                 Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "0.25", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
                 Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
@@ -197,6 +225,8 @@ namespace SyreMex.Tests
                 for (int i = 0; i < boxes.Length; i++)
                     Ui.Get<Control>(w, boxes[i]).Text = values[i];
                 Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = true;
+                // The key is not sent under a gateway
+                Ui.Get<CheckBox>(w, "chkCryptoOn").Checked = true;
                 Ui.Call(w, "btnApplyAllSettings_Click");
                 Assert.Equal("Success", MiniAStatus(w));
 
@@ -286,6 +316,40 @@ namespace SyreMex.Tests
             finally
             {
                 System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void TheStatusLineShowsHowApplyEndedAndAnApplyThatThrowsEndsAsFailed()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                d.OnForm = f => DialogResult.None;
+                frmPressureScout p = r.Configure<frmPressureScout>(20, "configPressureScout");
+                ToolStripStatusLabel status = Ui.Get<ToolStripStatusLabel>(p, "statuslabel");
+                Ui.Call(p, "btnRefreshInfo_Click");
+                Ui.Get<CheckBox>(p, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(p, "chkbxAlarmLo").Checked = true;
+                Ui.Get<Control>(p, "alarmHiVal").Text = "10";
+                Ui.Get<Control>(p, "alarmLoVal").Text = "150";
+                Ui.Call(p, "btnApplyAllSettings_Click");
+                Assert.True(status.Available);
+                Assert.StartsWith("Invalid alarm limits", status.Text);
+
+                // An 11-character name does not fit the node's name field: the busy dialog ends
+                Ui.Get<CheckBox>(p, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(p, "chkbxAlarmLo").Checked = false;
+                Ui.Get<Control>(p, "nodenamebox").Text = "WELLNUMBER1";
+                Ui.Call(p, "btnApplyAllSettings_Click");
+                frmBusyWait busy = Ui.Get<frmBusyWait>(p, "busyWait");
+                Assert.False(busy.Visible || busy.WasSuccessful);
+                Assert.Single(d.Messages);
+
+                frmWIOModule_MiniA m = MiniA(r, d);
+                Ui.Get<Control>(m, "modbusidbox").Text = "300";
+                Ui.Call(m, "btnApplyAllSettings_Click");
+                ToolStripStatusLabel mbstatus = Ui.Get<ToolStripStatusLabel>(m, "mbstatuslabel");
+                Assert.True(mbstatus.Available);
+                Assert.StartsWith("Invalid Modbus ID", mbstatus.Text);
             }
         }
 

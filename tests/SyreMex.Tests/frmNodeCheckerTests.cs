@@ -389,6 +389,37 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AdaptiveReportingIsSetAndReadOverTheAir()
+        {
+            using (NC n = new NC(HART))
+            {
+                n.Press("editAdaptiveReportingSettingsToolStripMenuItem_Click");
+                frmSentinel_fastpoll f = n.Get<frmSentinel_fastpoll>("fastpoll");
+                CheckBox monitor = Ui.Get<CheckBox>(f, "chkMonitor"), threshold = Ui.Get<CheckBox>(f, "chkThreshold");
+                ComboBox register = Ui.Get<ComboBox>(f, "cbRegister");
+                string[] boxes = { "tbDuration", "tbThreshold", "monitorstatus" };
+                monitor.Checked = threshold.Checked = true;
+                register.SelectedIndex = 7;
+                Ui.Get<Control>(f, "tbDuration").Text = "30";
+                Ui.Get<Control>(f, "tbThreshold").Text = "5.5";
+                Ui.Call(f, "btnSetMonitor_Click");
+                Assert.Equal("Set Adaptive Reporting to register 7 - PV for 30 seconds, threshold 5.5", n.LastChange);
+
+                // A read shows what the node holds
+                register.SelectedIndex = -1;
+                monitor.Checked = threshold.Checked = false;
+                Ui.Call(f, "btnReadMonitor_Click");
+                Assert.Equal(new object[] { true, 7, true, "30", "5.5", "Success" },
+                    new object[] { monitor.Checked, register.SelectedIndex, threshold.Checked }.Concat(boxes.Select(b => Ui.Get<Control>(f, b).Text)));
+
+                monitor.Checked = false;
+                Ui.Call(f, "btnSetMonitor_Click");
+                Ui.Call(f, "btnReadMonitor_Click");
+                Assert.Equal(new object[] { false, "0" }, new object[] { monitor.Checked, Ui.Get<Control>(f, "tbDuration").Text });
+            }
+        }
+
+        [Fact]
         public void PactwareNeedsNodeCheckerFirmware17()
         {
             using (NC n = new NC(HART, "nodechecker-old"))
