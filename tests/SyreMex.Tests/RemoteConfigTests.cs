@@ -227,6 +227,7 @@ namespace SyreMex.Tests
                 Ui.Get<CheckBox>(w, "chkFailsafe2").Checked = true;
                 // The key is not sent under a gateway
                 Ui.Get<CheckBox>(w, "chkCryptoOn").Checked = true;
+                Ui.Get<Control>(w, "tbPassphrase").Text = "SECRET1";
                 Ui.Call(w, "btnApplyAllSettings_Click");
                 Assert.Equal("Success", MiniAStatus(w));
 
