@@ -839,14 +839,14 @@ namespace SyreMex
         /// </summary>
         private bool ApplyAllSettings()
         {
-            bool cryptoChanged = HASCHANGED_EncryptionEnable() || (chkCryptoOn.Checked ? HASCHANGED_Passphrase() : HASCHANGED_CorpID());
+            bool cryptoChanged = !bRemoteConfig && (HASCHANGED_EncryptionEnable() || (chkCryptoOn.Checked ? HASCHANGED_Passphrase() : HASCHANGED_CorpID()));
             if (!ISVALID_AllSettings(cryptoChanged))
             {
                 return false;
             }
             bool bReturn = (bRemoteConfig || (SET_RadioNetwork() && SET_RadioGroup() && SET_Radiomode() && SET_RadioRange()))
                 && SET_ModbusId() && SET_NodeName() && SET_CheckinInterval() && SET_StateChangeCheckin()
-                && (bRemoteConfig || !cryptoChanged || SET_RadioPassphrase())
+                && (!cryptoChanged || SET_RadioPassphrase())
                 && SET_ScaleSettings() && SET_ScaleAdjust()
                 && SET_FailsafeRelays() && SET_FailsafeComm() && SET_FailSafeMsg();
             return bReturn && (bRemoteConfig ? RC_RefreshInfo() : RefreshInfo());
