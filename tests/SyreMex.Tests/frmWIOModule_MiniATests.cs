@@ -67,6 +67,25 @@ namespace SyreMex.Tests
             return d;
         }
 
+        /// <summary>Answers the settings save and load dialogs with the given file.</summary>
+        static Dialogs AnswerSettingsFile(string path)
+        {
+            return Answer(f =>
+            {
+                if (f is frmSettingsSave)
+                {
+                    ((frmSettingsSave)f).FileName = path;
+                    Ui.Call(f, "btnSave_Click");
+                }
+                else
+                {
+                    ((frmSettingsLoad)f).FileName = path;
+                    Ui.Call(f, "btnLoad_Click");
+                }
+                return DialogResult.None;
+            });
+        }
+
         static void Apply(frmWIOModule_MiniA w)
         {
             Ui.Call(w, "btnApplyAllSettings_Click");
@@ -304,20 +323,7 @@ namespace SyreMex.Tests
             {
                 With(w =>
                 {
-                    using (Answer(f =>
-                    {
-                        if (f is frmSettingsSave)
-                        {
-                            ((frmSettingsSave)f).FileName = path;
-                            Ui.Call(f, "btnSave_Click");
-                        }
-                        else
-                        {
-                            ((frmSettingsLoad)f).FileName = path;
-                            Ui.Call(f, "btnLoad_Click");
-                        }
-                        return DialogResult.None;
-                    }))
+                    using (AnswerSettingsFile(path))
                     {
                         Ui.Call(w, "saveSettingsToolStripMenuItem_Click");
                         string xml = File.ReadAllText(path);
@@ -381,20 +387,7 @@ namespace SyreMex.Tests
             }
             try
             {
-                using (Answer(f =>
-                {
-                    if (f is frmSettingsSave)
-                    {
-                        ((frmSettingsSave)f).FileName = path;
-                        Ui.Call(f, "btnSave_Click");
-                    }
-                    else
-                    {
-                        ((frmSettingsLoad)f).FileName = path;
-                        Ui.Call(f, "btnLoad_Click");
-                    }
-                    return DialogResult.None;
-                }))
+                using (AnswerSettingsFile(path))
                 {
                     Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
                     Assert.Equal(new[] { "7", "2", "20.5", "0.5", "250" },
