@@ -43,6 +43,12 @@ namespace SyreMex
                     return false;
                 }
 
+                // The bootloader version decides the upgrade path and the bootloader notice.
+                if (sffs_supported && false == SendCommand(SerialCommand.SFFS_BLINFO, "sffs blinfo", 5))
+                {
+                    return false;
+                }
+
                 //get HART settings
                 if (false == GET_settingsModbusId())
                 {

@@ -284,16 +284,28 @@ namespace SyreMex
         /// </summary>
         private static bool newerFirmwareInFirmwareDir(string fwId, decimal version)
         {
-            foreach (string file in System.IO.Directory.GetFiles(FirmwareDir, fwId + "*"))
+            decimal newest;
+            return null != NewestFirmware(fwId, FirmwareDir, out newest) && newest > version;
+        }
+
+        /// <summary>
+        /// The file in dir for fwId with the highest version, or null when there is none.
+        /// </summary>
+        public static string NewestFirmware(string fwId, string dir, out decimal version)
+        {
+            string newest = null;
+            version = 0;
+            foreach (string file in System.IO.Directory.GetFiles(dir, fwId + "*"))
             {
                 string fileVersion = System.IO.Path.GetFileNameWithoutExtension(file).Substring(fwId.Length).TrimStart('_', '-', ' ', 'v', 'V');
                 decimal v;
-                if (decimal.TryParse(fileVersion, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out v) && v > version)
+                if (decimal.TryParse(fileVersion, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out v) && (null == newest || v > version))
                 {
-                    return true;
+                    newest = file;
+                    version = v;
                 }
             }
-            return false;
+            return newest;
         }
 
         public static bool checkforMainboardUpdate(string fwId, decimal version, bool showMessage = true)

@@ -28,42 +28,50 @@ namespace SyreMex
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblNotAvailable = new System.Windows.Forms.Label();
-            this.lblFolder = new System.Windows.Forms.Label();
-            this.lstFirmware = new System.Windows.Forms.ListBox();
+            this.lblFile = new System.Windows.Forms.Label();
+            this.progressBar = new System.Windows.Forms.ProgressBar();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.btnStart = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // lblNotAvailable
+            // lblFile
             // 
-            this.lblNotAvailable.Location = new System.Drawing.Point(12, 9);
-            this.lblNotAvailable.Name = "lblNotAvailable";
-            this.lblNotAvailable.Size = new System.Drawing.Size(410, 30);
-            this.lblNotAvailable.TabIndex = 0;
-            this.lblNotAvailable.Text = "Loading firmware is not available in this build: the loader\'s protocol is not par" +
-    "t of it. Nothing is sent to the device.";
+            this.lblFile.Location = new System.Drawing.Point(12, 9);
+            this.lblFile.Name = "lblFile";
+            this.lblFile.Size = new System.Drawing.Size(410, 30);
+            this.lblFile.TabIndex = 0;
             // 
-            // lblFolder
+            // progressBar
             // 
-            this.lblFolder.Location = new System.Drawing.Point(12, 42);
-            this.lblFolder.Name = "lblFolder";
-            this.lblFolder.Size = new System.Drawing.Size(410, 30);
-            this.lblFolder.TabIndex = 1;
+            this.progressBar.Location = new System.Drawing.Point(12, 45);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new System.Drawing.Size(410, 23);
+            this.progressBar.TabIndex = 1;
             // 
-            // lstFirmware
+            // lblStatus
             // 
-            this.lstFirmware.FormattingEnabled = true;
-            this.lstFirmware.Location = new System.Drawing.Point(12, 75);
-            this.lstFirmware.Name = "lstFirmware";
-            this.lstFirmware.Size = new System.Drawing.Size(410, 121);
-            this.lstFirmware.TabIndex = 2;
+            this.lblStatus.Location = new System.Drawing.Point(12, 74);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(410, 30);
+            this.lblStatus.TabIndex = 2;
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(266, 110);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(75, 23);
+            this.btnStart.TabIndex = 3;
+            this.btnStart.Text = "Upgrade";
+            this.btnStart.UseVisualStyleBackColor = true;
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(347, 205);
+            this.btnClose.Location = new System.Drawing.Point(347, 110);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 3;
+            this.btnClose.TabIndex = 4;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -72,11 +80,12 @@ namespace SyreMex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(434, 240);
+            this.ClientSize = new System.Drawing.Size(434, 145);
             this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.lstFirmware);
-            this.Controls.Add(this.lblFolder);
-            this.Controls.Add(this.lblNotAvailable);
+            this.Controls.Add(this.btnStart);
+            this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.progressBar);
+            this.Controls.Add(this.lblFile);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -90,9 +99,10 @@ namespace SyreMex
 
         #endregion
 
-        private System.Windows.Forms.Label lblNotAvailable;
-        private System.Windows.Forms.Label lblFolder;
-        private System.Windows.Forms.ListBox lstFirmware;
+        private System.Windows.Forms.Label lblFile;
+        private System.Windows.Forms.ProgressBar progressBar;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.Button btnClose;
     }
 }

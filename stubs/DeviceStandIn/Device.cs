@@ -8,7 +8,8 @@ namespace DeviceStandIn
     /// One device kind played on standard input/output (which socat joins to a pseudo-terminal).
     /// Bytes from the window are split into lines at '\r' and/or '\n' (the windows' SendString ends a
     /// command with "\r"); each non-empty line goes to <see cref="Answer"/>, and what it returns is
-    /// written back, every line ending in "\r\n".
+    /// written back, every line ending in "\r\n". A kind with a firmware store (fw) has it answer
+    /// first, and the bytes of a file being uploaded go to it.
     /// </summary>
     public abstract class Device
     {
@@ -17,6 +18,9 @@ namespace DeviceStandIn
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
         readonly Stream output = Console.OpenStandardOutput();
         readonly object writeLock = new object();
+
+        /// <summary>The firmware store of a kind whose window offers an upgrade (Firmware.cs); null for the others.</summary>
+        internal Firmware fw;
 
         #endregion
 
@@ -58,6 +62,13 @@ namespace DeviceStandIn
         {
             for (int i = 0; i < count; i++)
             {
+                if (fw != null && fw.Receiving)
+                {
+                    string ack = fw.Take(data[i]);
+                    if (ack != null)
+                        Reply(ack);
+                    continue;
+                }
                 char c = (char)data[i];
                 if (c == '\r' || c == '\n')
                 {
@@ -65,7 +76,7 @@ namespace DeviceStandIn
                     pending.Clear();
                     if (line.Length == 0)
                         continue;
-                    string reply = Answer(line);
+                    string reply = (fw == null ? null : fw.Answer(line)) ?? Answer(line);
                     if (reply != null)
                         Reply(reply);
                 }

@@ -15,16 +15,17 @@ namespace DeviceStandIn
         public MiniA()
         {
             channels = 1;
+            fw = new Firmware("1.02", "2.60");
         }
 
         protected override string Info
         {
-            get { return "Device Name: WIRELESS RSD MODULE\nVendor: FENLETEC\nAP Firmware: r1.02\nRadio Firmware: r2.60"; }
+            get { return "Device Name: WIRELESS RSD MODULE\nVendor: FENLETEC\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + fw.Radio; }
         }
 
         protected override string Banner
         {
-            get { return "FenleTec Wireless RSD Module r1.02"; }
+            get { return "FenleTec Wireless RSD Module r" + fw.App; }
         }
 
         protected override string stateLatch(string[] w)

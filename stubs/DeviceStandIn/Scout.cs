@@ -6,7 +6,7 @@ namespace DeviceStandIn
 {
     /// <summary>
     /// What the Link Scout and Pressure Scout stand-ins share: the node's serial console commands
-    /// both answer in the same words (info, program list/id/devname/checkin, radio ..., sffs blinfo),
+    /// both answer in the same words (info, program list/id/devname/checkin, radio ...; firmware upgrades: Firmware.cs),
     /// in the reply formats frmLinkScout's and frmPressureScout's StringParser read. Each kind adds
     /// its own commands and check-in report.
     /// </summary>
@@ -23,6 +23,11 @@ namespace DeviceStandIn
         protected abstract string model { get; }
         protected abstract string firmware { get; }
         protected abstract string invalidId { get; }
+
+        protected Scout()
+        {
+            fw = new Firmware(firmware);
+        }
 
         /// <summary>The kind's own commands; null when the command is a shared one.</summary>
         protected abstract string own(string cmd, string line, string[] w, string[] args);
@@ -45,7 +50,7 @@ namespace DeviceStandIn
                 switch (cmd)
                 {
                     case "info":
-                        return "Vendor: FENLETEC\nDevice Name: SENTINEL " + model + "\nAP Firmware: r" + firmware + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
+                        return "Vendor: FENLETEC\nDevice Name: SENTINEL " + model + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
                     case "program list":
                         return "current node ID " + modbusId;
                     case "program id":
@@ -60,8 +65,6 @@ namespace DeviceStandIn
                     case "program checkin":
                         if (num && n >= 5) checkin = n;
                         return "Checkin Interval set to " + checkin;
-                    case "sffs blinfo":
-                        return "BLVER=2";
                 }
                 if (w[0].ToLowerInvariant() == "radio")
                     return radio(w, arg, num, n);

@@ -38,6 +38,7 @@ namespace DeviceStandIn
         {
             string kind = Environment.GetCommandLineArgs().Last();
             type = kind.Contains("_") ? kind.Substring(kind.IndexOf('_') + 1) : "420";
+            fw = new Firmware("0.75");
             if (type.StartsWith("strap"))
                 int.TryParse(type.Substring(5), out strap);
             if (type.EndsWith("15v"))
@@ -76,7 +77,7 @@ namespace DeviceStandIn
                 {
                     case "info":
                         return "Vendor: FENLETEC\nDevice Name: SENTINEL " + deviceName() + (strap != 0 ? "\nStrap Code: " + strap : "")
-                            + "\nAP Firmware: r0.75\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
+                            + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
                     case "checkin":
                         return report();
                     case "program":
@@ -102,8 +103,6 @@ namespace DeviceStandIn
                         else if (w.Length == 4)
                             monitor = string.Join(" ", w.Skip(1));
                         return "Monitor " + monitor;
-                    case "sffs":
-                        return cmd == "sffs blinfo" ? "BLVER=2" : "FAILED";
                 }
             }
             return "* invalid command";

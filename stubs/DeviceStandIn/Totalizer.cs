@@ -39,6 +39,7 @@ namespace DeviceStandIn
 
         public Totalizer()
         {
+            fw = new Firmware("1.14.1");
             reportTimer = new Timer(s => Reply(report()));
             schedule();
         }
@@ -58,7 +59,7 @@ namespace DeviceStandIn
                 switch (w.Length == 0 ? "" : w[0].ToLowerInvariant())
                 {
                     case "info":
-                        return "Vendor: FENLETEC\nDevice Name: FLOW TOTALIZER V2\nAP Firmware: r1.14.1\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
+                        return "Vendor: FENLETEC\nDevice Name: FLOW TOTALIZER V2\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
                     case "checkin":
                         return report();
                     case "clock":
@@ -72,8 +73,6 @@ namespace DeviceStandIn
                         return radio(w, arg);
                     case "ftv2":
                         return ftv2(cmd, w, arg);
-                    case "sffs":
-                        return cmd == "sffs blinfo" ? "BLVER=2" : "FAILED";
                 }
             }
             return "* invalid command";

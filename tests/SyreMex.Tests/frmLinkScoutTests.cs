@@ -244,12 +244,66 @@ namespace SyreMex.Tests
                     d.OnForm = f => f is frmBusyWait ? DialogResult.None : DialogResult.Cancel;
                     Ui.Call(w, "upgradeMainboardFimrwareToolStripMenuItem_Click");
                     Assert.IsType<frmNodeLoad>(d.Forms.First());
-                    Assert.Contains("LinkScout firmware", Ui.Get<Label>(d.Forms.First(), "lblFolder").Text);
+                    Assert.Contains("LinkScout", Ui.Get<Label>(d.Forms.First(), "lblFile").Text);
                 }
                 // The reader was started again: the refresh after the upgrade read the node.
                 Assert.Equal("Link Scout", Config(w, 0));
                 Assert.Equal("1.02", Config(w, 1));
             });
+        }
+
+        [Fact]
+        public void FileManagerUploadsTheMainboardFirmwareAndTheNoticeTheNewerBootloader()
+        {
+            bool saved = Properties.Settings.Default.unlockedFenleTecDev;
+            Properties.Settings.Default.unlockedFenleTecDev = true;
+            string app = Path.Combine(frmMain.FirmwareDir, "LinkScout_1.03.bin");
+            string boot = Path.Combine(frmMain.FirmwareDir, "sentinel_bootloader_3.bin");
+            File.WriteAllBytes(app, Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray());
+            File.WriteAllBytes(boot, new byte[] { 13, 10, 0, 255 });
+            try
+            {
+                Run((w, s) =>
+                {
+                    // The refresh asked for the bootloader version (2): file manager path, and the notice.
+                    Assert.True(Ui.Get<ToolStripMenuItem>(w, "blUpdateAvailable").Available);
+                    string status = null;
+                    using (Dialogs d = Ui.Dialogs())
+                    {
+                        d.OnForm = f =>
+                        {
+                            if (f is frmNodeFileManager && status == null)
+                            {
+                                Ui.Call(f, "btnStart_Click");
+                            }
+                            if (f is frmNodeFileManager)
+                            {
+                                status = Ui.Get<Label>(f, "lblStatus").Text;
+                            }
+                            return f is frmBusyWait ? DialogResult.None : DialogResult.Cancel;
+                        };
+                        Ui.Call(w, "upgradeMainboardFimrwareToolStripMenuItem_Click");
+                    }
+                    Assert.Equal("Upgrade done: the node reports version 1.03.", status);
+                    Assert.Equal("1.03", Config(w, 1));
+
+                    // The notice starts the bootloader upload at once; the node then reports bootloader 3.
+                    using (Dialogs d = Ui.Dialogs())
+                    {
+                        d.OnForm = f => f is frmBusyWait ? DialogResult.None : DialogResult.Cancel;
+                        Ui.Call(w, "blUpdateAvailable_Click");
+                        Assert.Equal("Upgrade Bootloader", d.Forms.OfType<frmNodeFileManager>().Single().Text);
+                        Assert.Equal("Upgrade done.", Ui.Get<Label>(d.Forms[0], "lblStatus").Text);
+                    }
+                    Assert.False(Ui.Get<ToolStripMenuItem>(w, "blUpdateAvailable").Available);
+                });
+            }
+            finally
+            {
+                Properties.Settings.Default.unlockedFenleTecDev = saved;
+                File.Delete(app);
+                File.Delete(boot);
+            }
         }
 
         [Fact]

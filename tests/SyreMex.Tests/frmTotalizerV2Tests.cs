@@ -564,19 +564,41 @@ namespace SyreMex.Tests
         }
 
         [Fact]
-        public void UpgradesFirmwareThroughTheNodeFileManager()
+        public void FileManagerStopsWithAMessageWhenTheNodeAnswersFailed()
         {
-            WithSetting("unlockedFenleTecDev", () => Run((w, s) =>
+            // Larger than the node's file system: the create step is answered FAILED.
+            string file = Path.Combine(frmMain.FirmwareDir, "FlowTotalizerV2_1.20.bin");
+            File.WriteAllBytes(file, new byte[70000]);
+            try
             {
-                using (Dialogs d = Ui.Dialogs())
+                WithSetting("unlockedFenleTecDev", () => Run((w, s) =>
                 {
-                    Ui.Call(w, "upgradeMainboardFirmwareToolStripMenuItem_Click");
-                    Assert.IsType<frmNodeFileManager>(d.Forms.Single());
-                    Assert.Equal("Upgrade Mainboard Firmware", d.Forms[0].Text);
-                }
-                // The node is read again after the upgrade.
-                Assert.Equal("Success", Status(w));
-            }));
+                    using (Dialogs d = Ui.Dialogs())
+                    {
+                        // Started from the dialog's own message loop, so the message box it shows is answered.
+                        d.OnForm = f =>
+                        {
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                Ui.Call(f, "btnStart_Click");
+                                f.DialogResult = DialogResult.Cancel;
+                            }));
+                            return DialogResult.None;
+                        };
+                        Ui.Call(w, "upgradeMainboardFirmwareToolStripMenuItem_Click");
+                        Assert.IsType<frmNodeFileManager>(d.Forms.Single());
+                        Assert.Equal("Upgrade Mainboard Firmware", d.Forms[0].Text);
+                        Assert.Equal("Creating FlowTotalizerV2_1.20.bin failed: the node answered FAILED.", d.Last);
+                    }
+                    // The node is read again after the upgrade and keeps its firmware.
+                    Assert.Equal("Success", Status(w));
+                    Assert.Equal("1.14.1", Row(w, "configlist", 4));
+                }));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

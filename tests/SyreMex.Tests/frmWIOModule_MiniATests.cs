@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -379,21 +380,43 @@ namespace SyreMex.Tests
         [Fact]
         public void UpgradesMainboardAndRadioFirmwareAndReadsAgain()
         {
-            With(w =>
+            string app = Path.Combine(frmMain.FirmwareDir, "WIOModule_Mini_A_1.03.bin");
+            string radio = Path.Combine(frmMain.FirmwareDir, "spiNode_300mw_2.70.bin");
+            File.WriteAllBytes(app, Enumerable.Range(0, 700).Select(i => (byte)(i * 3)).ToArray());
+            File.WriteAllBytes(radio, Enumerable.Range(0, 300).Select(i => (byte)i).ToArray());
+            try
             {
-                using (Dialogs d = Answer())
+                With(w =>
                 {
-                    Ui.Call(w, "upgradeMainboardFirmwareToolStripMenuItem_Click");
-                    Assert.Contains("WIOModule_Mini_A", Text(d.Forms.OfType<frmNodeLoad>().Single(), "lblFolder"));
+                    Assert.True(Ui.Get<ToolStripItem>(w, "updateAvailable").Available);
+                    Assert.True(Ui.Get<ToolStripItem>(w, "radioupdateAvailable").Available);
+                    List<string> done = new List<string>();
+                    using (Dialogs d = Answer(f =>
+                    {
+                        Ui.Call(f, "btnStart_Click");
+                        done.Add(f.Text + ": " + Text(f, "lblStatus"));
+                        return DialogResult.Cancel;
+                    }))
+                    {
+                        Ui.Call(w, "upgradeMainboardFirmwareToolStripMenuItem_Click");
+                        Assert.Equal("Success", Status(w));
+                        Ui.Call(w, "upgradeRadioFirmwareToolStripMenuItem_Click");
+                        Assert.Equal("Success", Status(w));
+                    }
+                    Assert.Equal(new[] { "Upgrade Mainboard Firmware: Upgrade done: the node reports version 1.03.", "Upgrade Radio Firmware: Upgrade done: the node reports version 2.70." }, done);
+                    // The refresh after each reads the new versions: no newer file is left.
+                    Assert.Equal(1.03m, Ui.Get<decimal>(w, "curAPversion"));
+                    Assert.False(Ui.Get<ToolStripItem>(w, "updateAvailable").Available);
+                    Assert.False(Ui.Get<ToolStripItem>(w, "radioupdateAvailable").Available);
+                    Ui.Call(w, "btnForceCheckin_Click");
                     Assert.Equal("Success", Status(w));
-
-                    Ui.Call(w, "upgradeRadioFirmwareToolStripMenuItem_Click");
-                    Assert.Contains("spiNode_300mw", Text(d.Forms.OfType<frmRadioLoad>().Single(), "lblFolder"));
-                    Assert.Equal("Success", Status(w));
-                }
-                Ui.Call(w, "btnForceCheckin_Click");
-                Assert.Equal("Success", Status(w));
-            });
+                });
+            }
+            finally
+            {
+                File.Delete(app);
+                File.Delete(radio);
+            }
         }
 
         [Fact]
