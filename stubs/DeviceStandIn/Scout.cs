@@ -6,9 +6,9 @@ namespace DeviceStandIn
 {
     /// <summary>
     /// What the Link Scout and Pressure Scout stand-ins share: the node's serial console commands
-    /// both answer in the same words (info, program list/id/devname/checkin, radio ...; firmware upgrades: Firmware.cs),
-    /// in the reply formats frmLinkScout's and frmPressureScout's StringParser read. Each kind adds
-    /// its own commands and check-in report.
+    /// both answer in the same words (info, program list/id/devname/checkin, radio ...), in the reply
+    /// formats frmLinkScout's and frmPressureScout's StringParser read, and the firmware store
+    /// (Firmware.cs). Each kind adds its own commands and check-in report.
     /// </summary>
     abstract class Scout : Device
     {
