@@ -190,12 +190,12 @@ namespace SyreMex {
             float.TryParse(alarmLoVal.Text, out loVal);
             float.TryParse(alarmHiVal.Text, out hiVal);
 
-            // An unchecked threshold is always sent as 0. A checked one is rejected only when its
-            // box is empty.
+            // An unchecked threshold is always sent as 0. A checked one is rejected when its box is
+            // not a number.
             if (!chkbxAlarmLo.Checked) {
                 loVal = 0;
             } else {
-                if (alarmLoVal.Text == string.Empty) {
+                if (!float.TryParse(alarmLoVal.Text, out loVal)) {
                     ncconfiglabel.Text = "Failed: low alarm setting invalid.";
                     return;
                 }
@@ -204,7 +204,7 @@ namespace SyreMex {
             if (!chkbxAlarmHi.Checked) {
                 hiVal = 0;
             } else {
-                if (alarmHiVal.Text == string.Empty) {
+                if (!float.TryParse(alarmHiVal.Text, out hiVal)) {
                     ncconfiglabel.Text = "Failed: high alarm setting invalid.";
                     return;
                 }

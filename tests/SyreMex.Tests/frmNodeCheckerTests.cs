@@ -467,10 +467,13 @@ namespace SyreMex.Tests
                 Assert.True(n.Get<GroupBox>("gbPressureScout").Visible);
                 Assert.Equal(new[] { "Disabled", "Disabled" }, new[] { n.Row("Alarm Low Threshold Interval"), n.Row("Alarm High Threshold Interval") });
                 n.Check("chkbxAlarmLo", true);
-                n.SetText("alarmLoVal", "10");
+                n.SetText("alarmLoVal", "ten");
                 n.Check("chkbxAlarmHi", true);
                 n.SetText("alarmHiVal", "90");
                 n.Select("samplebox", 1);
+                n.Press("btnSetAlarmSettings_Click");
+                Assert.Equal("Failed: low alarm setting invalid.", n.Status);
+                n.SetText("alarmLoVal", "10");
                 n.Press("btnSetAlarmSettings_Click");
                 Assert.Equal("Success", n.Status);
                 n.Refresh();
