@@ -1147,10 +1147,9 @@ namespace SyreMex
             else
             {
                 Buffer.SetByte(sensorName, 0, 0x00);
-                // Text encoded longer than the name field will overrun the payload and make
-                // BlockCopy throw.
+                // Text encoded longer than the name field is cut to the field length.
                 byte[] temp = Encoding.Default.GetBytes(newName);
-                Buffer.BlockCopy(temp, 0, payload, 1, temp.Length);
+                Buffer.BlockCopy(temp, 0, payload, 1, Math.Min(temp.Length, sfConfig.cNCCONFIG_TAG_NAME_LEN));
 
                 seqnum++;
                 ota_frame frameToSend = new ota_frame(seqnum, (byte)sfConfig.NCConfigCommand.SET_PARAM, (byte)sfConfig.NCConfigSubcommand.TAG_MODE, payload);

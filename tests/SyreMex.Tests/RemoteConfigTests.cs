@@ -321,7 +321,7 @@ namespace SyreMex.Tests
         }
 
         [Fact]
-        public void TheStatusLineShowsHowApplyEndedAndAnApplyThatThrowsEndsAsFailed()
+        public void TheStatusLineShowsHowApplyEndedAndALongNameIsCutToTheNameField()
         {
             using (Remote r = new Remote())
             using (Dialogs d = Ui.Dialogs())
@@ -337,13 +337,13 @@ namespace SyreMex.Tests
                 Assert.True(status.Available);
                 Assert.StartsWith("Invalid alarm limits", status.Text);
 
-                // An 11-character name does not fit the node's name field: the busy dialog ends
+                // An 11-character name is cut to the node's 10-character name field.
                 Ui.Get<CheckBox>(p, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(p, "chkbxAlarmLo").Checked = false;
                 Ui.Get<Control>(p, "nodenamebox").Text = "WELLNUMBER1";
                 Ui.Call(p, "btnApplyAllSettings_Click");
-                frmBusyWait busy = Ui.Get<frmBusyWait>(p, "busyWait");
-                Assert.False(busy.Visible || busy.WasSuccessful);
-                Assert.Single(d.Messages);
+                Assert.True(Ui.Get<frmBusyWait>(p, "busyWait").WasSuccessful);
+                Assert.Equal("WELLNUMBER", Text(p, "nodenamebox"));
+                Assert.Empty(d.Messages);
 
                 frmWIOModule_MiniA m = MiniA(r, d);
                 Ui.Get<Control>(m, "modbusidbox").Text = "300";
