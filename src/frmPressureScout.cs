@@ -165,7 +165,7 @@ namespace SyreMex
                                 
                             } else
                             {
-                                if (nm[1] != "MINI")
+                                if (nm.Length < 2 || nm[1] != "MINI")
                                 {
                                     foundBadFirmware = true;
                                 }
