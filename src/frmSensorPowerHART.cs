@@ -256,8 +256,7 @@ namespace SyreMex
                                 //full line. get it
                                 string strdata = curMsg.ToString();
                                 //and! strip out sequences
-                                while (strdata.Contains("\x1b["))
-                                    strdata = strdata.Remove(strdata.IndexOf('\x1b'), 8);
+                                strdata = StripEscapeSequences(strdata);
 
                                 //now show it
                                 Invoke(new StringDelegate(terminal_print), strdata);
@@ -274,6 +273,19 @@ namespace SyreMex
                 catch { }
                 Thread.Sleep(1);
             }
+        }
+
+        private static string StripEscapeSequences(string s)
+        {
+            int i;
+            while ((i = s.IndexOf("\x1b[", StringComparison.Ordinal)) >= 0)
+            {
+                int j = i + 2;
+                while (j < s.Length && (s[j] < '@' || s[j] > '~'))
+                    j++;
+                s = s.Remove(i, Math.Min(j + 1, s.Length) - i);
+            }
+            return s;
         }
 
         void terminal_print(string s)
