@@ -78,13 +78,15 @@ namespace SyreMex {
                     FileStream fs = new FileStream(saveLogCSV.FileName, FileMode.Create, FileAccess.Write);
                     StreamWriter s = new StreamWriter(fs);
                     s.WriteLine("Timestamp,Volume,Units,Battery (V)");
-                    // Empty cells are skipped and every written cell ends with a comma. A full row
-                    // reads like "t,12.5,gal,3.6,", and a row with an empty cell has fewer fields
-                    // than the header.
+                    // Empty cells are written as empty fields and every written cell ends with a comma.
+                    // A full row reads like "t,12.5,gal,3.6,", and a row with an empty cell keeps its
+                    // remaining values in their own columns.
                     foreach (ListViewItem item in volumeLog.Items) {
                         foreach (ListViewItem.ListViewSubItem entry in item.SubItems) {
                             if (!String.IsNullOrEmpty(entry.Text)) {
                                 s.Write(entry.Text + ",");
+                            } else {
+                                s.Write(",");
                             }
                         }
                         s.WriteLine();
@@ -92,7 +94,10 @@ namespace SyreMex {
                     s.Close();
                     fs.Close();
                 }
-                catch (Exception) { }
+                catch (Exception ex) {
+                    System.Windows.Forms.MessageBox.Show("Export failed: " + ex.Message, "Export to CSV",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
