@@ -316,18 +316,20 @@ namespace SyreMex
                             mbstatuslabel.Text = "Timed out setting encryption key";
                         }
 
-                        // The corporate ID is sent even if turning off encryption timed out, and
-                        // the result of that step is lost. Only the corporate ID result is
-                        // returned, with a longer timeout of 16.
-                        mbstatuslabel.Text = "Setting corporate ID...";
-                        bReturn = mbcommand(WIOMCommand.RADIO_CORPID, "radio corpid " + nCorpID.ToString(), 16);
+                        // The corporate ID is sent only once encryption has been turned off, and
+                        // its result is returned, with a longer timeout of 16.
                         if (bReturn)
                         {
-                            mbstatuslabel.Text = "Success";
-                        }
-                        else
-                        {
-                            mbstatuslabel.Text = "Timed out setting corporate ID";
+                            mbstatuslabel.Text = "Setting corporate ID...";
+                            bReturn = mbcommand(WIOMCommand.RADIO_CORPID, "radio corpid " + nCorpID.ToString(), 16);
+                            if (bReturn)
+                            {
+                                mbstatuslabel.Text = "Success";
+                            }
+                            else
+                            {
+                                mbstatuslabel.Text = "Timed out setting corporate ID";
+                            }
                         }
                     }
                 }
