@@ -215,7 +215,7 @@ namespace SyreMex
 					frmWirelessIO_Module.WIOMCommand cmd = frmWirelessIO_Module.WIOMCommand.SENSOR_ZERO;
 
 					// E.g. channel AI2 (index 1) with input 0.25 gives "sensor zero 1 0.25".
-					string cmdstr = "sensor zero " + ch + " " + zeroDecimal;
+					string cmdstr = "sensor zero " + ch + " " + zeroDecimal.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 					if (true == bParentIsRSD)
                     {

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -410,6 +412,14 @@ namespace SyreMex.Tests
                 Set(z, "zeroval", "99");
                 Ui.Call(z, "setzero_Click");
                 Assert.Equal("ERROR: Check Zero Value", Cal(z));
+
+                // Typed with a decimal comma in a comma locale, the zero goes out as 12.5.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Set(z, "zeroval", "12,5");
+                Ui.Call(z, "setzero_Click");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal("Success", Cal(z));
 
                 Ui.Call(z, "readzero_Click");
                 Assert.StartsWith("Zero Offset: 0.5 ", Text(z, "lbloffset"));
