@@ -2236,10 +2236,10 @@ namespace SyreMex
                 packet_mask = packet_mask_target = 0;
                 ncconfiglabel.Text = "Setting node name...";
                 Buffer.SetByte(data, 0, 0);
-                // GetBytes replaces data with an array sized to the name, and only that many bytes
-                // are copied. The rest of the 10-byte field stays 0.
+                // GetBytes replaces data with an array sized to the name, and at most the 10 bytes
+                // of the field are copied. The rest of the field stays 0.
                 data = Encoding.Default.GetBytes(parameter);
-                Buffer.BlockCopy(data, 0, payload, 1, data.Length);
+                Buffer.BlockCopy(data, 0, payload, 1, Math.Min(data.Length, sfConfig.cNCCONFIG_TAG_NAME_LEN));
                 seqnum++;
                 ota_frame txframe = new ota_frame(seqnum, sfConfig.OTA_config_command, sfConfig.ACTION_SET_PARAM, payload);
                 curCommand = sfConfig.NCConfigCommand.SET_PARAM;

@@ -122,10 +122,10 @@ namespace SyreMex
 				packet_mask_target = packet_mask = 0x00;
 				ncconfiglabel.Text = "Setting node name...";
 				Buffer.SetByte(arr, 0, 0x00);
-				// The length check counts characters while this copies bytes. The name is placed
-				// right after the id byte.
+				// The length check counts characters; encoded bytes past the name field are cut.
+				// The name is placed right after the id byte.
 				arr = System.Text.Encoding.Default.GetBytes(val);
-				Buffer.BlockCopy(arr, 0, packet, 1, arr.Length);
+				Buffer.BlockCopy(arr, 0, packet, 1, Math.Min(arr.Length, sfConfig.cNCCONFIG_TAG_NAME_LEN));
 				seqnum++;
 				ota_frame frame = new ota_frame(seqnum, 0x11, 0x02, packet);
 				curCommand = sfConfig.NCConfigCommand.SET_PARAM;

@@ -895,7 +895,7 @@ namespace SyreMex
                 // The name is encoded with the system default code page, the same encoding
                 // parseTag uses to decode it.
                 temp = System.Text.Encoding.Default.GetBytes(name);
-                System.Buffer.BlockCopy(temp, 0, payload, 1, temp.Length);
+                System.Buffer.BlockCopy(temp, 0, payload, 1, Math.Min(temp.Length, sfConfig.cNCCONFIG_TAG_NAME_LEN));
                 seqnum++;
                 packet_mask = 0;
                 packet_mask_target = 0;
