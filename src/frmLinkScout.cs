@@ -154,7 +154,7 @@ namespace SyreMex
                                 }
                                 else
                                 {
-                                    if (nameParts[1] != "LINK")
+                                    if (nameParts.Length < 2 || nameParts[1] != "LINK")
                                     {
                                         foundBadFirmware = true;
                                         return;

@@ -180,7 +180,7 @@ namespace SyreMex
                         ToolkitLocale.HandleVendorName(this, split[1].Trim());
                         break;
                     }
-                    // Only read after a Device Name of UNKNOWN or MINI has set foundBadFirmware,
+                    // Only read after a Device Name of UNKNOWN, MINI or SENTINEL alone has set foundBadFirmware,
                     // so the Device Name line must come before the Strap Code line.
                     if (temp.Contains("Strap Code") && foundBadFirmware)
                     {
@@ -278,7 +278,7 @@ namespace SyreMex
                             break;
                         }
 
-                        if (split[1] == "UNKNOWN" || split[1] == "MINI")
+                        if (split.Length < 2 || split[1] == "UNKNOWN" || split[1] == "MINI")
                         {
                             foundBadFirmware = true;
                             break;
