@@ -66,7 +66,7 @@ namespace SyreMex
                 zerostatus.Text = "Invalid Zero Value: Must be a decimal number";
                 return;
             }
-            runCommand(SerialCommand.SENSOR_ZERO, "sensor zero 0 " + value.ToString(), "Setting Zero Offset...");
+            runCommand(SerialCommand.SENSOR_ZERO, "sensor zero 0 " + value.ToString(System.Globalization.CultureInfo.InvariantCulture), "Setting Zero Offset...");
         }
 
         private void readzero_Click(object sender, EventArgs e)
