@@ -246,27 +246,27 @@ namespace SyreMex
                 case SerialCommand.FTV2_LOG_SHOW:
                     if (line.Contains("LOG"))
                     {
-                        decimal temperature = .1M;
+                        decimal battery = .1M;
                         ListViewItem item;
                         items = line.Split(comma,StringSplitOptions.RemoveEmptyEntries);
                         uint unixtime;
                         float volume;
                         ushort units;
-                        ushort tmp;
+                        ushort millivolts;
                         // A log line needs the prefix and four comma-separated fields. Any field
                         // that fails to parse drops the line without ending the command.
                         if (items.Length < 5) break;
                         if (!uint.TryParse(items[1],out unixtime)) break;
                         if (!float.TryParse(items[2], out volume)) break;
                         if (!ushort.TryParse(items[3], out units)) break;
-                        if (!ushort.TryParse(items[4], out tmp)) break;
+                        if (!ushort.TryParse(items[4], out millivolts)) break;
                         
                         // The timestamp counts seconds from midnight on 1 January 2000, not from
                         // 1970. For example, 86400 is shown as "01/02/00 00:00".
                         DateTime dateTime = new DateTime(2000, 1, 1, 0, 0, 0);
                         dateTime = dateTime.AddSeconds(unixtime);
-                        // The raw temperature is in thousandths: 23456 is shown as 23.456.
-                        temperature = tmp / 1000M;
+                        // The battery voltage comes in millivolts: 3600 is shown as 3.600.
+                        battery = millivolts / 1000M;
                         item = dailyVolume.volumeLog.Items.Add(dateTime.ToString("MM/dd/yy HH:mm"));
                         item.SubItems.Add(volume.ToString());
                         // Unit codes not listed here are shown as their number.
@@ -297,7 +297,7 @@ namespace SyreMex
                                 item.SubItems.Add(units.ToString());
                                 break;
                         }
-                        item.SubItems.Add(temperature.ToString("0.000"));
+                        item.SubItems.Add(battery.ToString("0.000"));
 
                         break;
                     }
