@@ -2193,10 +2193,10 @@ namespace SyreMex
         {
             // The payload is the name tag plus a fixed 10-byte field, and any unused bytes stay 0.
             // A blank name sends all zeros, which clears the name on the device.
-            byte[] payload = new byte[11];
+            byte[] payload = new byte[sfConfig.cNAME_CONFIG_DATA_LEN];
             payload[0] = sfConfig.SET_NAME;
             string parameter = "";
-            byte[] data = new byte[10];
+            byte[] data = new byte[sfConfig.cNCCONFIG_TAG_NAME_LEN];
             if (nodenamebox.Text.Trim() == "")
             {
                 parameter = nodenamebox.Text.Trim();//gateway may not support special chars
@@ -2206,7 +2206,7 @@ namespace SyreMex
                 Buffer.SetByte(data, 0, 0);
                 
 
-                Buffer.BlockCopy(data, 0, payload, 1, 10);
+                Buffer.BlockCopy(data, 0, payload, 1, sfConfig.cNCCONFIG_TAG_NAME_LEN);
                 seqnum++;
                 ota_frame txframe = new ota_frame(seqnum, sfConfig.OTA_config_command, sfConfig.ACTION_SET_PARAM, payload);
                 curCommand = sfConfig.NCConfigCommand.SET_PARAM;

@@ -83,9 +83,9 @@ namespace SyreMex
 		/// </summary>
 		private void setnodename_Click(object sender, System.EventArgs e)
 		{
-			byte[] packet = new byte[11];
+			byte[] packet = new byte[sfConfig.cNAME_CONFIG_DATA_LEN];
 			packet[0] = 0x04;
-			byte[] arr = new byte[10];
+			byte[] arr = new byte[sfConfig.cNCCONFIG_TAG_NAME_LEN];
 			string val = "";
 			if (this.nodenamebox.Text.Trim() == "") {
 				// Clear the node name
@@ -94,7 +94,7 @@ namespace SyreMex
 				packet_mask_target = packet_mask = 0x00;
 				ncconfiglabel.Text = "Clearing node name...";
 				Buffer.SetByte(arr, 0, 0x00);
-				Buffer.BlockCopy(arr, 0, packet, 1, 10);
+				Buffer.BlockCopy(arr, 0, packet, 1, sfConfig.cNCCONFIG_TAG_NAME_LEN);
 				seqnum++;
 				ota_frame frame = new ota_frame(seqnum, 0x11, 0x02, packet);
 				curCommand = sfConfig.NCConfigCommand.SET_PARAM;

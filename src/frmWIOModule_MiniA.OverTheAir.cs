@@ -862,14 +862,14 @@ namespace SyreMex
         private bool SET_RC_NodeName(string name)
         {
             bool timeOut = false;
-            byte[] payload = new byte[11];
+            byte[] payload = new byte[sfConfig.cNAME_CONFIG_DATA_LEN];
             payload[0] = (byte)sfConfig.NCConfigTag.NAME;
-            byte[] temp = new byte[10];
+            byte[] temp = new byte[sfConfig.cNCCONFIG_TAG_NAME_LEN];
 
             if (name == "")
             {
                 System.Buffer.SetByte(temp, 0, 0x00);
-                System.Buffer.BlockCopy(temp, 0, payload, 1, 10);
+                System.Buffer.BlockCopy(temp, 0, payload, 1, sfConfig.cNCCONFIG_TAG_NAME_LEN);
                 seqnum++;
                 packet_mask = 0;
                 packet_mask_target = 0;
