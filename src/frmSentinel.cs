@@ -180,8 +180,8 @@ namespace SyreMex
                         ToolkitLocale.HandleVendorName(this, split[1].Trim());
                         break;
                     }
-                    // Only read after a Device Name of UNKNOWN, MINI or SENTINEL alone has set foundBadFirmware,
-                    // so the Device Name line must come before the Strap Code line.
+                    // Only read after a Device Name of UNKNOWN, MINI or SENTINEL alone has set
+                    // foundBadFirmware, so the Device Name line must come before the Strap Code line.
                     if (temp.Contains("Strap Code") && foundBadFirmware)
                     {
                         // Strap Code: <str>
