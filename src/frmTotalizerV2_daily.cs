@@ -83,11 +83,7 @@ namespace SyreMex {
                     // remaining values in their own columns.
                     foreach (ListViewItem item in volumeLog.Items) {
                         foreach (ListViewItem.ListViewSubItem entry in item.SubItems) {
-                            if (!String.IsNullOrEmpty(entry.Text)) {
-                                s.Write(entry.Text + ",");
-                            } else {
-                                s.Write(",");
-                            }
+                            s.Write(entry.Text + ",");
                         }
                         s.WriteLine();
                     }
