@@ -402,15 +402,15 @@ namespace SyreMex
                     openRegistersFileRoot = openRegistersFileDialog.FileName;
                     RegistersFile = new FileStream(openRegistersFileRoot, FileMode.Open, FileAccess.Read);
                     openRegistersFile = new StreamReader(RegistersFile);
-                    // Any exception here is swallowed, and readRegistersFile rejects a malformed
-                    // file silently, so a failed load shows no message.
+                    // A file that cannot be read, or that readRegistersFile rejects, shows a
+                    // message and leaves the old table.
                     readRegistersFile(openRegistersFile);
                     openRegistersFile.Close();
                     RegistersFile.Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    //generic error occurred
+                    MessageBox.Show("Load failed: " + ex.Message, "Load Register Edits", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -478,6 +478,10 @@ namespace SyreMex
 
                 registerTable.Update();
                 registerTable.Refresh();
+            }
+            else
+            {
+                MessageBox.Show("Not a valid Register Edits File.", "Invalid File", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -582,9 +586,9 @@ namespace SyreMex
                     saveRegistersFile.Close();
                     RegistersFile.Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    //generic error occurred
+                    MessageBox.Show("Save failed: " + ex.Message, "Save Register Edits", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

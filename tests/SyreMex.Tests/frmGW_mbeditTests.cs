@@ -373,15 +373,31 @@ namespace SyreMex.Tests
                     Assert.Equal(new[] { "32bit FLOAT", "32bit FLOAT", "16bit INT", "16bit UINT" }, e.Column(0));
                     Assert.True(e.Grid.Rows[1].ReadOnly);
 
-                    // A file whose count does not match its type lines is ignored, silently.
+                    // A file whose count does not match its type lines is refused with a message.
                     System.IO.File.WriteAllLines(file, new[] { "200", "3", "UINT16", "UINT16" });
                     using (Dialogs d = Ui.Dialogs())
                     {
                         e.File(d, "openRegistersFileDialog", file);
                         e.Press("btnLoad_Click");
-                        Assert.Empty(d.Messages);
+                        Assert.Equal("Not a valid Register Edits File.", d.Last);
                     }
                     Assert.Equal(new[] { "100", "101", "102", "103" }, e.Column(1));
+                    // A file that cannot be opened (here held open by another) says so.
+                    using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    using (Dialogs d = Ui.Dialogs())
+                    {
+                        e.File(d, "openRegistersFileDialog", file);
+                        e.Press("btnLoad_Click");
+                        Assert.StartsWith("Load failed: ", d.Last);
+                    }
+
+                    // A save to a path that cannot be written (its folder is a file) says so.
+                    using (Dialogs d = Ui.Dialogs())
+                    {
+                        e.File(d, "saveRegistersFileDialog", Path.Combine(file, "table.regedit"));
+                        e.Press("btnSave_Click");
+                        Assert.StartsWith("Save failed: ", d.Last);
+                    }
                 }
             }
             finally
