@@ -42,11 +42,12 @@ namespace SyreMex
                         cicparams_o.SendToBack();
                         break;
                 }
-                // After this, fillCICData shows "Unknown" until the controllers are read again.
+                // The list is redrawn, so it shows "Unknown" until the controllers are read again.
                 foreach(Chem_Inj_Data cic in cic_data)
                 {
                     cic.isValid = false;
                 }
+                fillCICData(curController);
             }
 
             curType = newType;

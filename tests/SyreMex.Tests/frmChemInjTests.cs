@@ -109,6 +109,18 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AModeChangeAfterAReadShowsTheValuesAsUnknown()
+        {
+            using (Connected c = new Connected("cic"))
+            {
+                Assert.Equal("150", c.Report(3, 2));
+                Ui.Call(c.Window, "gasModeToolStripMenuItem_Click");
+                Assert.Equal("Production Rate (MCF/day)", c.Report(3, 1));
+                Assert.Equal("Unknown", c.Report(3, 2));
+            }
+        }
+
+        [Fact]
         public void OfflineEditsWithoutAPortAndTheModeMenuSwitchesOilAndGas()
         {
             using (frmMain main = new frmMain())
