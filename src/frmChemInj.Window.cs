@@ -249,7 +249,7 @@ namespace SyreMex
                         // A controller without a radio reports no version number here. Radio
                         // firmware 2.40 answers the corporate ID in "radio show", 2.48 has range
                         // mode.
-                        radio_detected = decimal.TryParse(parse[1], out decimal d);
+                        radio_detected = decimal.TryParse(parse[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal d);
                         radio_corpID_supported = (d >= 2.40M);
                         range_mode_supported = (d >= 2.48M);
                         // The Radio Firmware line is the last one read from the INFO reply.
@@ -434,10 +434,10 @@ namespace SyreMex
                         case "analog_uA": ushort.TryParse(parse[1], out cic.analog_uA); break;
                         case "analog_mV": ushort.TryParse(parse[1], out cic.analog_mV); break;
                         case "tank_level": ushort.TryParse(parse[1], out cic.tankLevel); break;
-                        case "analog_scaled": float.TryParse(parse[1], out cic.analog_scaled); break;
-                        case "tank_vol": float.TryParse(parse[1], out cic.tankVol); break;
-                        case "vol_pumped_this_period": float.TryParse(parse[1], out cic.volPumpedThisPeriod); break;
-                        case "vol_pumped_last_period": float.TryParse(parse[1], out cic.volPumpedLastPeriod); break;
+                        case "analog_scaled": float.TryParse(parse[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out cic.analog_scaled); break;
+                        case "tank_vol": float.TryParse(parse[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out cic.tankVol); break;
+                        case "vol_pumped_this_period": float.TryParse(parse[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out cic.volPumpedThisPeriod); break;
+                        case "vol_pumped_last_period": float.TryParse(parse[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out cic.volPumpedLastPeriod); break;
                         case "pump": cic.pumpOn = (parse[1] == "ON"); break;
                         case "valve": cic.valveClosed = (parse[1] == "CLOSED"); break;
                         case "aux": cic.auxOn = (parse[1] == "ON"); break;

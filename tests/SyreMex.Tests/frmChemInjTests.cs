@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -105,6 +107,20 @@ namespace SyreMex.Tests
                 // The gas dosing unit follows the controller shown.
                 Ui.Get<RadioButton>(c.Window, "controller1").Checked = true;
                 Assert.Equal("Dosing Amount (qt/MMCF)", c.Report(4, 1));
+            }
+        }
+
+        [Fact]
+        public void ConnectReadsTheDevicesNumbersInACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            using (Connected c = new Connected("cic"))
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                // Radio firmware "r2.50" is a radio, and "4.1" is 4.1, shown as the user writes it.
+                Assert.Equal("Connected -58dBm", c.Setting(3));
+                Assert.Equal("4,1", c.Report(16, 2));
             }
         }
 
