@@ -719,7 +719,7 @@ namespace SyreMex
                             // On bad input the box is cleared and the buttons unlocked here,
                             // because no command was sent.
                             this.checkinbox.Text = "";
-                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 3600sec)";
+                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 7200sec)";
                             unlockButtons();
                             return false;
                         }

@@ -192,6 +192,12 @@ namespace SyreMex.Tests
                 Ui.Call(c.Window, "setcheckin_Click");
                 Assert.Equal("Success", c.Status);
                 Assert.Equal("120 seconds", c.Setting(12));
+
+                // A typed interval (no list entry selected) above 7200 is refused with that bound.
+                Ui.Get<ComboBox>(c.Window, "checkinbox").SelectedIndex = -1;
+                Ui.Get<ComboBox>(c.Window, "checkinbox").Text = "7201";
+                Ui.Call(c.Window, "setcheckin_Click");
+                Assert.Equal("Enter checkin interval in seconds (5sec - 7200sec)", c.Status);
             }
         }
 
