@@ -42,11 +42,12 @@ namespace SyreMex
                         cicparams_o.SendToBack();
                         break;
                 }
-                // After this, fillCICData shows "Unknown" until the controllers are read again.
+                // The list is redrawn, so it shows "Unknown" until the controllers are read again.
                 foreach(Chem_Inj_Data cic in cic_data)
                 {
                     cic.isValid = false;
                 }
+                fillCICData(curController);
             }
 
             curType = newType;
@@ -718,7 +719,7 @@ namespace SyreMex
                             // On bad input the box is cleared and the buttons unlocked here,
                             // because no command was sent.
                             this.checkinbox.Text = "";
-                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 3600sec)";
+                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 7200sec)";
                             unlockButtons();
                             return false;
                         }

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -109,6 +111,32 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void ConnectReadsTheDevicesNumbersInACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            using (Connected c = new Connected("cic"))
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                // Radio firmware "r2.50" is a radio, and "4.1" is 4.1, shown as the user writes it.
+                Assert.Equal("Connected -58dBm", c.Setting(3));
+                Assert.Equal("4,1", c.Report(16, 2));
+            }
+        }
+
+        [Fact]
+        public void AModeChangeAfterAReadShowsTheValuesAsUnknown()
+        {
+            using (Connected c = new Connected("cic"))
+            {
+                Assert.Equal("150", c.Report(3, 2));
+                Ui.Call(c.Window, "gasModeToolStripMenuItem_Click");
+                Assert.Equal("Production Rate (MCF/day)", c.Report(3, 1));
+                Assert.Equal("Unknown", c.Report(3, 2));
+            }
+        }
+
+        [Fact]
         public void OfflineEditsWithoutAPortAndTheModeMenuSwitchesOilAndGas()
         {
             using (frmMain main = new frmMain())
@@ -164,6 +192,12 @@ namespace SyreMex.Tests
                 Ui.Call(c.Window, "setcheckin_Click");
                 Assert.Equal("Success", c.Status);
                 Assert.Equal("120 seconds", c.Setting(12));
+
+                // A typed interval (no list entry selected) above 7200 is refused with that bound.
+                Ui.Get<ComboBox>(c.Window, "checkinbox").SelectedIndex = -1;
+                Ui.Get<ComboBox>(c.Window, "checkinbox").Text = "7201";
+                Ui.Call(c.Window, "setcheckin_Click");
+                Assert.Equal("Enter checkin interval in seconds (5sec - 7200sec)", c.Status);
             }
         }
 
