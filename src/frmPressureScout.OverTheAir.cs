@@ -587,24 +587,23 @@ namespace SyreMex
                 }
                 case sfConfig.NCConfigTag.MODBUS_ID:
                 {
-                    // Only IDs 1 to 240 are taken. Any other value leaves index unmoved, so the
-                    // tag counts as one byte and the next loop pass reads the value byte as a tag.
+                    // Only IDs 1 to 240 are taken. Any other value is skipped.
                     if (frame.payload[index] > 0 && frame.payload[index] < 241)
                     {
                         currentModbusId = frame.payload[index++];
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
                 case sfConfig.NCConfigTag.RADIO_MODE_SENT:
                 {
-                    // Only non-repeater and sleeping advance past the value byte. Any other mode
-                    // is left unconsumed in the same way as an out-of-range Modbus ID.
+                    // Only non-repeater and sleeping are taken. Any other mode is skipped in the
+                    // same way as an out-of-range Modbus ID.
                     if(frame.payload[index] == (byte)sfConfig.NCConfigRadioMode.RADIO_NONREPEATER ||
                        frame.payload[index] == (byte)sfConfig.NCConfigRadioMode.RADIO_SLEEPING)
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 case sfConfig.NCConfigTag.NAME:
@@ -682,8 +681,7 @@ namespace SyreMex
                 }
                 case sfConfig.NCConfigTag.NEGATIVE_DEADBAND:
                 {
-                    // Only the first byte is passed on, but the index moves by two bytes.
-                    zerofrm.updateZeroDeadband(frame.payload[index]);
+                    zerofrm.updateZeroDeadband(BitConverter.ToUInt16(frame.payload, index));
                     index += 2;
                     return (index - total_bytes_read);
                 }
@@ -721,7 +719,7 @@ namespace SyreMex
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 case sfConfig.NCConfigTag.SENSOR_PWR_MODE:
@@ -730,7 +728,7 @@ namespace SyreMex
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 // These tags return 0, so in GET_ALL_PARAMS they end parsing of the rest of the

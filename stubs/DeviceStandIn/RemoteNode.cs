@@ -17,10 +17,15 @@ namespace DeviceStandIn
     {
         readonly List<byte> hartAddresses = new List<byte>();
 
-        /// <summary>A Pressure Scout, as the node checker's.</summary>
+        /// <summary>
+        /// A Pressure Scout, as the node checker's, with its radio in local mode (4) and a zero
+        /// deadband of 300.
+        /// </summary>
         public RemoteNode(byte modbusId)
             : base(modbusId, frmMain.DevType.MINI_ANALOG)
         {
+            set(sfConfig.NCConfigTag.RADIO_MODE_SENT, 4);
+            set(sfConfig.NCConfigTag.NEGATIVE_DEADBAND, BitConverter.GetBytes((ushort)300));
         }
 
         public RemoteNode(byte modbusId, frmMain.DevType type, string name)

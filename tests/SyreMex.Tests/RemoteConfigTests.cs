@@ -156,7 +156,9 @@ namespace SyreMex.Tests
                 Assert.Equal("Pressure Scout - Modbus ID 20", w.Text);
                 string[] boxes = { "modbusidbox", "nodenamebox", "checkinbox", "samplebox", "alarmHiVal", "alarmLoVal", "txtScaleHigh", "txtScaleOffset" };
                 Ui.Call(w, "btnRefreshInfo_Click");
+                // The node's radio mode (4, not shown) is passed over whole, and its deadband read in full
                 Assert.Equal(new[] { "20", "", "1 minute", "5 seconds", "Disabled", "Disabled", "0", "0" }, boxes.Select(b => Text(w, b)));
+                Assert.Equal("300", Text(Ui.Get<Form>(w, "zerofrm"), "deadbandval"));
 
                 Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
                 ApplyAndReadBack(w, boxes, new[] { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" });
