@@ -899,15 +899,21 @@ namespace SyreMex
 
         /// <summary>
         /// Sends the two alarm limits, the sample count and the check-in interval in one SET_PARAM
-        /// frame. Text that does not parse is sent as 0, which the device takes as that alarm being
-        /// off.
+        /// frame. An unticked alarm, or text that does not parse ("Disabled"), is sent as 0, which
+        /// the device takes as that alarm being off.
         /// </summary>
         private bool RC_SetAlarmSettings(uint tmp_sample_count, uint tmp_radio_checkin)
         {
             float alarmLo = 0.0F;
             float alarmHi = 0.0F;
-            float.TryParse(alarmLoVal.Text, out alarmLo);
-            float.TryParse(alarmHiVal.Text, out alarmHi);
+            if (chkbxAlarmLo.Checked)
+            {
+                float.TryParse(alarmLoVal.Text, out alarmLo);
+            }
+            if (chkbxAlarmHi.Checked)
+            {
+                float.TryParse(alarmHiVal.Text, out alarmHi);
+            }
 
             byte[] payload = new byte[sfConfig.cALARM_CONFIG_DATA_LEN];
 

@@ -164,6 +164,11 @@ namespace SyreMex.Tests
                 ApplyAndReadBack(w, boxes, new[] { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" });
                 Assert.Equal(24, r.Gateway.configModbusDevice);
 
+                // An unticked alarm is sent as off, whatever its box still holds
+                Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = false;
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal(new[] { "Disabled", "10" }, new[] { Text(w, "alarmHiVal"), Text(w, "alarmLoVal") });
+
                 w.Close();
                 Assert.Contains("made to Modbus ID 24:\n\n- Set Modbus ID to 24\n- Set Node Name to WELL7\n- Set Sensor Alarm Low to 10\n", d.Last);
                 Assert.Contains("- Set Sensor Offset 2\n", d.Last);
