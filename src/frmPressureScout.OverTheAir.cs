@@ -958,9 +958,10 @@ namespace SyreMex
             curOtaCommand = sfConfig.NCConfigCommand.SET_PARAM;
 
             bool success = false;
-            // Success means mbcommand returned true. A NAK reply is not checked here, so the
-            // changes are still logged.
-            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null))
+            // Success means mbcommand returned true and the node did not refuse (NAK), whose
+            // "Request was not accepted" then stays.
+            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null)
+                && sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = sfConfig.cSUCCESS_MESSAGE;
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Sensor Alarm Low to " + alarmLoVal.Text, true);
@@ -972,7 +973,7 @@ namespace SyreMex
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Checkin Interval to " + checkinbox.Text, true);
                 changeLog.Add("Set Checkin Interval " + checkinbox.Text);
             }
-            else
+            else if (sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = "Timed out setting alarm values.";
             }
@@ -1032,7 +1033,8 @@ namespace SyreMex
             curOtaCommand = sfConfig.NCConfigCommand.SET_PARAM;
 
             bool success = false;
-            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null))
+            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null)
+                && sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = "Success";
 
@@ -1051,7 +1053,7 @@ namespace SyreMex
                     changeLog.Add("Set Sensor Offset " + txtScaleOffset.Text);
                 }
             }
-            else
+            else if (sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 if (scale_low == scale_high)
                 {
@@ -1141,7 +1143,7 @@ namespace SyreMex
                 {
                     statuslabel.Text = "Timed out clearing node name";
                 }
-                else
+                else if (success = sfConfig.NCConfigCommand.NAK != curOtaCommand)
                 {
                     statuslabel.Text = "Success";
                     theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Cleared Node Name", true);
@@ -1165,7 +1167,7 @@ namespace SyreMex
                 {
                     statuslabel.Text = "Timed out setting node name.";
                 }
-                else
+                else if (success = sfConfig.NCConfigCommand.NAK != curOtaCommand)
                 {
                     statuslabel.Text = "Success";
                     theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Node Name to " + newName, true);

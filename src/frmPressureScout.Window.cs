@@ -522,7 +522,7 @@ namespace SyreMex
         {
             packet_mask = packet_mask_target = 0;
             statuslabel.Text = "Getting all parameters...";
-            if (!RC_Request(sfConfig.NCConfigCommand.GET_ALL_PARAMS, sfConfig.ACTION_GET_ALL, new byte[0]))
+            if (!RC_Request(sfConfig.NCConfigCommand.GET_ALL_PARAMS, sfConfig.ACTION_GET_ALL, new byte[0]) || sfConfig.NCConfigCommand.NAK == curOtaCommand)
             {
                 return false;
             }

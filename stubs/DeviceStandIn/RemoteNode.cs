@@ -9,7 +9,8 @@ namespace DeviceStandIn
     /// A node behind the gateway that has its own remote configuration window: Pressure Scout
     /// (the node checker's MINI_ANALOG tag node), Mini-A, Link Scout or Flow Totalizer. It answers
     /// as a TagNode (NodeChecker.cs), and also: the Pressure Scout's frames, which carry the request
-    /// (SET_PARAM, ZERO) in the command byte and TAG_MODE as the action, answered as that action;
+    /// (SET_PARAM, ZERO) in the command byte and TAG_MODE as the action, answered as that action (a
+    /// scale whose low is above its high refused);
     /// get-all sent as GET_ALL_PARAMS (the Mini-A); and on a Link Scout SCAN_HART_ID (a bitmap of
     /// the HART polling addresses) and SET_HART_ID (from, to).
     /// </summary>
@@ -104,6 +105,11 @@ namespace DeviceStandIn
                             hartAddresses[hartAddresses.IndexOf(p[0])] = p[1];
                             return One(Reply(request, true, null));
                         }
+                    case sfConfig.ACTION_SET_PARAM:
+                        // A Pressure Scout's scale (low, high, offset) runs from its low up to its high.
+                        if (p.Length >= 10 && p[0] == (byte)sfConfig.NCConfigTag.SENSOR_SCALE2_LOW && BitConverter.ToSingle(p, 1) > BitConverter.ToSingle(p, 6))
+                            return One(Reply(request, false, null));
+                        break;
                 }
             }
             return base.Answer(request);

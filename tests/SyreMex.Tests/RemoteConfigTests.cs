@@ -176,6 +176,25 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void PressureScoutApplyShowsAValueTheNodeRefusesAsFailedAndLogsNothing()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                d.OnForm = f => DialogResult.None;
+                frmPressureScout w = r.Configure<frmPressureScout>(20, "configPressureScout");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                // The node's scale runs from its low up to its high
+                Ui.Get<Control>(w, "txtScaleLow").Text = "100";
+                Ui.Get<Control>(w, "txtScaleHigh").Text = "0";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Request was not accepted", Status(w));
+
+                Assert.DoesNotContain(Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>(), c => c.StartsWith("Set Sensor Scale") || c == "Disabled Sensor Scaling");
+            }
+        }
+
+        [Fact]
         public void PressureScoutZeroWindowZeroesReadsAndErasesAndCheckinIsAskedFor()
         {
             using (Remote r = new Remote())
