@@ -990,9 +990,11 @@ namespace SyreMex
             float scale_low = 0.0F;
             float scale_high = 0.0F;
             float offset = 0.0F;
-            float.TryParse(txtScaleLow.Text, out scale_low);
-            float.TryParse(txtScaleHigh.Text, out scale_high);
-            float.TryParse(txtScaleOffset.Text, out offset);
+            if (!float.TryParse(txtScaleLow.Text, out scale_low) || !float.TryParse(txtScaleHigh.Text, out scale_high) || !float.TryParse(txtScaleOffset.Text, out offset))
+            {
+                statuslabel.Text = "Failed: scale values were invalid.";
+                return false;
+            }
 
             byte[] payload = new byte[sfConfig.cSCALE_CONFIG_DATA_LEN];
             // Sensor Scale Low
@@ -1069,13 +1071,17 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// Text that does not parse gives ID 0. The mask reset stops a GET_ALL_PARAMS count from an
-        /// earlier read carrying over.
+        /// Text that is not an ID of 1 to 240 is refused. The mask reset stops a GET_ALL_PARAMS count
+        /// from an earlier read carrying over.
         /// </summary>
         private bool RC_SetModbusId()
         {
             byte modbusId;
-            byte.TryParse(modbusidbox.Text, out modbusId);
+            if (!byte.TryParse(modbusidbox.Text, out modbusId) || (modbusId < 1) || (modbusId > 240))
+            {
+                statuslabel.Text = "Invalid Modbus ID: Valid IDs are 1 to 240";
+                return false;
+            }
 
             byte[] payload = new byte[2];
             payload[0] = (byte)sfConfig.NCConfigTag.MODBUS_ID;

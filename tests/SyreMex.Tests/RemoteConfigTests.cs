@@ -176,7 +176,7 @@ namespace SyreMex.Tests
         }
 
         [Fact]
-        public void PressureScoutApplyShowsAValueTheNodeRefusesAsFailedAndLogsNothing()
+        public void PressureScoutApplyShowsAValueTheNodeRefusesOrThatIsNotANumberAsFailedAndLogsNothing()
         {
             using (Remote r = new Remote())
             using (Dialogs d = Ui.Dialogs())
@@ -189,6 +189,15 @@ namespace SyreMex.Tests
                 Ui.Get<Control>(w, "txtScaleHigh").Text = "0";
                 Ui.Call(w, "btnApplyAllSettings_Click");
                 Assert.Equal("Request was not accepted", Status(w));
+
+                Ui.Get<Control>(w, "txtScaleLow").Text = "0";
+                Ui.Get<Control>(w, "txtScaleHigh").Text = "300 ft";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Failed: scale values were invalid.", Status(w));
+                Ui.Get<Control>(w, "modbusidbox").Text = "300";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Invalid Modbus ID: Valid IDs are 1 to 240", Status(w));
+                Assert.Equal(20, r.Gateway.configModbusDevice);
 
                 Assert.DoesNotContain(Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>(), c => c.StartsWith("Set Sensor Scale") || c == "Disabled Sensor Scaling");
             }
