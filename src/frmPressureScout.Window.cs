@@ -232,6 +232,7 @@ namespace SyreMex
                 a2configlist.Items[i].SubItems[1].Text = "Unknown";
             }
             foundBadFirmware = false;
+            encryption_supported = cryptoOn.Enabled = true;
             SendString("");
 
             statuslabel.Text = "Getting version numbers...";

@@ -6,8 +6,9 @@ namespace DeviceStandIn
     /// Stands in for a Pressure Scout ("SENTINEL MINI", firmware r1.05) on its serial console as
     /// frmPressureScout and its calibration, zero and specific gravity windows talk to it. The node
     /// samples every "program checkin" seconds and checks in every "program samplecount" samples; its
-    /// check-in report is the register dump. The kind is "pressurescout", or "pressurescout_repeater"
-    /// for a node whose radio is in repeater mode (3).
+    /// check-in report is the register dump. The kind is "pressurescout", "pressurescout_repeater"
+    /// for a node whose radio is in repeater mode (3), or "pressurescout_oldradio" for a node whose
+    /// radio firmware (2.4) cannot encrypt.
     /// </summary>
     class PressureScout : Scout
     {
@@ -27,6 +28,8 @@ namespace DeviceStandIn
             group = 1;
             if (System.Environment.GetCommandLineArgs()[1].EndsWith("_repeater"))
                 radioMode = 3;
+            if (System.Environment.GetCommandLineArgs()[1].EndsWith("_oldradio"))
+                fw.Radio = "2.4";
         }
 
         protected override string model { get { return "MINI"; } }

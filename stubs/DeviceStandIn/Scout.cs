@@ -50,7 +50,7 @@ namespace DeviceStandIn
                 switch (cmd)
                 {
                     case "info":
-                        return "Vendor: FENLETEC\nDevice Name: SENTINEL " + model + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
+                        return "Vendor: FENLETEC\nDevice Name: SENTINEL " + model + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (fw.Radio ?? (radioMode == 0 ? "130.6" : "2.6"));
                     case "program list":
                         return "current node ID " + modbusId;
                     case "program id":

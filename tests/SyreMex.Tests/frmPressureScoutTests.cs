@@ -320,6 +320,26 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AfterARadioThatCannotEncryptTheNextNodesKeyIsReadAgain()
+        {
+            Run(w =>
+            {
+                Assert.False(Ui.Get<CheckBox>(w, "cryptoOn").Enabled);
+                using (StandIn s = StandIn.Start("pressurescout"))
+                {
+                    Ui.Call(w, "closeButton_Click");
+                    Ui.Call(w, "refreshButton_Click");
+                    Ui.Get<ComboBox>(w, "comList").SelectedItem = s.Port;
+                    Ui.Call(w, "openButton_Click");
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                    Assert.Equal("2.6 (sleeping)", Config(w, 2));
+                    Assert.True(Ui.Get<CheckBox>(w, "cryptoOn").Enabled);
+                    Ui.Call(w, "closeButton_Click");
+                }
+            }, true, "pressurescout_oldradio");
+        }
+
+        [Fact]
         public void ARepeaterRadioIsOfferedTheSleepingMode()
         {
             Run(w =>
