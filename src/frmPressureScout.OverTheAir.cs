@@ -587,24 +587,23 @@ namespace SyreMex
                 }
                 case sfConfig.NCConfigTag.MODBUS_ID:
                 {
-                    // Only IDs 1 to 240 are taken. Any other value leaves index unmoved, so the
-                    // tag counts as one byte and the next loop pass reads the value byte as a tag.
+                    // Only IDs 1 to 240 are taken. Any other value is skipped.
                     if (frame.payload[index] > 0 && frame.payload[index] < 241)
                     {
                         currentModbusId = frame.payload[index++];
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
                 case sfConfig.NCConfigTag.RADIO_MODE_SENT:
                 {
-                    // Only non-repeater and sleeping advance past the value byte. Any other mode
-                    // is left unconsumed in the same way as an out-of-range Modbus ID.
+                    // Only non-repeater and sleeping are taken. Any other mode is skipped in the
+                    // same way as an out-of-range Modbus ID.
                     if(frame.payload[index] == (byte)sfConfig.NCConfigRadioMode.RADIO_NONREPEATER ||
                        frame.payload[index] == (byte)sfConfig.NCConfigRadioMode.RADIO_SLEEPING)
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 case sfConfig.NCConfigTag.NAME:
@@ -682,8 +681,7 @@ namespace SyreMex
                 }
                 case sfConfig.NCConfigTag.NEGATIVE_DEADBAND:
                 {
-                    // Only the first byte is passed on, but the index moves by two bytes.
-                    zerofrm.updateZeroDeadband(frame.payload[index]);
+                    zerofrm.updateZeroDeadband(BitConverter.ToUInt16(frame.payload, index));
                     index += 2;
                     return (index - total_bytes_read);
                 }
@@ -721,7 +719,7 @@ namespace SyreMex
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 case sfConfig.NCConfigTag.SENSOR_PWR_MODE:
@@ -730,7 +728,7 @@ namespace SyreMex
                     {
                         index++;
                     }
-                    return (index - total_bytes_read);
+                    return tag_length + 1;
                 }
 
                 // These tags return 0, so in GET_ALL_PARAMS they end parsing of the rest of the
@@ -901,15 +899,21 @@ namespace SyreMex
 
         /// <summary>
         /// Sends the two alarm limits, the sample count and the check-in interval in one SET_PARAM
-        /// frame. Text that does not parse is sent as 0, which the device takes as that alarm being
-        /// off.
+        /// frame. An unticked alarm, or text that does not parse ("Disabled"), is sent as 0, which
+        /// the device takes as that alarm being off.
         /// </summary>
         private bool RC_SetAlarmSettings(uint tmp_sample_count, uint tmp_radio_checkin)
         {
             float alarmLo = 0.0F;
             float alarmHi = 0.0F;
-            float.TryParse(alarmLoVal.Text, out alarmLo);
-            float.TryParse(alarmHiVal.Text, out alarmHi);
+            if (chkbxAlarmLo.Checked)
+            {
+                float.TryParse(alarmLoVal.Text, out alarmLo);
+            }
+            if (chkbxAlarmHi.Checked)
+            {
+                float.TryParse(alarmHiVal.Text, out alarmHi);
+            }
 
             byte[] payload = new byte[sfConfig.cALARM_CONFIG_DATA_LEN];
 
@@ -954,9 +958,10 @@ namespace SyreMex
             curOtaCommand = sfConfig.NCConfigCommand.SET_PARAM;
 
             bool success = false;
-            // Success means mbcommand returned true. A NAK reply is not checked here, so the
-            // changes are still logged.
-            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null))
+            // Success means mbcommand returned true and the node did not refuse (NAK), whose
+            // "Request was not accepted" then stays.
+            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null)
+                && sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = sfConfig.cSUCCESS_MESSAGE;
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Sensor Alarm Low to " + alarmLoVal.Text, true);
@@ -968,7 +973,7 @@ namespace SyreMex
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Checkin Interval to " + checkinbox.Text, true);
                 changeLog.Add("Set Checkin Interval " + checkinbox.Text);
             }
-            else
+            else if (sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = "Timed out setting alarm values.";
             }
@@ -985,9 +990,11 @@ namespace SyreMex
             float scale_low = 0.0F;
             float scale_high = 0.0F;
             float offset = 0.0F;
-            float.TryParse(txtScaleLow.Text, out scale_low);
-            float.TryParse(txtScaleHigh.Text, out scale_high);
-            float.TryParse(txtScaleOffset.Text, out offset);
+            if (!float.TryParse(txtScaleLow.Text, out scale_low) || !float.TryParse(txtScaleHigh.Text, out scale_high) || !float.TryParse(txtScaleOffset.Text, out offset))
+            {
+                statuslabel.Text = "Failed: scale values were invalid.";
+                return false;
+            }
 
             byte[] payload = new byte[sfConfig.cSCALE_CONFIG_DATA_LEN];
             // Sensor Scale Low
@@ -1028,7 +1035,8 @@ namespace SyreMex
             curOtaCommand = sfConfig.NCConfigCommand.SET_PARAM;
 
             bool success = false;
-            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null))
+            if (success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + frameToSend.ToString(), waitForGoodRadioResponseTime, null)
+                && sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 statuslabel.Text = "Success";
 
@@ -1047,7 +1055,7 @@ namespace SyreMex
                     changeLog.Add("Set Sensor Offset " + txtScaleOffset.Text);
                 }
             }
-            else
+            else if (sfConfig.NCConfigCommand.NAK != curOtaCommand)
             {
                 if (scale_low == scale_high)
                 {
@@ -1063,13 +1071,17 @@ namespace SyreMex
         }
 
         /// <summary>
-        /// Text that does not parse gives ID 0. The mask reset stops a GET_ALL_PARAMS count from an
-        /// earlier read carrying over.
+        /// Text that is not an ID of 1 to 240 is refused. The mask reset stops a GET_ALL_PARAMS count
+        /// from an earlier read carrying over.
         /// </summary>
         private bool RC_SetModbusId()
         {
             byte modbusId;
-            byte.TryParse(modbusidbox.Text, out modbusId);
+            if (!byte.TryParse(modbusidbox.Text, out modbusId) || (modbusId < 1) || (modbusId > 240))
+            {
+                statuslabel.Text = "Invalid Modbus ID: Valid IDs are 1 to 240";
+                return false;
+            }
 
             byte[] payload = new byte[2];
             payload[0] = (byte)sfConfig.NCConfigTag.MODBUS_ID;
@@ -1137,7 +1149,7 @@ namespace SyreMex
                 {
                     statuslabel.Text = "Timed out clearing node name";
                 }
-                else
+                else if (success = sfConfig.NCConfigCommand.NAK != curOtaCommand)
                 {
                     statuslabel.Text = "Success";
                     theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Cleared Node Name", true);
@@ -1161,7 +1173,7 @@ namespace SyreMex
                 {
                     statuslabel.Text = "Timed out setting node name.";
                 }
-                else
+                else if (success = sfConfig.NCConfigCommand.NAK != curOtaCommand)
                 {
                     statuslabel.Text = "Success";
                     theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice + ": Set Node Name to " + newName, true);

@@ -232,6 +232,7 @@ namespace SyreMex
                 a2configlist.Items[i].SubItems[1].Text = "Unknown";
             }
             foundBadFirmware = false;
+            encryption_supported = cryptoOn.Enabled = true;
             SendString("");
 
             statuslabel.Text = "Getting version numbers...";
@@ -522,7 +523,7 @@ namespace SyreMex
         {
             packet_mask = packet_mask_target = 0;
             statuslabel.Text = "Getting all parameters...";
-            if (!RC_Request(sfConfig.NCConfigCommand.GET_ALL_PARAMS, sfConfig.ACTION_GET_ALL, new byte[0]))
+            if (!RC_Request(sfConfig.NCConfigCommand.GET_ALL_PARAMS, sfConfig.ACTION_GET_ALL, new byte[0]) || sfConfig.NCConfigCommand.NAK == curOtaCommand)
             {
                 return false;
             }

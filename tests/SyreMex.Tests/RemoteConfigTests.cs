@@ -156,15 +156,50 @@ namespace SyreMex.Tests
                 Assert.Equal("Pressure Scout - Modbus ID 20", w.Text);
                 string[] boxes = { "modbusidbox", "nodenamebox", "checkinbox", "samplebox", "alarmHiVal", "alarmLoVal", "txtScaleHigh", "txtScaleOffset" };
                 Ui.Call(w, "btnRefreshInfo_Click");
+                // The node's radio mode (4, not shown) is passed over whole, and its deadband read in full
                 Assert.Equal(new[] { "20", "", "1 minute", "5 seconds", "Disabled", "Disabled", "0", "0" }, boxes.Select(b => Text(w, b)));
+                Assert.Equal("300", Text(Ui.Get<Form>(w, "zerofrm"), "deadbandval"));
 
                 Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
                 ApplyAndReadBack(w, boxes, new[] { "24", "WELL7", "5 minutes", "1 minute", "150", "10", "100", "2" });
                 Assert.Equal(24, r.Gateway.configModbusDevice);
 
+                // An unticked alarm is sent as off, whatever its box still holds
+                Ui.Get<CheckBox>(w, "chkbxAlarmHi").Checked = false;
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal(new[] { "Disabled", "10" }, new[] { Text(w, "alarmHiVal"), Text(w, "alarmLoVal") });
+
                 w.Close();
                 Assert.Contains("made to Modbus ID 24:\n\n- Set Modbus ID to 24\n- Set Node Name to WELL7\n- Set Sensor Alarm Low to 10\n", d.Last);
                 Assert.Contains("- Set Sensor Offset 2\n", d.Last);
+            }
+        }
+
+        [Fact]
+        public void PressureScoutApplyShowsAValueTheNodeRefusesOrThatIsNotANumberAsFailedAndLogsNothing()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                d.OnForm = f => DialogResult.None;
+                frmPressureScout w = r.Configure<frmPressureScout>(20, "configPressureScout");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                // The node's scale runs from its low up to its high
+                Ui.Get<Control>(w, "txtScaleLow").Text = "100";
+                Ui.Get<Control>(w, "txtScaleHigh").Text = "0";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Request was not accepted", Status(w));
+
+                Ui.Get<Control>(w, "txtScaleLow").Text = "0";
+                Ui.Get<Control>(w, "txtScaleHigh").Text = "300 ft";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Failed: scale values were invalid.", Status(w));
+                Ui.Get<Control>(w, "modbusidbox").Text = "300";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                Assert.Equal("Invalid Modbus ID: Valid IDs are 1 to 240", Status(w));
+                Assert.Equal(20, r.Gateway.configModbusDevice);
+
+                Assert.DoesNotContain(Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>(), c => c.StartsWith("Set Sensor Scale") || c == "Disabled Sensor Scaling");
             }
         }
 
