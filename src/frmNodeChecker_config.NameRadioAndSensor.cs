@@ -7,13 +7,16 @@ namespace SyreMex
 	public partial class frmNodeChecker_config : System.Windows.Forms.Form, IToolkitForm {
 		/// <summary>
 		/// Sends parameter 0x3e with the timer in minutes as one byte, where 0 means disabled.
-		/// Byte.Parse throws on text that is not a whole number from 0 to 255, and it does so
-		/// before LockButtons, so the buttons are never left locked.
+		/// With nothing selected (before the node reports the timer) nothing is sent.
 		/// </summary>
 		private void setfailsafetimer_Click(object sender, System.EventArgs e)
 		{
 			byte[] packet = new byte[2];
 			packet[0] = 0x3e;
+			if (failsafetimer.Text == "") {
+				ncconfiglabel.Text = "Invalid Comm Failsafe Timer";
+				return;
+			}
 			byte val = (failsafetimer.Text == "Disabled") ? (byte)0 : Byte.Parse(failsafetimer.Text);
 			packet[1] = val;
 
@@ -52,6 +55,10 @@ namespace SyreMex
 		{
 			byte[] packet = new byte[2];
 			packet[0] = 0x3f;
+			if (failsafetimer2.Text == "") {
+				ncconfiglabel.Text = "Invalid Mesg Failsafe Timer";
+				return;
+			}
 			byte val = (failsafetimer2.Text == "Disabled") ? (byte)0x00 : Byte.Parse(failsafetimer2.Text);
 			packet[1] = val;
 

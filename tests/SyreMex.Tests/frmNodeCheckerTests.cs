@@ -358,6 +358,13 @@ namespace SyreMex.Tests
         {
             using (NC n = new NC(DIGITAL))
             {
+                // Nothing selected, as before the node reports its timers: refused, not thrown.
+                n.Select("failsafetimer", -1);
+                n.Press("setfailsafetimer_Click");
+                Assert.Equal("Invalid Comm Failsafe Timer", n.Status);
+                n.Select("failsafetimer2", -1);
+                n.Press("setfailsafetimer2_Click");
+                Assert.Equal("Invalid Mesg Failsafe Timer", n.Status);
                 n.Press("btnrelay1high_Click");
                 n.Refresh();
                 Assert.Equal("ENERGIZED", n.Row("Relay 1 State"));
