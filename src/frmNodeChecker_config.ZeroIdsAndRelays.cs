@@ -38,7 +38,7 @@ namespace SyreMex
                     if (chAbutton.Checked == true)
                     {
                         float lo, hi;
-                        if (scaletypeboxA.Text != "None" && float.TryParse(scalelowboxA.Text, out lo) && float.TryParse(scalehighboxA.Text, out hi))
+                        if (scaletypeboxA.Text != "None" && float.TryParse(scalelowboxA.Text, out lo) && float.TryParse(scalehighboxA.Text, out hi) && lo != hi)
                         {
                             if (scaletypeboxA.Text == "4-20mA")
                             {
@@ -57,7 +57,7 @@ namespace SyreMex
                         else
                         {
                             // Scaled mode needs a scale type other than "None" and numeric low and
-                            // high bounds. Otherwise nothing is sent.
+                            // high bounds that differ. Otherwise nothing is sent.
                             zerolabel.Text = "Failed: Scaling must be enabled";
                             return;
                         }
@@ -65,7 +65,7 @@ namespace SyreMex
                     else
                     {
                         float lo, hi;
-                        if (scaletypeboxB.Text != "None" && float.TryParse(scalelowboxB.Text, out lo) && float.TryParse(scalehighboxB.Text, out hi))
+                        if (scaletypeboxB.Text != "None" && float.TryParse(scalelowboxB.Text, out lo) && float.TryParse(scalehighboxB.Text, out hi) && lo != hi)
                         {
                             if (scaletypeboxB.Text == "4-20mA")
                             {

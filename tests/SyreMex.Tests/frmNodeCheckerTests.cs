@@ -333,6 +333,11 @@ namespace SyreMex.Tests
                 n.Click("setzero");
                 Assert.Equal("Success. Zero Offset: -74.875", n.Text("zerolabel"));
                 Assert.Equal("Zeroed Sensor A at 50 units", n.LastChange);
+                // Equal scale bounds give no units to convert from: refused as bad scaling.
+                n.SetText("scalelowboxA", "100");
+                n.Click("setscalevaluesA");
+                n.Click("setzero");
+                Assert.Equal("Failed: Scaling must be enabled", n.Text("zerolabel"));
             }
         }
 
