@@ -360,9 +360,9 @@ namespace SyreMex
 
 		private void setCheckinBox()
 		{
-			// Intervals under 60 s are shown in seconds and larger ones in whole minutes. Example:
-			// 150 s shows as "2 minutes" because of integer division.
-			if (checkin_int_seconds < default_checkin_seconds)
+			// Whole minutes are shown in minutes and other intervals in seconds. Example: 90 s
+			// shows as "90 seconds".
+			if (checkin_int_seconds < default_checkin_seconds || checkin_int_seconds % default_checkin_seconds != 0)
 			{
 				checkinbox2.Text = checkin_int_seconds.ToString() + " seconds";
 			}

@@ -722,22 +722,7 @@ namespace SyreMex
                             this.AddOrUpdateListViewItem("Sample Interval", "Disabled");
                         }
 
-                        // default_checkin_seconds is treated as one minute. For example, 60 gives
-                        // "1 minute" and 300 gives "5 minutes". Integer division drops any
-                        // remainder, so 90 gives "1 minutes".
-                        if (checkin_int_seconds < default_checkin_seconds)
-                        {
-                            checkinbox2.Text = checkin_int_seconds.ToString() + " seconds";
-                        }
-                        else if (checkin_int_seconds == default_checkin_seconds)
-                        {
-                            checkinbox2.Text = "1 minute";
-                        }
-                        else
-                        {
-                            checkinbox2.Text = (checkin_int_seconds / default_checkin_seconds).ToString() + " minutes";
-                        }
-
+                        setCheckinBox();
                         ncconfiglist.Items[6].SubItems[1].Text = checkinbox2.Text;
                         updateBatteryLife();
 

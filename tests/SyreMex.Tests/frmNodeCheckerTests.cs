@@ -182,6 +182,10 @@ namespace SyreMex.Tests
                 n.Refresh();
                 Assert.Equal("15 seconds", n.Row("Checkin Interval"));
                 Assert.Equal("Set Checkin Interval to 15 seconds", n.Config.changeLog[0]);
+                // A check-in of 90 s is not whole minutes: shown in seconds.
+                Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.CHECKIN_SENT, 90, 0 }));
+                n.Refresh();
+                Assert.Equal(new[] { "90 seconds", "90 seconds" }, new[] { n.Text("checkinbox2"), n.Row("Checkin Interval") });
             }
         }
 
