@@ -43,7 +43,8 @@ namespace SyreMex
                     {
                         // Device type 56 encodes the check-in value as the sample interval when
                         // alarms are enabled. Otherwise the value is the check-in interval itself.
-                        if (56 == theParent.cur_pactware_device_type)
+                        // PROSONIX_FLOW shows the same box, checkinbox2.
+                        if (56 == theParent.cur_pactware_device_type || (int)frmMain.DevType.PROSONIX_FLOW == theParent.cur_pactware_device_type)
                         {
                                 var newCheckInInterval = BitConverter.ToUInt16(frame.payload, index);
                             index += 2;

@@ -500,7 +500,7 @@ namespace SyreMex
             byte[] bytes;
             ota_frame frame;
 
-	        if( (int)frmMain.DevType.MINI_ANALOG == this.theParent.cur_pactware_device_type )
+	        if( (int)frmMain.DevType.MINI_ANALOG == this.theParent.cur_pactware_device_type || (int)frmMain.DevType.PROSONIX_FLOW == this.theParent.cur_pactware_device_type )
 	        {
 		        int checkinOption = checkinbox2.SelectedIndex;
 		

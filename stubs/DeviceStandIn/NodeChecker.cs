@@ -22,8 +22,9 @@ namespace DeviceStandIn
     /// Scout (RemoteNode.cs), 5 a two-input analog node (SOURCFF: sensor on times, scaling and zero
     /// of inputs A and B, state latch, debounce, counters), 6 a turbine flow meter (TURBIN_BIPHASE:
     /// K-factor, total volume), 7 a Modbus master (TASK_1: program steps and their serial
-    /// settings), 8 a Float Scout (FLOATSCOUT: level zero and level cutoffs) and 9 a specific
-    /// gravity node (SG_SCOUT: analog input A and specific gravity).
+    /// settings), 8 a Float Scout (FLOATSCOUT: level zero and level cutoffs), 9 a specific
+    /// gravity node (SG_SCOUT: analog input A and specific gravity) and 10 a Prosonix flow meter
+    /// (PROSONIX_FLOW: check-in in seconds).
     /// </summary>
     class NodeChecker : Device
     {
@@ -44,6 +45,7 @@ namespace DeviceStandIn
             nodes.Add(new TagNode(7, frmMain.DevType.TASK_1));
             nodes.Add(new TagNode(8, frmMain.DevType.FLOATSCOUT));
             nodes.Add(new TagNode(9, frmMain.DevType.SG_SCOUT));
+            nodes.Add(new TagNode(10, frmMain.DevType.PROSONIX_FLOW));
         }
 
         public override string Answer(string line)
@@ -117,6 +119,10 @@ namespace DeviceStandIn
                 set(sfConfig.NCConfigTag.SENSOR_ALARM_LOW, BitConverter.GetBytes(0f));
                 set(sfConfig.NCConfigTag.SENSOR_ALARM_HIGH, BitConverter.GetBytes(0f));
                 set(sfConfig.NCConfigTag.CHECKIN_SENT, BitConverter.GetBytes((ushort)60));
+            }
+            else if (type == frmMain.DevType.PROSONIX_FLOW)
+            {
+                set(sfConfig.NCConfigTag.CHECKIN_SENT, BitConverter.GetBytes((ushort)600));
             }
             else
             {

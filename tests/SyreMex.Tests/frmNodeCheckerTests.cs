@@ -11,11 +11,11 @@ namespace SyreMex.Tests
     /// opens. The stand-in's nodes: Modbus ID 1 a HART node, 2 a digital I/O node (LEVELSAVER),
     /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout, 5 a two-input analog node (SOURCFF),
     /// 6 a turbine (TURBIN_BIPHASE), 7 a Modbus master (TASK_1), 8 a Float Scout, 9 a specific
-    /// gravity node (SG_SCOUT).
+    /// gravity node (SG_SCOUT), 10 a Prosonix flow meter (PROSONIX_FLOW).
     /// </summary>
     public class frmNodeCheckerTests
     {
-        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9;
+        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9, PROSONIX_FLOW = 10;
 
         /// <summary>The node checker window connected, and a node configured.</summary>
         sealed class NC : IDisposable
@@ -186,6 +186,14 @@ namespace SyreMex.Tests
                 Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.CHECKIN_SENT, 90, 0 }));
                 n.Refresh();
                 Assert.Equal(new[] { "90 seconds", "90 seconds" }, new[] { n.Text("checkinbox2"), n.Row("Checkin Interval") });
+
+                // The Prosonix flow meter shows the seconds box too: that box is sent and read back.
+                n.Configure(PROSONIX_FLOW);
+                Assert.Equal("10 minutes", n.Text("checkinbox2"));
+                n.Select("checkinbox2", 8);
+                n.Press("setcheckininterval_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "15 seconds", "15 seconds" }, new[] { n.Text("checkinbox2"), n.Row("Checkin Interval") });
             }
         }
 
