@@ -10,7 +10,7 @@ namespace SyreMex
         #region Modbus program steps
         /// <summary>
         /// Rows of both step lists hold a step when their function column is filled. modbussteps
-        /// (the arbitrators' panel) uses one Modbus ID for every step, changedevicebox; its
+        /// (the GALAXY and TASK_2 panel) uses one Modbus ID for every step, changedevicebox; its
         /// columns are #, function, address, count, status. modbussteps2 has the Modbus ID of
         /// each step in a column after #. Function codes show as two digits and addresses in
         /// the PLC numbering of the function (frmMain.ConvertMBAddrtoPLC), as parseTag shows

@@ -478,11 +478,11 @@ namespace SyreMex
                         // value) are skipped.
                         if (modbusdev > 0)
                         {
-                            // PATarb and TILTarb use the modbussteps list, whose columns are
+                            // GALAXY and TASK_2 use the modbussteps list, whose columns are
                             // shifted one to the left because the device goes into
                             // changedevicebox.
-                            if ((lastDevType == (int)sfm_device.sfmdevtype.PATarb)
-                                || (lastDevType == (int)sfm_device.sfmdevtype.TILTarb))
+                            if ((lastDevType == (int)frmMain.DevType.GALAXY)
+                                || (lastDevType == (int)frmMain.DevType.TASK_2))
                             {
                                 changedevicebox.Text = modbusdev.ToString();
 

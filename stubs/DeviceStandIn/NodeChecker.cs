@@ -23,8 +23,8 @@ namespace DeviceStandIn
     /// of inputs A and B, state latch, debounce, counters), 6 a turbine flow meter (TURBIN_BIPHASE:
     /// K-factor, total volume), 7 a Modbus master (TASK_1: program steps and their serial
     /// settings), 8 a Float Scout (FLOATSCOUT: level zero and level cutoffs), 9 a specific
-    /// gravity node (SG_SCOUT: analog input A and specific gravity) and 10 a Prosonix flow meter
-    /// (PROSONIX_FLOW: check-in in seconds).
+    /// gravity node (SG_SCOUT: analog input A and specific gravity), 10 a Prosonix flow meter
+    /// (PROSONIX_FLOW: check-in in seconds) and 11 a Modbus master (GALAXY: as TASK_1).
     /// </summary>
     class NodeChecker : Device
     {
@@ -46,6 +46,7 @@ namespace DeviceStandIn
             nodes.Add(new TagNode(8, frmMain.DevType.FLOATSCOUT));
             nodes.Add(new TagNode(9, frmMain.DevType.SG_SCOUT));
             nodes.Add(new TagNode(10, frmMain.DevType.PROSONIX_FLOW));
+            nodes.Add(new TagNode(11, frmMain.DevType.GALAXY));
         }
 
         public override string Answer(string line)
@@ -171,6 +172,7 @@ namespace DeviceStandIn
                     set(sfConfig.NCConfigTag.K_FACTOR, BitConverter.GetBytes(1f));
                     counters = 1;
                     break;
+                case frmMain.DevType.GALAXY:
                 case frmMain.DevType.TASK_1:
                     // 9600 baud, 8N1, 200 ms pause, 1000 ms timeout; no program steps yet.
                     set(sfConfig.NCConfigTag.MODBUS_BAUD, 3);

@@ -11,11 +11,11 @@ namespace SyreMex.Tests
     /// opens. The stand-in's nodes: Modbus ID 1 a HART node, 2 a digital I/O node (LEVELSAVER),
     /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout, 5 a two-input analog node (SOURCFF),
     /// 6 a turbine (TURBIN_BIPHASE), 7 a Modbus master (TASK_1), 8 a Float Scout, 9 a specific
-    /// gravity node (SG_SCOUT), 10 a Prosonix flow meter (PROSONIX_FLOW).
+    /// gravity node (SG_SCOUT), 10 a Prosonix flow meter (PROSONIX_FLOW), 11 a Modbus master (GALAXY).
     /// </summary>
     public class frmNodeCheckerTests
     {
-        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9, PROSONIX_FLOW = 10;
+        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9, PROSONIX_FLOW = 10, GALAXY = 11;
 
         /// <summary>The node checker window connected, and a node configured.</summary>
         sealed class NC : IDisposable
@@ -653,6 +653,26 @@ namespace SyreMex.Tests
             finally
             {
                 System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void GalaxyProgramStepsAreReadIntoThePanelShown()
+        {
+            using (NC n = new NC(GALAXY))
+            {
+                ListView steps = n.Get<ListView>("modbussteps");
+                Assert.True(n.Get<GroupBox>("modbusstepsbox").Visible);
+                n.Select("funccodebox", 2);
+                n.SetText("addrbox", "1");
+                n.SetText("regcountbox", "2");
+                n.SetText("changedevicebox", "5");
+                n.Click("addnewstep");
+                n.Click("writenewsteps");
+                n.Click("deleteall");
+                n.SetText("changedevicebox", "");
+                n.Click("readcurrentsteps");
+                Assert.Equal(new[] { "5", "03", "40001", "2", "Saved" }, new[] { n.Text("changedevicebox") }.Concat(steps.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(4).Select(x => x.Text)));
             }
         }
 
