@@ -43,7 +43,8 @@ namespace SyreMex
                     {
                         // Device type 56 encodes the check-in value as the sample interval when
                         // alarms are enabled. Otherwise the value is the check-in interval itself.
-                        if (56 == theParent.cur_pactware_device_type)
+                        // PROSONIX_FLOW shows the same box, checkinbox2.
+                        if (56 == theParent.cur_pactware_device_type || (int)frmMain.DevType.PROSONIX_FLOW == theParent.cur_pactware_device_type)
                         {
                                 var newCheckInInterval = BitConverter.ToUInt16(frame.payload, index);
                             index += 2;
@@ -477,11 +478,11 @@ namespace SyreMex
                         // value) are skipped.
                         if (modbusdev > 0)
                         {
-                            // PATarb and TILTarb use the modbussteps list, whose columns are
+                            // GALAXY and TASK_2 use the modbussteps list, whose columns are
                             // shifted one to the left because the device goes into
                             // changedevicebox.
-                            if ((lastDevType == (int)sfm_device.sfmdevtype.PATarb)
-                                || (lastDevType == (int)sfm_device.sfmdevtype.TILTarb))
+                            if ((lastDevType == (int)frmMain.DevType.GALAXY)
+                                || (lastDevType == (int)frmMain.DevType.TASK_2))
                             {
                                 changedevicebox.Text = modbusdev.ToString();
 
@@ -722,22 +723,7 @@ namespace SyreMex
                             this.AddOrUpdateListViewItem("Sample Interval", "Disabled");
                         }
 
-                        // default_checkin_seconds is treated as one minute. For example, 60 gives
-                        // "1 minute" and 300 gives "5 minutes". Integer division drops any
-                        // remainder, so 90 gives "1 minutes".
-                        if (checkin_int_seconds < default_checkin_seconds)
-                        {
-                            checkinbox2.Text = checkin_int_seconds.ToString() + " seconds";
-                        }
-                        else if (checkin_int_seconds == default_checkin_seconds)
-                        {
-                            checkinbox2.Text = "1 minute";
-                        }
-                        else
-                        {
-                            checkinbox2.Text = (checkin_int_seconds / default_checkin_seconds).ToString() + " minutes";
-                        }
-
+                        setCheckinBox();
                         ncconfiglist.Items[6].SubItems[1].Text = checkinbox2.Text;
                         updateBatteryLife();
 

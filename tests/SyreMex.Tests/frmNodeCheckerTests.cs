@@ -11,11 +11,11 @@ namespace SyreMex.Tests
     /// opens. The stand-in's nodes: Modbus ID 1 a HART node, 2 a digital I/O node (LEVELSAVER),
     /// 3 a Pressure Scout (MINI_ANALOG), 4 a Link Scout, 5 a two-input analog node (SOURCFF),
     /// 6 a turbine (TURBIN_BIPHASE), 7 a Modbus master (TASK_1), 8 a Float Scout, 9 a specific
-    /// gravity node (SG_SCOUT).
+    /// gravity node (SG_SCOUT), 10 a Prosonix flow meter (PROSONIX_FLOW), 11 a Modbus master (GALAXY).
     /// </summary>
     public class frmNodeCheckerTests
     {
-        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9;
+        const int HART = 1, DIGITAL = 2, PRESSURE_SCOUT = 3, ANALOG = 5, TURBINE = 6, MODBUS = 7, FLOAT_SCOUT = 8, SPECIFIC_GRAVITY = 9, PROSONIX_FLOW = 10, GALAXY = 11;
 
         /// <summary>The node checker window connected, and a node configured.</summary>
         sealed class NC : IDisposable
@@ -182,6 +182,18 @@ namespace SyreMex.Tests
                 n.Refresh();
                 Assert.Equal("15 seconds", n.Row("Checkin Interval"));
                 Assert.Equal("Set Checkin Interval to 15 seconds", n.Config.changeLog[0]);
+                // A check-in of 90 s is not whole minutes: shown in seconds.
+                Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.CHECKIN_SENT, 90, 0 }));
+                n.Refresh();
+                Assert.Equal(new[] { "90 seconds", "90 seconds" }, new[] { n.Text("checkinbox2"), n.Row("Checkin Interval") });
+
+                // The Prosonix flow meter shows the seconds box too: that box is sent and read back.
+                n.Configure(PROSONIX_FLOW);
+                Assert.Equal("10 minutes", n.Text("checkinbox2"));
+                n.Select("checkinbox2", 8);
+                n.Press("setcheckininterval_Click");
+                n.Refresh();
+                Assert.Equal(new[] { "15 seconds", "15 seconds" }, new[] { n.Text("checkinbox2"), n.Row("Checkin Interval") });
             }
         }
 
@@ -333,6 +345,11 @@ namespace SyreMex.Tests
                 n.Click("setzero");
                 Assert.Equal("Success. Zero Offset: -74.875", n.Text("zerolabel"));
                 Assert.Equal("Zeroed Sensor A at 50 units", n.LastChange);
+                // Equal scale bounds give no units to convert from: refused as bad scaling.
+                n.SetText("scalelowboxA", "100");
+                n.Click("setscalevaluesA");
+                n.Click("setzero");
+                Assert.Equal("Failed: Scaling must be enabled", n.Text("zerolabel"));
             }
         }
 
@@ -358,6 +375,13 @@ namespace SyreMex.Tests
         {
             using (NC n = new NC(DIGITAL))
             {
+                // Nothing selected, as before the node reports its timers: refused, not thrown.
+                n.Select("failsafetimer", -1);
+                n.Press("setfailsafetimer_Click");
+                Assert.Equal("Invalid Comm Failsafe Timer", n.Status);
+                n.Select("failsafetimer2", -1);
+                n.Press("setfailsafetimer2_Click");
+                Assert.Equal("Invalid Mesg Failsafe Timer", n.Status);
                 n.Press("btnrelay1high_Click");
                 n.Refresh();
                 Assert.Equal("ENERGIZED", n.Row("Relay 1 State"));
@@ -629,6 +653,26 @@ namespace SyreMex.Tests
             finally
             {
                 System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void GalaxyProgramStepsAreReadIntoThePanelShown()
+        {
+            using (NC n = new NC(GALAXY))
+            {
+                ListView steps = n.Get<ListView>("modbussteps");
+                Assert.True(n.Get<GroupBox>("modbusstepsbox").Visible);
+                n.Select("funccodebox", 2);
+                n.SetText("addrbox", "1");
+                n.SetText("regcountbox", "2");
+                n.SetText("changedevicebox", "5");
+                n.Click("addnewstep");
+                n.Click("writenewsteps");
+                n.Click("deleteall");
+                n.SetText("changedevicebox", "");
+                n.Click("readcurrentsteps");
+                Assert.Equal(new[] { "5", "03", "40001", "2", "Saved" }, new[] { n.Text("changedevicebox") }.Concat(steps.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(4).Select(x => x.Text)));
             }
         }
 
