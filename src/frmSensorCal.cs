@@ -70,7 +70,7 @@ namespace SyreMex
                 calstatus.Text = "Invalid low point: Must be a decimal number";
                 return;
             }
-            runCommand(SerialCommand.SENSOR_CAL_LOW, "sensor cal low " + value.ToString(), "Calibrating low point...");
+            runCommand(SerialCommand.SENSOR_CAL_LOW, "sensor cal low " + value.ToString(System.Globalization.CultureInfo.InvariantCulture), "Calibrating low point...");
         }
 
         private void btnCalHigh_Click(object sender, EventArgs e)
@@ -81,7 +81,7 @@ namespace SyreMex
                 calstatus.Text = "Invalid high point: Must be a decimal number";
                 return;
             }
-            runCommand(SerialCommand.SENSOR_CAL_HIGH, "sensor cal high " + value.ToString(), "Calibrating high point...");
+            runCommand(SerialCommand.SENSOR_CAL_HIGH, "sensor cal high " + value.ToString(System.Globalization.CultureInfo.InvariantCulture), "Calibrating high point...");
         }
 
         private void btnCalShow_Click(object sender, EventArgs e)

@@ -382,7 +382,7 @@ namespace SyreMex
                 statuslabel.Text = "Invalid scaling: enter units, low and high values";
                 return;
             }
-            setSetting(SerialCommand.SCALE, "scale 0 " + tbScaleLow.Text + " " + tbScaleHigh.Text + " " + tbScaleUnits.Text.Trim(), "Setting scaling...", SerialCommand.NONE, null);
+            setSetting(SerialCommand.SCALE, "scale 0 " + low.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + high.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + tbScaleUnits.Text.Trim(), "Setting scaling...", SerialCommand.NONE, null);
         }
 
         private void btnSetKfactor_Click(object sender, EventArgs e)
@@ -393,7 +393,7 @@ namespace SyreMex
                 statuslabel.Text = "Invalid K factor";
                 return;
             }
-            setSetting(SerialCommand.PROGRAM_KFACTOR, "program kfactor " + kfactor.Text, "Setting K factor...", SerialCommand.NONE, null);
+            setSetting(SerialCommand.PROGRAM_KFACTOR, "program kfactor " + k.ToString(System.Globalization.CultureInfo.InvariantCulture), "Setting K factor...", SerialCommand.NONE, null);
         }
 
         private void chkbxAlarm_CheckedChanged(object sender, EventArgs e)

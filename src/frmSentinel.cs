@@ -344,7 +344,7 @@ namespace SyreMex
                         split[1] = split[1].TrimStart('r');
                         a2configlist.Items[4].SubItems[1].Text = split[1];
                         decimal apVersion;
-                        decimal.TryParse(split[1], out apVersion);
+                        decimal.TryParse(split[1], NumberStyles.Number, CultureInfo.InvariantCulture, out apVersion);
                         curAPversion = apVersion;
                         // Cleared here so a reply without an "Engr. Revision" line can't keep the
                         // previous node's revision.
@@ -380,7 +380,7 @@ namespace SyreMex
                         split[1] = split[1].TrimStart('r');
 
                         decimal tempDec = 0;
-                        tempDec = decimal.Parse(split[1]);
+                        tempDec = decimal.Parse(split[1], CultureInfo.InvariantCulture);
 
                         // A value of 128 or more has the sleep flag added. For example, r131.0 is
                         // shown as "3.0 (sleeping)".
@@ -1292,7 +1292,7 @@ namespace SyreMex
                         if (sent_type == SentinelType.TURBINE_METER)
                         {
                             decimal kFac;
-                            if (decimal.TryParse(split[split.Length - 1], out kFac))
+                            if (decimal.TryParse(split[split.Length - 1], NumberStyles.Number, CultureInfo.InvariantCulture, out kFac))
                             {
                                 kfactor.Text = kFac.ToString("0.000");
                             }
@@ -1325,7 +1325,7 @@ namespace SyreMex
                         if (split.Length != 4 
                             || !ushort.TryParse(split[1], out deadb) 
                             || !byte.TryParse(split[2], out secs) 
-                            || !float.TryParse(split[3], out lineHigh))
+                            || !float.TryParse(split[3], NumberStyles.Float, CultureInfo.InvariantCulture, out lineHigh))
                         {
                             break;
                         }
@@ -1343,7 +1343,7 @@ namespace SyreMex
                         // command ends even when that value fails to parse.
                         if (split.Length == 4 && temp.Contains("CL") && temp.Contains("UL"))
                         {
-                            if (decimal.TryParse((split[3].Split('='))[1], out returnedCLdec)) 
+                            if (decimal.TryParse((split[3].Split('='))[1], NumberStyles.Number, CultureInfo.InvariantCulture, out returnedCLdec)) 
                             {
                                 cal.updateCalLowDisplay(returnedCLdec);
                             }
@@ -1371,7 +1371,7 @@ namespace SyreMex
                         // all finish there.
                         if (split.Length == 4 && (temp.Contains("CH") && temp.Contains("UH") || temp.Contains("CL") && temp.Contains("UL")))
                         {
-                            if (!decimal.TryParse((split[3].Split('='))[1], out returnedCHdec))
+                            if (!decimal.TryParse((split[3].Split('='))[1], NumberStyles.Number, CultureInfo.InvariantCulture, out returnedCHdec))
                             {
                                 break;
                             }
@@ -1385,11 +1385,11 @@ namespace SyreMex
                         decimal returnedOFFSdec;
                         if (split.Length == 4 && temp.Contains("SCALE") && temp.Contains("OFFS"))
                         {
-                            if (!decimal.TryParse((split[2].Split('='))[1], out returnedSCALEdec))
+                            if (!decimal.TryParse((split[2].Split('='))[1], NumberStyles.Number, CultureInfo.InvariantCulture, out returnedSCALEdec))
                             {
                                 break;
                             }
-                            if (!decimal.TryParse((split[3].Split('='))[1], out returnedOFFSdec))
+                            if (!decimal.TryParse((split[3].Split('='))[1], NumberStyles.Number, CultureInfo.InvariantCulture, out returnedOFFSdec))
                             {
                                 break;
                             }
@@ -1416,7 +1416,7 @@ namespace SyreMex
                         // Three tokens with OFFS; the offset is after '=' in the third token.
                         if (split.Length == 3 && temp.Contains("OFFS"))
                         {
-                            if (decimal.TryParse((split[2].Split('='))[1], out returnedCHdec))
+                            if (decimal.TryParse((split[2].Split('='))[1], NumberStyles.Number, CultureInfo.InvariantCulture, out returnedCHdec))
                             {
                                 zero.updateZeroOffset(returnedCHdec);
                             }
@@ -1478,7 +1478,7 @@ namespace SyreMex
                             float geegee;
                             // Values outside 0.1..2.0 are not shown, but an analog node still ends
                             // the command. Other node types leave it pending.
-                            if (float.TryParse(split[split.Length - 1], out geegee) && (specGravity != null) && (0.1 <= geegee && geegee <= 2.0))
+                            if (float.TryParse(split[split.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out geegee) && (specGravity != null) && (0.1 <= geegee && geegee <= 2.0))
                             {
                                 specGravity.specGravbox.Text = geegee.ToString("0.000");
                             }
@@ -1506,7 +1506,7 @@ namespace SyreMex
                             // Drops the 11 characters of "AlarmHigh: ", which must open the line.
                             // If the parse fails, the old text and checkbox stay, but the list
                             // item is still rewritten.
-                            if (float.TryParse(temp.Substring(11), out thisValue))
+                            if (float.TryParse(temp.Substring(11), NumberStyles.Float, CultureInfo.InvariantCulture, out thisValue))
                             {
                                 alarmHiVal.Text = thisValue.ToString("0.####");
                                 alarmHiVal.Enabled = true;
@@ -1542,7 +1542,7 @@ namespace SyreMex
                         {
                             float thisValue;
                             // Drops the eight characters of "Alarm1: ".
-                            if (float.TryParse(temp.Substring(8), out thisValue))
+                            if (float.TryParse(temp.Substring(8), NumberStyles.Float, CultureInfo.InvariantCulture, out thisValue))
                             {
                                 alarmHiVal2.Text = thisValue.ToString("0.####");
                                 alarmHiVal2.Enabled = true;
@@ -1572,7 +1572,7 @@ namespace SyreMex
                         {
                             float thisValue;
                             // Drops the ten characters of "AlarmLow: ".
-                            if (float.TryParse(temp.Substring(10), out thisValue))
+                            if (float.TryParse(temp.Substring(10), NumberStyles.Float, CultureInfo.InvariantCulture, out thisValue))
                             {
                                 alarmLoVal.Text = thisValue.ToString("0.####");
                                 alarmLoVal.Enabled = true;
@@ -1608,7 +1608,7 @@ namespace SyreMex
                         {
                             float thisValue;
                             // Drops the eight characters of "Alarm2: ".
-                            if (float.TryParse(temp.Substring(8), out thisValue))
+                            if (float.TryParse(temp.Substring(8), NumberStyles.Float, CultureInfo.InvariantCulture, out thisValue))
                             {
                                 alarmLoVal2.Text = thisValue.ToString("0.####");
                                 alarmLoVal2.Enabled = true;
@@ -1974,7 +1974,7 @@ namespace SyreMex
                                 break;
                             split = temp.Split(separators);
                             float curvolFrac;
-                            if (!float.TryParse(split[split.Length - 1], out curvolFrac))
+                            if (!float.TryParse(split[split.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out curvolFrac))
                                 break;
                             turbinereportlist.Items[1].SubItems[2].Text = curvolFrac.ToString();
                             break;
@@ -1986,7 +1986,7 @@ namespace SyreMex
 
                             split = temp.Split(separators);
                             float curvolFrac;
-                            if (!float.TryParse(split[split.Length - 1], out curvolFrac))
+                            if (!float.TryParse(split[split.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out curvolFrac))
                                 break;
                             turbinereportlist.Items[2].SubItems[2].Text = curvolFrac.ToString();
                             break;
@@ -1997,7 +1997,7 @@ namespace SyreMex
                                 break;
                             split = temp.Split(separators);
                             float kFac;
-                            if (float.TryParse(split[split.Length - 1], out kFac))
+                            if (float.TryParse(split[split.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out kFac))
                             {
                                 turbinereportlist.Items[3].SubItems[2].Text = kFac.ToString();
                             }

@@ -191,7 +191,7 @@ namespace SyreMex
             BitConverter.GetBytes((ushort)cbRegister.SelectedIndex).CopyTo(payload, 3);
             payload[5] = (byte)sfConfig.NCConfigTag.MONITOR_THRESHOLD;
             BitConverter.GetBytes(threshold).CopyTo(payload, 6);
-            runCommand("monitor " + cbRegister.SelectedIndex.ToString() + " " + duration.ToString() + " " + threshold.ToString(), "Setting Adaptive Reporting...",
+            runCommand("monitor " + cbRegister.SelectedIndex.ToString() + " " + duration.ToString() + " " + threshold.ToString(System.Globalization.CultureInfo.InvariantCulture), "Setting Adaptive Reporting...",
                 () => setTags(payload, "Set Adaptive Reporting to register " + cbRegister.Text + " for " + duration + " seconds, threshold " + threshold));
         }
 

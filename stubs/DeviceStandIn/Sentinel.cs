@@ -103,7 +103,12 @@ namespace DeviceStandIn
                         if (w.Length == 2 && w[1].ToLowerInvariant() == "off")
                             monitor = "OFF";
                         else if (w.Length == 4)
+                        {
+                            float threshold;
+                            if (!float.TryParse(w[3], NumberStyles.Float, Inv, out threshold))
+                                return "ERROR";
                             monitor = string.Join(" ", w.Skip(1));
+                        }
                         return "Monitor " + monitor;
                 }
             }

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SyreMex;
 using Xunit;
@@ -69,6 +71,17 @@ namespace SyreMex.Tests
         }
 
         static void Set(Control c, string text) { c.Text = text; }
+
+        /// <summary>Sets adaptive reporting on register 3 for 10 seconds with the threshold given.</summary>
+        static void SetMonitor(frmSentinel_fastpoll fp, string threshold)
+        {
+            Ui.Get<CheckBox>(fp, "chkMonitor").Checked = true;
+            Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 3;
+            Set(Ui.Get<TextBox>(fp, "tbDuration"), "10");
+            Ui.Get<CheckBox>(fp, "chkThreshold").Checked = true;
+            Set(Ui.Get<TextBox>(fp, "tbThreshold"), threshold);
+            Ui.Call(fp, "btnSetMonitor_Click");
+        }
 
         [Fact]
         public void EachSentinelRowOpensTheWindowAndTheDeviceNameDecidesTheType()
@@ -437,12 +450,7 @@ namespace SyreMex.Tests
             {
                 Assert.Equal("Disabled", s.Config(21));
                 frmSentinel_fastpoll fp = s.Child<frmSentinel_fastpoll>("fastPollToolStripMenuItem_Click", "fastpoll");
-                Ui.Get<CheckBox>(fp, "chkMonitor").Checked = true;
-                Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 3;
-                Set(Ui.Get<TextBox>(fp, "tbDuration"), "10");
-                Ui.Get<CheckBox>(fp, "chkThreshold").Checked = true;
-                Set(Ui.Get<TextBox>(fp, "tbThreshold"), "0.5");
-                Ui.Call(fp, "btnSetMonitor_Click");
+                SetMonitor(fp, "0.5");
                 Assert.Equal("Enabled", s.Config(21));
                 Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 0;
                 Ui.Call(fp, "btnReadMonitor_Click");
@@ -709,6 +717,56 @@ namespace SyreMex.Tests
                 Ui.Call(stats, "btnRead_Click");
                 Assert.True(stats.chkRadioStatsEnable.Checked);
                 Assert.Equal("6", stats.tbRadioStatsInterval.Text);
+            }
+        }
+
+        [Fact]
+        public void InACommaLocaleTheNodesNumbersAreReadAndSentWithAPoint()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Session s = new Session("sentinel"))
+                {
+                    Assert.Equal("Success", s.Status);
+                    Assert.Equal(0.75m, s.Get<decimal>("curAPversion"));
+                    Assert.Equal("2,6 (sleeping)", s.Config(5));
+                    Set(s.Get<TextBox>("tbScaleLow"), "1,5");
+                    Set(s.Get<TextBox>("tbScaleHigh"), "9");
+                    s.Press("btnSetScale_Click");
+                    Assert.Equal("1.500", s.Config(18));
+
+                    frmSensorCal cal = s.Child<frmSensorCal>("calibrationToolStripMenuItem_Click", "cal");
+                    Set(Ui.Get<TextBox>(cal, "calLowVal"), "4,5");
+                    Ui.Call(cal, "btnCalLow_Click");
+                    Assert.Equal("4,5", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
+                    frmSensorZero zero = s.Child<frmSensorZero>("zeroToolStripMenuItem_Click", "zero");
+                    Set(Ui.Get<TextBox>(zero, "zeroval"), "0,5");
+                    Ui.Call(zero, "setzero_Click");
+                    Assert.Equal("0,5", Ui.Get<Label>(zero, "lblZeroOffsetDisplay").Text);
+                    frmSpecGravity sg = s.Child<frmSpecGravity>("specificGravityToolStripMenuItem_Click", "specGravity");
+                    Ui.Call(sg, "btnReadSG_Click");
+                    Assert.Equal("1,000", sg.specGravbox.Text);
+                    frmSentinel_fastpoll fp = s.Child<frmSentinel_fastpoll>("fastPollToolStripMenuItem_Click", "fastpoll");
+                    SetMonitor(fp, "0,5");
+                    Assert.Equal("Enabled", s.Config(21));
+                    Ui.Call(fp, "btnReadMonitor_Click");
+                    Assert.Equal("0,5", Ui.Get<TextBox>(fp, "tbThreshold").Text);
+                }
+                using (Session s = new Session("sentinel_turbine", "Sentinel Turbine"))
+                {
+                    Assert.Equal("10,000", s.Get<TextBox>("kfactor").Text);
+                    Set(s.Get<TextBox>("kfactor"), "12,5");
+                    s.Press("btnSetKfactor_Click");
+                    Assert.Equal("12,500", s.Get<TextBox>("kfactor").Text);
+                    s.Press("forcecheckin_Click", s.Get<Button>("turbineforcecheckin"));
+                    Assert.Equal(new[] { "0,25", "1,5", "12,5" }, new[] { s.Report("turbinereportlist", 1), s.Report("turbinereportlist", 2), s.Report("turbinereportlist", 3) });
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
