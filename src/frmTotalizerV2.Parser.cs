@@ -95,7 +95,7 @@ namespace SyreMex
                     items = line.Split('=');
                     if (items.Length != 2)
                         break;
-                    if (float.TryParse(items[1].Trim(new char[] { ' ' }), out tempf))
+                    if (float.TryParse(items[1].Trim(new char[] { ' ' }), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tempf))
                     {
                         // Shown with four decimals, so 0.5 becomes "0.5000".
                         tbLowFlowCutoff.Text = tempf.ToString("0.0000");
@@ -257,7 +257,7 @@ namespace SyreMex
                         // that fails to parse drops the line without ending the command.
                         if (items.Length < 5) break;
                         if (!uint.TryParse(items[1],out unixtime)) break;
-                        if (!float.TryParse(items[2], out volume)) break;
+                        if (!float.TryParse(items[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out volume)) break;
                         if (!ushort.TryParse(items[3], out units)) break;
                         if (!ushort.TryParse(items[4], out millivolts)) break;
                         
@@ -268,7 +268,7 @@ namespace SyreMex
                         // The battery voltage comes in millivolts: 3600 is shown as 3.600.
                         battery = millivolts / 1000M;
                         item = dailyVolume.volumeLog.Items.Add(dateTime.ToString("MM/dd/yy HH:mm"));
-                        item.SubItems.Add(volume.ToString());
+                        item.SubItems.Add(volume.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         // Unit codes not listed here are shown as their number.
                         switch (units)
                         {
@@ -297,7 +297,7 @@ namespace SyreMex
                                 item.SubItems.Add(units.ToString());
                                 break;
                         }
-                        item.SubItems.Add(battery.ToString("0.000"));
+                        item.SubItems.Add(battery.ToString("0.000", System.Globalization.CultureInfo.InvariantCulture));
 
                         break;
                     }
@@ -305,7 +305,7 @@ namespace SyreMex
                     {
                         float flowTotal;
                         items = line.Split(' ');
-                        if (!float.TryParse((items[items.Length - 1]), out flowTotal)) break;
+                        if (!float.TryParse((items[items.Length - 1]), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out flowTotal)) break;
 
                         dailyVolume.lbPreviousMonthFlowTotal.Text = "Previous Month Flow Total: " + flowTotal.ToString();
                         break;
@@ -314,7 +314,7 @@ namespace SyreMex
                     {
                         float flowTotal;
                         items = line.Split(' ');
-                        if (!float.TryParse((items[items.Length - 1]),out flowTotal)) break;
+                        if (!float.TryParse((items[items.Length - 1]), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out flowTotal)) break;
 
                         dailyVolume.lblCurrentMonthFlowTotal.Text = "Current Month Flow Total: " + flowTotal.ToString();
                         reportlist.Items[10].SubItems[2].Text = flowTotal.ToString();
@@ -324,7 +324,7 @@ namespace SyreMex
                     {
                         float flowTotal;
                         items = line.Split(' ');
-                        if (!float.TryParse((items[items.Length - 1]), out flowTotal)) break;
+                        if (!float.TryParse((items[items.Length - 1]), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out flowTotal)) break;
 
                         dailyVolume.lblCurrentBatch.Text = "Current Batch Flow Total: " + flowTotal.ToString();
                         break;
@@ -333,7 +333,7 @@ namespace SyreMex
                     {
                         float finalBatchVol;
                         items = line.Split(' ');
-                        if (!float.TryParse((items[items.Length - 1]), out finalBatchVol)) break;
+                        if (!float.TryParse((items[items.Length - 1]), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out finalBatchVol)) break;
 
                         dailyVolume.lblPreviousBatch.Text = "Previous Batch Flow Total: " + finalBatchVol.ToString();
                         reportlist.Items[4].SubItems[2].Text = finalBatchVol.ToString();
@@ -637,7 +637,7 @@ namespace SyreMex
                             bool ret;
                             // A two-part version is parsed whole, so "1.5" gives 1.5 and the
                             // engineering revision is reset to 0.
-                            ret = decimal.TryParse(items[1], out versionnum);
+                            ret = decimal.TryParse(items[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out versionnum);
                             curAPversion = versionnum;
                             curEngrRevison = 0;
                         }
@@ -681,7 +681,7 @@ namespace SyreMex
                         items[1] = items[1].Trim();
                         items[1] = items[1].TrimStart('r');
                         decimal radVersion = 0M;
-                        radVersion = decimal.Parse(items[1]);
+                        radVersion = decimal.Parse(items[1], System.Globalization.CultureInfo.InvariantCulture);
                         // A value of 128 or more is reduced by 128 and tagged as sleeping, so
                         // 130.5 is shown as "2.5 (sleeping)".
                         if (radVersion >= 128)
@@ -939,7 +939,7 @@ namespace SyreMex
                         break;
                     items = line.Split(' ');
                     decimal tempdec2;
-                    if (decimal.TryParse(items[items.Length - 1], out tempdec2))
+                    if (decimal.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempdec2))
                     {
                         // Shown with three decimals, so 12.5 becomes "12.500". A failed parse
                         // still ends the command.
@@ -1011,7 +1011,7 @@ namespace SyreMex
                     {
                         items = line.Split(' ');
                         float volumeToDate;
-                        if (!float.TryParse(items[items.Length - 1], out volumeToDate))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out volumeToDate))
                             break;
 
                         reportlist.Items[3].SubItems[2].Text = volumeToDate.ToString();
@@ -1021,7 +1021,7 @@ namespace SyreMex
                     {
                         items = line.Split(' ');
                         float finalBatchVol;
-                        if (!float.TryParse(items[items.Length - 1], out finalBatchVol))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out finalBatchVol))
                             break;
 
                         dailyVolume.lblPreviousBatch.Text = "Previous Batch Flow Total: " + finalBatchVol.ToString();
@@ -1033,7 +1033,7 @@ namespace SyreMex
                     {
                         items = line.Split(' ');
                         float currBatchVol;
-                        if (!float.TryParse(items[items.Length - 1], out currBatchVol))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out currBatchVol))
                             break;
 
                         dailyVolume.lblCurrentBatch.Text = "Current Batch Flow Total: " + currBatchVol.ToString();
@@ -1045,7 +1045,7 @@ namespace SyreMex
                     {
                         items = line.Split(' ');
                         float volumeThisMonth;
-                        if (float.TryParse(items[items.Length - 1], out volumeThisMonth))
+                        if (float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out volumeThisMonth))
                         {
                             dailyVolume.lblCurrentMonthFlowTotal.Text = "Current Month Flow Total: " + volumeThisMonth.ToString();
                             reportlist.Items[10].SubItems[2].Text = volumeThisMonth.ToString();
@@ -1060,7 +1060,7 @@ namespace SyreMex
                     {
                         items = line.Split(' ');
                         float volumeLastMonth;
-                        if (!float.TryParse(items[items.Length - 1], out volumeLastMonth))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out volumeLastMonth))
                             break;
 
                         dailyVolume.lbPreviousMonthFlowTotal.Text = "Previous Month Flow Total: " + volumeLastMonth.ToString();
@@ -1071,7 +1071,7 @@ namespace SyreMex
                         items = line.Split(' ');
                         float temper;
 
-                        if (!float.TryParse(items[items.Length - 1], out temper))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out temper))
                             break;
                         reportlist.Items[6].SubItems[2].Text = temper.ToString();
                         break;
@@ -1081,7 +1081,7 @@ namespace SyreMex
                         items = line.Split(' ');
                         float instantFlowRate;
 
-                        if (!float.TryParse(items[items.Length - 1], out instantFlowRate))
+                        if (!float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out instantFlowRate))
                             break;
                         reportlist.Items[7].SubItems[2].Text = instantFlowRate.ToString();
                         break;
@@ -1091,7 +1091,7 @@ namespace SyreMex
                         items = line.Split(' ');
                         float kfactor;
 
-                        if (float.TryParse(items[items.Length - 1], out kfactor))
+                        if (float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out kfactor))
                         {
                             reportlist.Items[8].SubItems[2].Text = kfactor.ToString("0.000");
                         }
@@ -1108,7 +1108,7 @@ namespace SyreMex
                         items = line.Split(' ');
                         float instantFlowRate;
 
-                        if (float.TryParse(items[items.Length - 1], out instantFlowRate))
+                        if (float.TryParse(items[items.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out instantFlowRate))
                         {
                             reportlist.Items[9].SubItems[2].Text = instantFlowRate.ToString();
                         }

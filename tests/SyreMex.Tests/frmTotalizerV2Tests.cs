@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -542,6 +544,36 @@ namespace SyreMex.Tests
                 Ui.Call(daily, "btnRefresh_Click");
                 Assert.Empty(log.Items);
             });
+        }
+
+        [Fact]
+        public void InACommaLocaleTheMetersNumbersAreReadWithAPointAndTheLogCellsKeepIt()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Run((w, s) =>
+                {
+                    Assert.Equal("100,000", Text(w, "kfactor"));
+                    Assert.Equal("0,5000", Text(w, "tbLowFlowCutoff"));
+                    Ui.Call(w, "forcecheckin_Click");
+                    Assert.Equal("12345,5", Row(w, "reportlist", 3));
+                    // Sleeping, the radio reports r130.6.
+                    Ui.Call(w, "setradio_Click");
+                    Assert.Equal("2,6 (sleeping)", Row(w, "configlist", 5));
+
+                    Ui.Call(w, "dailyLogToolStripMenuItem_Click");
+                    frmTotalizerV2_daily daily = Ui.Get<frmTotalizerV2_daily>(w, "dailyVolume");
+                    Assert.True(Ui.WaitUntil(() => daily.volumeLog.Items.Count == 3));
+                    Assert.Equal(new[] { "120.5", "gallons", "3.600" }, daily.volumeLog.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+                    Assert.Equal("Current Month Flow Total: 1500,75", daily.lblCurrentMonthFlowTotal.Text);
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
