@@ -562,10 +562,10 @@ namespace SyreMex
                                 break;
                             }
                             // Mode 0 uses the first label; any non-zero mode uses the fourth. The
-                            // radio warning shows only for mode 0.
+                            // radio warning shows only when the radio is not sleeping (mode 0).
                             radiomodebox.Text = radioMode == 0 ? sfSettings.strRadioMode[(int)radioMode] : sfSettings.strRadioMode[3];
                             a2configlist.Items[8].SubItems[1].Text = radiomodebox.Text;
-                            radioWarning.Visible = radioMode == 0 ? true : false;
+                            radioWarning.Visible = radioMode != (uint)sfConfig.NCConfigRadioMode.RADIO_SLEEPING;
                             break;
                         }
                         if (temp.Contains("node_address ="))

@@ -250,6 +250,8 @@ namespace SyreMex.Tests
                     Assert.Equal("0x1A2B", s.Config(6));
                     Assert.Equal("1234", s.Config(7));
                     Assert.Equal(sfSettings.strRadioMode[0], s.Config(8));
+                    // The sleeping radio is not warned of; a repeater is.
+                    Assert.False(s.Get<ToolStripTextBox>("radioWarning").Visible);
                     Assert.Equal("1", s.Config(9));
                     Assert.Equal("0", s.Config(10));
                     Assert.Equal("27", s.Config(11));
@@ -260,6 +262,7 @@ namespace SyreMex.Tests
                     s.Press("setradio_Click");
                     Assert.Equal("Success", s.Status);
                     Assert.Equal(sfSettings.strRadioMode[3], s.Config(8));
+                    Assert.True(s.Get<ToolStripTextBox>("radioWarning").Visible);
                     Assert.Equal("5", s.Config(9));
                     Assert.Equal("2", s.Config(10));
 
