@@ -286,9 +286,9 @@ namespace SyreMex
 
                         if (split[1] == "ANALOG")
                         {
-                            // Only an exact "CURRENT" gives 4-20mA; any other third word is taken
-                            // as 1-5V.
-                            if (split[2] == "CURRENT")
+                            // A bare ANALOG or an exact "CURRENT" gives 4-20mA; any other third
+                            // word is taken as 1-5V.
+                            if (split.Length < 3 || split[2] == "CURRENT")
                             {
                                 sent_type = SentinelType.ANALOG_4_20mA;
                                 a2configlist.Items[0].SubItems[1].Text = "ANALOG(4-20mA)";

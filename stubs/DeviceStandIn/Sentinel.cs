@@ -9,8 +9,9 @@ namespace DeviceStandIn
     /// Stands in for a Sentinel node (firmware r0.75) on its serial console, as frmSentinel talks to
     /// it: each command gets the reply lines frmSentinel's StringParser reads, and set commands change
     /// the kept values. The kind is "sentinel" (Sentinel Analog 4-20mA) or "sentinel_TYPE" with TYPE
-    /// one of 15v, hart, thermopoint (a HART Sentinel with a Thermopoint multi-sensor device),
-    /// digital, turbine, or strapN: a node with wrong firmware ("SENTINEL UNKNOWN") and strap code N.
+    /// one of 15v, analog (a 4-20mA node named "SENTINEL ANALOG" alone), hart, thermopoint (a HART
+    /// Sentinel with a Thermopoint multi-sensor device), digital, turbine, or strapN: a node with
+    /// wrong firmware ("SENTINEL UNKNOWN") and strap code N.
     /// </summary>
     class Sentinel : Device
     {
@@ -62,7 +63,7 @@ namespace DeviceStandIn
                     case 6: return "turbine";
                     case 17: return "hart";
                 }
-                return type == "thermopoint" ? "hart" : type;
+                return type == "thermopoint" ? "hart" : type == "analog" ? "420" : type;
             }
         }
 
@@ -120,6 +121,7 @@ namespace DeviceStandIn
             switch (type)
             {
                 case "420": return "ANALOG CURRENT";
+                case "analog": return "ANALOG";
                 case "15v": return "ANALOG VOLTAGE";
                 case "hart": case "thermopoint": return "HART";
                 case "digital": return "DIGITAL";

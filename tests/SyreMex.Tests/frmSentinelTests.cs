@@ -89,6 +89,8 @@ namespace SyreMex.Tests
             var cases = new[]
             {
                 new { Kind = "sentinel", Row = "Sentinel Analog (4-20mA)", Type = "ANALOG(4-20mA)", Box = "reportedanalogbox", Registers = 10 },
+                // A bare "SENTINEL ANALOG" is the 4-20mA node.
+                new { Kind = "sentinel_analog", Row = "Sentinel Analog (4-20mA)", Type = "ANALOG(4-20mA)", Box = "reportedanalogbox", Registers = 10 },
                 new { Kind = "sentinel_15v", Row = "Sentinel Analog (1-5V)", Type = "ANALOG(1-5V)", Box = "reportedanalogbox", Registers = 10 },
                 new { Kind = "sentinel_hart", Row = "Sentinel HART™", Type = "HART", Box = "reportedhartbox", Registers = 16 },
                 new { Kind = "sentinel_digital", Row = "Sentinel Digital", Type = "DIGITAL", Box = "reporteddigitalbox", Registers = 12 },
