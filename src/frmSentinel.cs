@@ -2175,8 +2175,14 @@ namespace SyreMex
                     if (temp.Contains("Deadband:"))
                     {
                         split = temp.Split(separators);
-                        // "Deadband: <n>" gives two tokens. An ERROR reply must also contain
-                        // "Deadband:" to abort.
+                        // An ERROR reply must also contain "Deadband:" to abort. It is tested
+                        // first, because "Deadband: ERROR" also gives two tokens.
+                        if (temp.Contains("ERROR"))
+                        {
+                            curCommand = SerialCommand.ABORT;
+                            break;
+                        }
+                        // "Deadband: <n>" gives two tokens.
                         if (split.Length == 2)
                         {
                             ushort deadband;
@@ -2185,11 +2191,6 @@ namespace SyreMex
                                 zero.updateZeroDeadband(deadband);
                             }
                             curCommand = SerialCommand.NONE;
-                            break;
-                        }
-                        if (temp.Contains("ERROR"))
-                        {
-                            curCommand = SerialCommand.ABORT;
                             break;
                         }
                     }

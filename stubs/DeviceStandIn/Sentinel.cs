@@ -283,8 +283,11 @@ namespace DeviceStandIn
                         return "ZERO: ERROR";
                     return "ZERO: " + (z == "show" || z == "reset" ? z.ToUpperInvariant() : "SET") + " OFFS=" + zeroOffset.ToString(Inv);
                 case "sensor deadband":
-                    if (arg != null && !int.TryParse(arg, out deadband))
+                    // The deadband (in counts) may not be wider than the calibrated span.
+                    int d = deadband;
+                    if (arg != null && (!int.TryParse(arg, out d) || d > calHighCounts - calLowCounts))
                         return "Deadband: ERROR";
+                    deadband = d;
                     return "Deadband: " + deadband;
                 case "sensor alarm1":
                 case "sensor alarm2":

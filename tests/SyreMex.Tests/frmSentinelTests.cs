@@ -518,6 +518,10 @@ namespace SyreMex.Tests
 
                 Set(Ui.Get<TextBox>(zero, "deadbandval"), "12");
                 Ui.Call(zero, "setdeadband_Click");
+                // A deadband wider than the node's span is refused and the one it has stays.
+                Set(Ui.Get<TextBox>(zero, "deadbandval"), "5000");
+                Ui.Call(zero, "setdeadband_Click");
+                Assert.Equal("Failed: Setting Deadband", Ui.Get<Label>(zero, "zerostatus").Text);
                 Set(Ui.Get<TextBox>(zero, "deadbandval"), "");
                 Ui.Call(zero, "readdeadband_Click");
                 Assert.Equal("12", Ui.Get<TextBox>(zero, "deadbandval").Text);
