@@ -1145,11 +1145,11 @@ namespace SyreMex
                             if (uint.TryParse(split[1], out senNum))
                             {
                                 // Sensor n goes to row n + 17, so sensor 1 uses row 18 and sensor
-                                // 8 uses row 25. The reading is the fourth token.
+                                // 8 uses row 25. The reading is the third token.
                                 uint senInt = (senNum - 1) + 18;
                                 int senVal;
 
-                                if (int.TryParse(split[3], out senVal))
+                                if (int.TryParse(split[2], out senVal))
                                     hart2reportlist.Items[(int)senInt].SubItems[2].Text = senVal.ToString();
 
 

@@ -344,7 +344,7 @@ namespace DeviceStandIn
             {
                 l.AddRange(new[] { "ERROR 49156", "STATUS 0", "NUM_SENSORS 15", "UNITS 33" });
                 for (int i = 1; i <= 15; i++)
-                    l.Add("SENSOR# " + i + " VALUE " + (200 + i));
+                    l.Add("SENSOR# " + i + " " + (200 + i));
             }
             return string.Join("\n", l);
         }

@@ -371,6 +371,7 @@ namespace SyreMex.Tests
                 Assert.Equal("33 (Deg F)", s.Report("hart2reportlist", 17));
                 Assert.Equal("201", s.Report("hart2reportlist", 18));
                 Assert.Equal("215", s.Report("hart2reportlist", 32));
+                Assert.Equal("Success", s.Status);
             }
         }
 
