@@ -161,7 +161,7 @@ namespace SyreMex
             {
                 a2configlist.Items[i].SubItems[1].Text = "Unknown";
             }
-            cryptoOn.Enabled = true;
+            encryption_supported = cryptoOn.Enabled = true;
             foundBadFirmware = false;
             SendString("");
 

@@ -9,9 +9,10 @@ namespace DeviceStandIn
     /// Stands in for a Sentinel node (firmware r0.75) on its serial console, as frmSentinel talks to
     /// it: each command gets the reply lines frmSentinel's StringParser reads, and set commands change
     /// the kept values. The kind is "sentinel" (Sentinel Analog 4-20mA) or "sentinel_TYPE" with TYPE
-    /// one of 15v, analog (a 4-20mA node named "SENTINEL ANALOG" alone), hart, thermopoint (a HART
-    /// Sentinel with a Thermopoint multi-sensor device), digital, turbine, or strapN: a node with
-    /// wrong firmware ("SENTINEL UNKNOWN") and strap code N.
+    /// one of 15v, analog (a 4-20mA node named "SENTINEL ANALOG" alone), oldradio (a 4-20mA node
+    /// with radio firmware r2.4, which has no encryption, until a radio upgrade), hart, thermopoint
+    /// (a HART Sentinel with a Thermopoint multi-sensor device), digital, turbine, or strapN: a node
+    /// with wrong firmware ("SENTINEL UNKNOWN") and strap code N.
     /// </summary>
     class Sentinel : Device
     {
@@ -41,7 +42,7 @@ namespace DeviceStandIn
         {
             string kind = Environment.GetCommandLineArgs().Last();
             type = kind.Contains("_") ? kind.Substring(kind.IndexOf('_') + 1) : "420";
-            fw = new Firmware("0.75");
+            fw = new Firmware("0.75", type == "oldradio" ? "2.4" : "2.6");
             if (type.StartsWith("strap"))
                 int.TryParse(type.Substring(5), out strap);
             if (type.EndsWith("15v"))
@@ -63,7 +64,7 @@ namespace DeviceStandIn
                     case 6: return "turbine";
                     case 17: return "hart";
                 }
-                return type == "thermopoint" ? "hart" : type == "analog" ? "420" : type;
+                return type == "thermopoint" ? "hart" : type == "analog" || type == "oldradio" ? "420" : type;
             }
         }
 
@@ -80,7 +81,7 @@ namespace DeviceStandIn
                 {
                     case "info":
                         return "Vendor: FENLETEC\nDevice Name: SENTINEL " + deviceName() + (strap != 0 ? "\nStrap Code: " + strap : "")
-                            + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? "130.6" : "2.6");
+                            + "\nAP Firmware: r" + fw.App + "\nRadio Firmware: r" + (radioMode == 0 ? (128 + decimal.Parse(fw.Radio, Inv)).ToString(Inv) : fw.Radio);
                     case "checkin":
                         return report();
                     case "program":
@@ -120,7 +121,7 @@ namespace DeviceStandIn
         {
             switch (type)
             {
-                case "420": return "ANALOG CURRENT";
+                case "420": case "oldradio": return "ANALOG CURRENT";
                 case "analog": return "ANALOG";
                 case "15v": return "ANALOG VOLTAGE";
                 case "hart": case "thermopoint": return "HART";

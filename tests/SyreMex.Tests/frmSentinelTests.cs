@@ -781,6 +781,45 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AfterARadioUpgradeTheEncryptionKeyIsReadAgain()
+        {
+            string file = Path.Combine(frmMain.FirmwareDir, "spiNode_300mw_2.60.bin");
+            File.WriteAllBytes(file, new byte[300]);
+            try
+            {
+                using (Session s = new Session("sentinel_oldradio"))
+                {
+                    Assert.False(s.Get<CheckBox>("cryptoOn").Enabled);
+                    frmNodeFileManager nfm = s.Get<frmNodeFileManager>("nfm");
+                    nfm.SetUploadFile("spiNode_300mw", frmNodeFileManager.TYPE_RADIO, false);
+                    s.Dialogs.OnForm = f =>
+                    {
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Ui.Call(f, "btnStart_Click");
+                            f.DialogResult = DialogResult.Cancel;
+                        }));
+                        return DialogResult.None;
+                    };
+                    nfm.ShowDialog();
+                    s.Press("btnConnectUpdate_Click");
+                    Assert.Equal("2.60 (sleeping)", s.Config(5));
+                    // A key set on the new radio is read back by the next refresh.
+                    s.Get<CheckBox>("cryptoOn").Checked = true;
+                    Set(s.Get<TextBox>("cryptoKey"), "secret");
+                    s.Press("cryptoSet_Click");
+                    s.Press("btnConnectUpdate_Click");
+                    Assert.Equal("Success", s.Status);
+                    Assert.Equal("<Encrypted>", s.Config(7));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void SettingsFileRoundTrip()
         {
             string path = Path.Combine(Path.GetTempPath(), "sentinel-settings-" + Guid.NewGuid() + ".xml");
