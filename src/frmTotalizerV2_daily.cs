@@ -62,8 +62,14 @@ namespace SyreMex {
             if (parentForm.serialPort.IsOpen && System.Windows.Forms.MessageBox.Show("Are you sure you want to clear all logged daily volumes?",
                 "Confirm Clearing Daily Volumes", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
                 lockButtons();
-                volumeLog.Items.Clear();
-                parentForm.SendCommand(SerialCommand.FTV2_LOG_ERASE, "ftv2 log erase", 5);
+                if (parentForm.SendCommand(SerialCommand.FTV2_LOG_ERASE, "ftv2 log erase", 5)) {
+                    volumeLog.Items.Clear();
+                }
+                else {
+                    System.Windows.Forms.MessageBox.Show("Timed out clearing the daily volumes", "Clear Log",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    parentForm.curCommand = SerialCommand.NONE;
+                }
                 unlockButtons();
             }
         }

@@ -220,6 +220,9 @@ namespace DeviceStandIn
                     if (num) displayConfig = n;
                     return "Display Config = " + displayConfig;
                 case "ftv2 log":
+                    // The log is not erased while the Modbus registers are fed from it.
+                    if (arg == "erase" && logRegisters)
+                        return "ERROR";
                     if (arg == "erase")
                         log.Clear();
                     else if (arg == "show")

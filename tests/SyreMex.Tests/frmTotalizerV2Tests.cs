@@ -535,6 +535,19 @@ namespace SyreMex.Tests
                 Assert.Equal("Timestamp,Volume,Units,Battery (V)", lines[0]);
                 Assert.Equal("01/03/24 00:00,7.5,5,3.580,", lines[3]);
 
+                // While the Modbus registers are fed from the log the node refuses to erase it: the
+                // failure is told, the rows stay and check-ins are read again.
+                Ui.Call(w, "LogViaModbusToolStripMenuItem_Click");
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    d.Answers.Enqueue(DialogResult.Yes);
+                    Ui.Call(daily, "btnClearLog_Click");
+                    Assert.StartsWith("Timed out clearing", d.Last);
+                }
+                Assert.Equal(3, log.Items.Count);
+                Assert.Equal(SerialCommand.NONE, w.GetCurrentSerialCommand());
+                Ui.Call(w, "LogViaModbusToolStripMenuItem_Click");
+
                 using (Dialogs d = Ui.Dialogs())
                 {
                     d.Answers.Enqueue(DialogResult.Yes);
