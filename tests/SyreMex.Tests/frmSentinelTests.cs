@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SyreMex;
 using Xunit;
@@ -70,12 +72,25 @@ namespace SyreMex.Tests
 
         static void Set(Control c, string text) { c.Text = text; }
 
+        /// <summary>Sets adaptive reporting on register 3 for 10 seconds with the threshold given.</summary>
+        static void SetMonitor(frmSentinel_fastpoll fp, string threshold)
+        {
+            Ui.Get<CheckBox>(fp, "chkMonitor").Checked = true;
+            Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 3;
+            Set(Ui.Get<TextBox>(fp, "tbDuration"), "10");
+            Ui.Get<CheckBox>(fp, "chkThreshold").Checked = true;
+            Set(Ui.Get<TextBox>(fp, "tbThreshold"), threshold);
+            Ui.Call(fp, "btnSetMonitor_Click");
+        }
+
         [Fact]
         public void EachSentinelRowOpensTheWindowAndTheDeviceNameDecidesTheType()
         {
             var cases = new[]
             {
                 new { Kind = "sentinel", Row = "Sentinel Analog (4-20mA)", Type = "ANALOG(4-20mA)", Box = "reportedanalogbox", Registers = 10 },
+                // A bare "SENTINEL ANALOG" is the 4-20mA node.
+                new { Kind = "sentinel_analog", Row = "Sentinel Analog (4-20mA)", Type = "ANALOG(4-20mA)", Box = "reportedanalogbox", Registers = 10 },
                 new { Kind = "sentinel_15v", Row = "Sentinel Analog (1-5V)", Type = "ANALOG(1-5V)", Box = "reportedanalogbox", Registers = 10 },
                 new { Kind = "sentinel_hart", Row = "Sentinel HART™", Type = "HART", Box = "reportedhartbox", Registers = 16 },
                 new { Kind = "sentinel_digital", Row = "Sentinel Digital", Type = "DIGITAL", Box = "reporteddigitalbox", Registers = 12 },
@@ -237,6 +252,8 @@ namespace SyreMex.Tests
                     Assert.Equal("0x1A2B", s.Config(6));
                     Assert.Equal("1234", s.Config(7));
                     Assert.Equal(sfSettings.strRadioMode[0], s.Config(8));
+                    // The sleeping radio is not warned of; a repeater is.
+                    Assert.False(s.Get<ToolStripTextBox>("radioWarning").Visible);
                     Assert.Equal("1", s.Config(9));
                     Assert.Equal("0", s.Config(10));
                     Assert.Equal("27", s.Config(11));
@@ -247,6 +264,7 @@ namespace SyreMex.Tests
                     s.Press("setradio_Click");
                     Assert.Equal("Success", s.Status);
                     Assert.Equal(sfSettings.strRadioMode[3], s.Config(8));
+                    Assert.True(s.Get<ToolStripTextBox>("radioWarning").Visible);
                     Assert.Equal("5", s.Config(9));
                     Assert.Equal("2", s.Config(10));
 
@@ -353,6 +371,7 @@ namespace SyreMex.Tests
                 Assert.Equal("33 (Deg F)", s.Report("hart2reportlist", 17));
                 Assert.Equal("201", s.Report("hart2reportlist", 18));
                 Assert.Equal("215", s.Report("hart2reportlist", 32));
+                Assert.Equal("Success", s.Status);
             }
         }
 
@@ -437,12 +456,7 @@ namespace SyreMex.Tests
             {
                 Assert.Equal("Disabled", s.Config(21));
                 frmSentinel_fastpoll fp = s.Child<frmSentinel_fastpoll>("fastPollToolStripMenuItem_Click", "fastpoll");
-                Ui.Get<CheckBox>(fp, "chkMonitor").Checked = true;
-                Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 3;
-                Set(Ui.Get<TextBox>(fp, "tbDuration"), "10");
-                Ui.Get<CheckBox>(fp, "chkThreshold").Checked = true;
-                Set(Ui.Get<TextBox>(fp, "tbThreshold"), "0.5");
-                Ui.Call(fp, "btnSetMonitor_Click");
+                SetMonitor(fp, "0.5");
                 Assert.Equal("Enabled", s.Config(21));
                 Ui.Get<ComboBox>(fp, "cbRegister").SelectedIndex = 0;
                 Ui.Call(fp, "btnReadMonitor_Click");
@@ -505,6 +519,10 @@ namespace SyreMex.Tests
 
                 Set(Ui.Get<TextBox>(zero, "deadbandval"), "12");
                 Ui.Call(zero, "setdeadband_Click");
+                // A deadband wider than the node's span is refused and the one it has stays.
+                Set(Ui.Get<TextBox>(zero, "deadbandval"), "5000");
+                Ui.Call(zero, "setdeadband_Click");
+                Assert.Equal("Failed: Setting Deadband", Ui.Get<Label>(zero, "zerostatus").Text);
                 Set(Ui.Get<TextBox>(zero, "deadbandval"), "");
                 Ui.Call(zero, "readdeadband_Click");
                 Assert.Equal("12", Ui.Get<TextBox>(zero, "deadbandval").Text);
@@ -709,6 +727,95 @@ namespace SyreMex.Tests
                 Ui.Call(stats, "btnRead_Click");
                 Assert.True(stats.chkRadioStatsEnable.Checked);
                 Assert.Equal("6", stats.tbRadioStatsInterval.Text);
+            }
+        }
+
+        [Fact]
+        public void InACommaLocaleTheNodesNumbersAreReadAndSentWithAPoint()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Session s = new Session("sentinel"))
+                {
+                    Assert.Equal("Success", s.Status);
+                    Assert.Equal(0.75m, s.Get<decimal>("curAPversion"));
+                    Assert.Equal("2,6 (sleeping)", s.Config(5));
+                    Set(s.Get<TextBox>("tbScaleLow"), "1,5");
+                    Set(s.Get<TextBox>("tbScaleHigh"), "9");
+                    s.Press("btnSetScale_Click");
+                    Assert.Equal("1.500", s.Config(18));
+
+                    frmSensorCal cal = s.Child<frmSensorCal>("calibrationToolStripMenuItem_Click", "cal");
+                    Set(Ui.Get<TextBox>(cal, "calLowVal"), "4,5");
+                    Ui.Call(cal, "btnCalLow_Click");
+                    Assert.Equal("4,5", Ui.Get<Label>(cal, "lblCalLowDisplay").Text);
+                    frmSensorZero zero = s.Child<frmSensorZero>("zeroToolStripMenuItem_Click", "zero");
+                    Set(Ui.Get<TextBox>(zero, "zeroval"), "0,5");
+                    Ui.Call(zero, "setzero_Click");
+                    Assert.Equal("0,5", Ui.Get<Label>(zero, "lblZeroOffsetDisplay").Text);
+                    frmSpecGravity sg = s.Child<frmSpecGravity>("specificGravityToolStripMenuItem_Click", "specGravity");
+                    Ui.Call(sg, "btnReadSG_Click");
+                    Assert.Equal("1,000", sg.specGravbox.Text);
+                    frmSentinel_fastpoll fp = s.Child<frmSentinel_fastpoll>("fastPollToolStripMenuItem_Click", "fastpoll");
+                    SetMonitor(fp, "0,5");
+                    Assert.Equal("Enabled", s.Config(21));
+                    Ui.Call(fp, "btnReadMonitor_Click");
+                    Assert.Equal("0,5", Ui.Get<TextBox>(fp, "tbThreshold").Text);
+                }
+                using (Session s = new Session("sentinel_turbine", "Sentinel Turbine"))
+                {
+                    Assert.Equal("10,000", s.Get<TextBox>("kfactor").Text);
+                    Set(s.Get<TextBox>("kfactor"), "12,5");
+                    s.Press("btnSetKfactor_Click");
+                    Assert.Equal("12,500", s.Get<TextBox>("kfactor").Text);
+                    s.Press("forcecheckin_Click", s.Get<Button>("turbineforcecheckin"));
+                    Assert.Equal(new[] { "0,25", "1,5", "12,5" }, new[] { s.Report("turbinereportlist", 1), s.Report("turbinereportlist", 2), s.Report("turbinereportlist", 3) });
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AfterARadioUpgradeTheEncryptionKeyIsReadAgain()
+        {
+            string file = Path.Combine(frmMain.FirmwareDir, "spiNode_300mw_2.60.bin");
+            File.WriteAllBytes(file, new byte[300]);
+            try
+            {
+                using (Session s = new Session("sentinel_oldradio"))
+                {
+                    Assert.False(s.Get<CheckBox>("cryptoOn").Enabled);
+                    frmNodeFileManager nfm = s.Get<frmNodeFileManager>("nfm");
+                    nfm.SetUploadFile("spiNode_300mw", frmNodeFileManager.TYPE_RADIO, false);
+                    s.Dialogs.OnForm = f =>
+                    {
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Ui.Call(f, "btnStart_Click");
+                            f.DialogResult = DialogResult.Cancel;
+                        }));
+                        return DialogResult.None;
+                    };
+                    nfm.ShowDialog();
+                    s.Press("btnConnectUpdate_Click");
+                    Assert.Equal("2.60 (sleeping)", s.Config(5));
+                    // A key set on the new radio is read back by the next refresh.
+                    s.Get<CheckBox>("cryptoOn").Checked = true;
+                    Set(s.Get<TextBox>("cryptoKey"), "secret");
+                    s.Press("cryptoSet_Click");
+                    s.Press("btnConnectUpdate_Click");
+                    Assert.Equal("Success", s.Status);
+                    Assert.Equal("<Encrypted>", s.Config(7));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -533,6 +535,19 @@ namespace SyreMex.Tests
                 Assert.Equal("Timestamp,Volume,Units,Battery (V)", lines[0]);
                 Assert.Equal("01/03/24 00:00,7.5,5,3.580,", lines[3]);
 
+                // While the Modbus registers are fed from the log the node refuses to erase it: the
+                // failure is told, the rows stay and check-ins are read again.
+                Ui.Call(w, "LogViaModbusToolStripMenuItem_Click");
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    d.Answers.Enqueue(DialogResult.Yes);
+                    Ui.Call(daily, "btnClearLog_Click");
+                    Assert.StartsWith("Timed out clearing", d.Last);
+                }
+                Assert.Equal(3, log.Items.Count);
+                Assert.Equal(SerialCommand.NONE, w.GetCurrentSerialCommand());
+                Ui.Call(w, "LogViaModbusToolStripMenuItem_Click");
+
                 using (Dialogs d = Ui.Dialogs())
                 {
                     d.Answers.Enqueue(DialogResult.Yes);
@@ -542,6 +557,36 @@ namespace SyreMex.Tests
                 Ui.Call(daily, "btnRefresh_Click");
                 Assert.Empty(log.Items);
             });
+        }
+
+        [Fact]
+        public void InACommaLocaleTheMetersNumbersAreReadWithAPointAndTheLogCellsKeepIt()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Run((w, s) =>
+                {
+                    Assert.Equal("100,000", Text(w, "kfactor"));
+                    Assert.Equal("0,5000", Text(w, "tbLowFlowCutoff"));
+                    Ui.Call(w, "forcecheckin_Click");
+                    Assert.Equal("12345,5", Row(w, "reportlist", 3));
+                    // Sleeping, the radio reports r130.6.
+                    Ui.Call(w, "setradio_Click");
+                    Assert.Equal("2,6 (sleeping)", Row(w, "configlist", 5));
+
+                    Ui.Call(w, "dailyLogToolStripMenuItem_Click");
+                    frmTotalizerV2_daily daily = Ui.Get<frmTotalizerV2_daily>(w, "dailyVolume");
+                    Assert.True(Ui.WaitUntil(() => daily.volumeLog.Items.Count == 3));
+                    Assert.Equal(new[] { "120.5", "gallons", "3.600" }, daily.volumeLog.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+                    Assert.Equal("Current Month Flow Total: 1500,75", daily.lblCurrentMonthFlowTotal.Text);
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
