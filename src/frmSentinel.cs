@@ -671,10 +671,10 @@ namespace SyreMex
                         if (split.Length == 10)
                         {
                             // Arguments are taken from tokens 3, 9 and 6, each losing its trailing
-                            // ':' or ','.
+                            // ':' or ','; the values are shown in the PC's number format.
                             set_scaleboxA(split[3].TrimEnd(new char[] { ':' }),
-                                          split[9].TrimEnd(new char[] { ',' }),
-                                          split[6].TrimEnd(new char[] { ',' }));
+                                          decimal.Parse(split[9].TrimEnd(new char[] { ',' }), CultureInfo.InvariantCulture).ToString(),
+                                          decimal.Parse(split[6].TrimEnd(new char[] { ',' }), CultureInfo.InvariantCulture).ToString());
                         }
                         else if (split.Length == 4)
                         {

@@ -745,7 +745,9 @@ namespace SyreMex.Tests
                     Set(s.Get<TextBox>("tbScaleLow"), "1,5");
                     Set(s.Get<TextBox>("tbScaleHigh"), "9");
                     s.Press("btnSetScale_Click");
-                    Assert.Equal("1.500", s.Config(18));
+                    Assert.Equal("1,500", s.Config(18));
+                    s.Press("btnSetScale_Click");
+                    Assert.Equal("1,500", s.Config(18));
 
                     frmSensorCal cal = s.Child<frmSensorCal>("calibrationToolStripMenuItem_Click", "cal");
                     Set(Ui.Get<TextBox>(cal, "calLowVal"), "4,5");
