@@ -273,31 +273,30 @@ namespace SyreMex
 
 		private void AddOrUpdateListViewItem(string item, string sub_item)
 		{
-			// Rows are matched by their text through FindItemWithText, so the first matching row
-			// is updated instead of adding a duplicate.
-			if (ncconfiglist.FindItemWithText(item) == null)
+			// The row whose first column is exactly this label is the one updated.
+			if (ncconfiglist.FindItemWithText(item, false, 0, false) == null)
 			{
 				ncconfiglist.Items.Add(item).SubItems.Add(sub_item);
 			}
 			else
 			{
-				ncconfiglist.FindItemWithText(item).SubItems[1].Text = sub_item;
+				ncconfiglist.FindItemWithText(item, false, 0, false).SubItems[1].Text = sub_item;
 			}
 		}
 
 		private void RemoveListViewItem(string item)
 		{
-			if (ncconfiglist.FindItemWithText(item) != null)
+			if (ncconfiglist.FindItemWithText(item, false, 0, false) != null)
 			{
-				ncconfiglist.Items.Remove(ncconfiglist.FindItemWithText(item));
+				ncconfiglist.Items.Remove(ncconfiglist.FindItemWithText(item, false, 0, false));
 			}
 		}
 
 		private string GetListViewSubItem(string item)
 		{
-			if (ncconfiglist.FindItemWithText(item) != null)
+			if (ncconfiglist.FindItemWithText(item, false, 0, false) != null)
 			{
-				return ncconfiglist.FindItemWithText(item).SubItems[1].Text;
+				return ncconfiglist.FindItemWithText(item, false, 0, false).SubItems[1].Text;
 			}
 			return "";
 		}

@@ -286,6 +286,10 @@ namespace SyreMex.Tests
                 n.Press("setsensormode_Click");
                 n.Refresh();
                 Assert.Equal("LOW", n.Row("Sensor Power Mode"));
+
+                // Read by a new window, the mode comes before the power status: each has its own row.
+                n.Configure(HART);
+                Assert.Equal(new[] { "LOW", "OFF" }, new[] { n.Row("Sensor Power Mode"), n.Row("Sensor Power") });
             }
         }
 
