@@ -327,7 +327,9 @@ namespace SyreMex
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Sensor B On Time to " + val.ToString() + " seconds", true);
 					changeLog.Add("Set Sensor B On Time to " + val.ToString() + " seconds");
 				// Setting B's time also clears the always-on state and the checkbox that sensor A
-				// uses.
+				// uses, and gives the power button back its handler.
+				if (alwaysOn)
+					sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
 				alwaysOn = sensorOn = alwaysonsensor.Checked = false;
 			}
 			UnlockButtonsForDeviceType(lastDevType);

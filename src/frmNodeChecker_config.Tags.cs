@@ -223,9 +223,6 @@ namespace SyreMex
                             sensorOnTimeB = cx;
                             sensoronboxB.Text = cx.ToString();
                             this.AddOrUpdateListViewItem("Sensor B On Time (sec)", cx.ToString());
-                            // Receiving the B time clears always-on, even if the A tag set it
-                            // earlier in the same frame.
-                            this.alwaysOn = alwaysonsensor.Checked = false;
                             return index - j;
                         }
                     case NCConfigTag.SENSOR_POWER_STATUS:

@@ -278,6 +278,30 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AlwaysOnIsKeptOnRefreshAndASensorBOnTimeLeavesThePowerButtonWorking()
+        {
+            using (NC n = new NC(HART))
+            {
+                // The HART node reports input B's on time after A's always-on.
+                n.Check("alwaysonsensor", true);
+                n.Click("setsensorontime");
+                n.Refresh();
+                Assert.True(n.Get<CheckBox>("alwaysonsensor").Checked);
+                Assert.Equal(new[] { "ALWAYS ON", "" }, new[] { n.Row("Sensor Power"), n.Text("sensoronbox") });
+
+                // The analog node, set always on elsewhere, takes an on time for B: the power
+                // button switches the sensor again.
+                n.Configure(ANALOG);
+                Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.SENSOR_ON_A, 0xFF, 0xFF }));
+                n.Refresh();
+                n.SetText("sensoronboxB", "0.5");
+                n.Click("setsensorontimeB");
+                n.Click("sensorpower");
+                Assert.Equal(new[] { "ON", "Turn Off" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+            }
+        }
+
+        [Fact]
         public void SensorPowerModeIsSet()
         {
             using (NC n = new NC(HART))
