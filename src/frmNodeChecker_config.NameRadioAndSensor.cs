@@ -372,10 +372,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting sensor power mode";
-			}
-			// Unlike the other handlers, the outcome is decided by curCommand, which is reset to
-			// SET_PARAM before the send.
-			if (curCommand != sfConfig.NCConfigCommand.NAK) {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Sensor Power Mode to " + sensormodebox.Text, true);
 					changeLog.Add("Set Sensor Power Mode to " + sensormodebox.Text);

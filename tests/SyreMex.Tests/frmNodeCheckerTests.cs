@@ -314,6 +314,13 @@ namespace SyreMex.Tests
                 // Read by a new window, the mode comes before the power status: each has its own row.
                 n.Configure(HART);
                 Assert.Equal(new[] { "LOW", "OFF" }, new[] { n.Row("Sensor Power Mode"), n.Row("Sensor Power") });
+
+                // A timed-out set is not recorded (the node checker is disconnected).
+                Ui.Call(n.Checker, "connectButton_Click");
+                n.Select("sensormodebox", 0);
+                n.Press("setsensormode_Click");
+                Assert.Equal(new[] { "Timed out setting sensor power mode", "LOW" }, new[] { n.Status, n.Row("Sensor Power Mode") });
+                Assert.Empty(n.Config.changeLog);
             }
         }
 
