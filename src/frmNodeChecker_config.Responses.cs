@@ -749,9 +749,9 @@ namespace SyreMex
 						{
 							lblhartsetstatus.Text = "No HART Found";
 
-							ncconfiglabel.Text = "Success";
+							ncconfiglabel.Text = "Request was not accepted";
 							theParent.curCommand = frmNodeChecker.NCCommand.NONE;
-							curCommand = sfConfig.NCConfigCommand.NONE;
+							curCommand = sfConfig.NCConfigCommand.NAK;
 							return;
 						}
 						break;
@@ -799,7 +799,7 @@ namespace SyreMex
 
 				// This runs after the switch for every command. A 254 reply marks the request NAK,
 				// except in the two HART cases that have already returned with their own "not
-				// found" status.
+				// found" status (the address change marked NAK there).
 				if (ota.command == 254)
 				{
 					ncconfiglabel.Text = "Request was not accepted";

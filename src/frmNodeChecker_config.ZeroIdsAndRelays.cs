@@ -294,7 +294,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Setting HART Polling Address Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Polling Address from " + from_short.ToString() + " to " + to_short.ToString(), true);
                     this.changeLog.Add("Set Polling Address from " + from_short.ToString() + " to " + to_short.ToString());

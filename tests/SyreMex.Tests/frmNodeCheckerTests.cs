@@ -432,6 +432,13 @@ namespace SyreMex.Tests
                 n.Press("scanHART_Click");
                 Assert.Equal("Found HART 3", n.Text("lblhartscansts"));
 
+                // No device at 7: the node refuses, and nothing is logged.
+                n.SetText("fromHART", "7");
+                n.SetText("toHART", "2");
+                n.Press("setHARTid_Click");
+                Assert.Equal(new[] { "No HART Found", "Request was not accepted" }, new[] { n.Text("lblhartsetstatus"), n.Status });
+                Assert.Equal("Set Polling Address from 0 to 3", n.LastChange);
+
                 // PACTware: the virtual COM port is made; PACTware is not installed here (Cancel).
                 n.Dialogs.Answers.Enqueue(DialogResult.Cancel);
                 n.Press("pactware_Click");
