@@ -27,11 +27,11 @@ namespace SyreMex
 			seqnum++;
 			ota_frame frame = new ota_frame(seqnum, 0x11, 0x02, packet);
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
-			// Blocks for up to 5000 ms. The list, log and changeLog are updated only when a reply
-			// comes back.
+			// Blocks for up to 5000 ms. The list, log and changeLog are updated only when the node
+			// accepts the setting.
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting Comm Failsafe Timer";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				if (failsafetimer.Text == "Disabled") {
 					AddOrUpdateListViewItem("Relay Comm Failsafe", failsafetimer.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay Comm Failsafe Disabled", true);
@@ -63,7 +63,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting Mesg Failsafe Timer";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				if (failsafetimer2.Text == "Disabled") {
 					AddOrUpdateListViewItem("Relay Mesg Failsafe", failsafetimer2.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay Mesg Failsafe Disabled", true);
@@ -101,7 +101,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out clearing node name";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					// Row 8 of ncconfiglist is taken to be the node name row. Adding rows above it
 					// would break this.
 					ncconfiglist.Items[8].SubItems[1].Text = val;
@@ -132,7 +132,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting node name";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					ncconfiglist.Items[8].SubItems[1].Text = val;
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Node Name to " + val, true);
 					changeLog.Add("Set Node Name to " + val);
@@ -183,7 +183,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting radio mode";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				ncconfiglabel.Text = "Success";
 				AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
 				theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Radio Mode to " + radiomodebox.Text, true);
@@ -248,7 +248,7 @@ namespace SyreMex
 				curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting sensor on time";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					// Always on is stored in sensorOnTime as 0, not as 3276.75.
 					sensorOnTime = val == 65535 / 20.0M ? 0.00M : val;
 					if (val == 65535/20.0M)
@@ -320,7 +320,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting sensor on time";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				sensorOnTimeB = val;
 				sensoronboxB.Text = val.ToString();
 					AddOrUpdateListViewItem("Sensor B On Time (sec)", val.ToString());
@@ -438,7 +438,7 @@ namespace SyreMex
 					// Wait for slave to respond, up to 5 seconds
 					if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 						ncconfiglabel.Text = "Timed out disabling scaling";
-					} else{
+					} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 						scalehighboxA.Text = "";
 						scalelowboxA.Text = "";
 						AddOrUpdateListViewItem("Scale A Type", "None");
@@ -472,7 +472,7 @@ namespace SyreMex
 					// Wait for slave to respond, up to 5 seconds
 					if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 						ncconfiglabel.Text = "Timed out setting sensor scaling";
-					} else{
+					} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 						AddOrUpdateListViewItem("Scale A Type", scaletypeboxA.Text);
 						AddOrUpdateListViewItem("Scale A Low Value", scalelowboxA.Text);
 						AddOrUpdateListViewItem("Scale A High Value", scalehighboxA.Text);
@@ -524,7 +524,7 @@ namespace SyreMex
 						// Wait for slave to respond, up to 5 seconds
 						if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 							ncconfiglabel.Text = "Timed out disabling scaling";
-						} else{
+						} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 							scalehighboxA.Text = "";
 							scalelowboxA.Text = "";
 							AddOrUpdateListViewItem("Scale A Type", "None");
@@ -564,7 +564,7 @@ namespace SyreMex
 						// Wait for slave to respond, up to 5 seconds
 						if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 							ncconfiglabel.Text = "Timed out setting sensor scaling";
-						} else{
+						} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 							AddOrUpdateListViewItem("Scale A Type", scaletypeboxA.Text);
 							AddOrUpdateListViewItem("Scale A Low Value", scalelowboxA.Text);
 							AddOrUpdateListViewItem("Scale A High Value", scalehighboxA.Text);
@@ -620,7 +620,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out disabling scaling";
-				} else{
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					scalehighboxB.Text = "";
 					scalelowboxB.Text = "";
 					AddOrUpdateListViewItem("Scale B Type", "None");
@@ -652,7 +652,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting sensor scaling";
-				} else{
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
 					AddOrUpdateListViewItem("Scale B Low Value", scalelowboxB.Text);
 					AddOrUpdateListViewItem("Scale B High Value", scalehighboxB.Text);
@@ -690,7 +690,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting state change checkin";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				AddOrUpdateListViewItem("State Change Checkin", statechangebox.Text);
 				theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set State Change Checkin " + statechangebox.Text, true);
 				changeLog.Add("Set State Change Checkin " + statechangebox.Text);

@@ -283,7 +283,7 @@ namespace SyreMex {
             UnlockButtonsForDeviceType(lastDevType);
             if (!res) {
                 ncconfiglabel.Text = "Timed out setting alarm values.";
-            } else {
+            } else if (curCommand != sfConfig.NCConfigCommand.NAK) {
                 ncconfiglabel.Text = "Success";
 
                 // Unchecked thresholds were forced to 0 above, so alarms count as enabled only
@@ -374,7 +374,7 @@ namespace SyreMex {
                 UnlockButtonsForDeviceType(lastDevType);
                 if (!res) {
                     ncconfiglabel.Text = "Timed out Disabling sensor scaling.";
-                } else {
+                } else if (curCommand != sfConfig.NCConfigCommand.NAK) {
                     ncconfiglabel.Text = "Success";
 
                     AddOrUpdateListViewItem("Scale Low Value", "Disabled");
@@ -453,7 +453,7 @@ namespace SyreMex {
                     ncconfiglabel.Text = "Timed out disabling sensor scaling.";
                 else
                     ncconfiglabel.Text = "Timed out setting sensor scaling.";
-            } else {
+            } else if (curCommand != sfConfig.NCConfigCommand.NAK) {
                 ncconfiglabel.Text = "Success";
 
                 AddOrUpdateListViewItem("Scale Low Value", lowVal.ToString());
@@ -601,7 +601,7 @@ namespace SyreMex {
             UnlockButtonsForDeviceType(lastDevType);
             if (!res)
                 ncconfiglabel.Text = "Timed out zeroing sensor.";
-            else {
+            else if (curCommand != sfConfig.NCConfigCommand.NAK) {
                 ncconfiglabel.Text = "Success";
                 // The offset is read back before logging, and the log entries record
                 // lblOffset.Text as it stands after that read.
@@ -635,7 +635,7 @@ namespace SyreMex {
             UnlockButtonsForDeviceType(lastDevType);
             if (!res)
                 ncconfiglabel.Text = "Timed out erasing zero offset.";
-            else {
+            else if (curCommand != sfConfig.NCConfigCommand.NAK) {
                 ncconfiglabel.Text = "Success";
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Erased Zero Offset ", true);
                 changeLog.Add("Erased Zero Offset ");
@@ -732,7 +732,8 @@ namespace SyreMex {
                 ncconfiglabel.Text.Contains("Aborted") == true ||
                 ncconfiglabel.Text.Contains("aborted") == true ||
                 ncconfiglabel.Text.Contains("Failed") == true ||
-                ncconfiglabel.Text.Contains("failed") == true
+                ncconfiglabel.Text.Contains("failed") == true ||
+                ncconfiglabel.Text.Contains("Request was not accepted") == true
                 )
                 status.ForeColor = Color.Red;
             else if (ncconfiglabel.Text.Contains("Invalid") == true ||

@@ -120,7 +120,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = zerolabel.Text = "Zeroing Sensor Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     // zeroval was overwritten by the scaling step, so the log and change list
                     // record the number the user typed next to the units text.
@@ -247,7 +247,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = zerolabel.Text = "Erasing Zero Offset Failed";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Erased Zero Offset " + ((chAbutton.Checked) ? "A" : "B"), true);
                 this.changeLog.Add("Erased Zero Offset " + ((chAbutton.Checked) ? "A" : "B"));
@@ -362,12 +362,12 @@ namespace SyreMex
                 LockButtons();
                 packet_mask_target = packet_mask = 0;
                 ncconfiglabel.Text = "Turning sensor power off...";
-                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000))
+                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000) && curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Turned Sensor Power Off", true);
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Timed out turning sensor power off";
                 }
@@ -381,12 +381,12 @@ namespace SyreMex
                 LockButtons();
                 packet_mask_target = packet_mask = 0;
                 ncconfiglabel.Text = "Turning sensor power on...";
-                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000))
+                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000) && curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Turned Sensor Power On", true);
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Timed out turning sensor power on";
                 }
@@ -603,7 +603,7 @@ namespace SyreMex
 		        {
                     ncconfiglabel.Text = "Timed out setting checkin interval.";
 		        }
-		        else
+		        else if (curCommand != sfConfig.NCConfigCommand.NAK)
 		        {	
 			        ncconfiglabel.Text = "Success";
 			        // The cached interval and samples per check-in feed setCheckinBox and the
@@ -763,7 +763,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting channel 1 mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 // In Input mode the relay cannot be driven, so its state buttons are disabled and
                 // its state row is removed.
@@ -852,7 +852,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting channel 2 mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 if (this.relay2mode.Text == "Input")
                 {
@@ -893,7 +893,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 1 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 1 De-Energized", true);
                 this.changeLog.Add("Set Relay 1 De-Energized");
@@ -917,7 +917,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 1 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 1 Energized", true);
                 this.changeLog.Add("Set Relay 1 Energized");
@@ -941,7 +941,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 2 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 2 De-Energized", true);
                 this.changeLog.Add("Set Relay 2 De-Energized");
@@ -965,7 +965,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 2 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 2 Energized", true);
                 this.changeLog.Add("Set Relay 2 Energized");

@@ -304,7 +304,9 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair.
+        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair, or for
+        /// a value the node does not take: a name of other than ASCII characters, or no samples
+        /// per check-in.
         /// </summary>
         protected bool setParameters(byte[] p)
         {
@@ -317,6 +319,9 @@ namespace DeviceStandIn
                     return false;
                 byte[] value = new byte[length];
                 Array.Copy(p, i + 1, value, 0, length);
+                if ((tag == sfConfig.NCConfigTag.NAME && Array.Exists(value, b => b > 0x7E))
+                    || (tag == sfConfig.NCConfigTag.PROGRAM_SAMPLECOUNT && BitConverter.ToUInt16(value, 0) == 0))
+                    return false;
                 pairs.Add(new KeyValuePair<byte, byte[]>(p[i], value));
                 i += 1 + length;
             }

@@ -542,6 +542,33 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void ARefusedSettingIsShownAsFailedAndNotLogged()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                // The node takes a name of ASCII characters only.
+                n.SetText("nodenamebox", "TANK\u00C9");
+                n.Press("setnodename_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Failed", "not set" }, new[] { n.Status, n.Get<ToolStripTextBox>("status").Text, n.Row("Node Name") });
+                Assert.Empty(n.Config.changeLog);
+
+                // Sampling every 15 s for a 10 s check-in leaves no sample per check-in, which the
+                // node refuses.
+                n.Select("checkinbox2", -1);
+                n.SetText("checkinbox2", "10");
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Success", n.Status);
+                int logged = n.Config.changeLog.Count;
+                n.Check("chkbxAlarmHi", true);
+                n.SetText("alarmHiVal", "90");
+                n.Select("samplebox", 1);
+                n.Press("btnSetAlarmSettings_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Disabled", "Disabled" }, new[] { n.Status, n.Row("Alarm High Threshold Interval"), n.Row("Sample Interval") });
+                Assert.Equal(logged, n.Config.changeLog.Count);
+            }
+        }
+
+        [Fact]
         public void CheckinAndCountersAreAskedForAndCtrlDOpensTheTerminal()
         {
             using (NC n = new NC(DIGITAL))
