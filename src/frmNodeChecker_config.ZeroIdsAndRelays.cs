@@ -408,10 +408,6 @@ namespace SyreMex
             if (byte.TryParse(this.modbusidbox.Text, out newmodbusid) && newmodbusid > 0 && newmodbusid <= 0xF0)
             {
 
-                // The target box is updated before the radio exchange, so it shows the new ID even
-                // if the request then times out or is refused.
-                changedevicebox.Text = newmodbusid.ToString();
-
                 Byte[] payload;
                 if (this.lastDevType == (byte)frmMain.DevType.DEV_SENTINEL_4)
                 {
@@ -473,9 +469,10 @@ namespace SyreMex
                             this.AddOrUpdateListViewItem("Modbus ID", newmodbusid.ToString());
                             theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Modbus ID to " + newmodbusid.ToString(), true);
                             this.changeLog.Add("Set Modbus ID to " + newmodbusid.ToString());
-                            // Later log lines and commands use the new ID only after the node has
-                            // accepted it.
+                            // Later log lines, commands and the steps' ID box use the new ID only
+                            // after the node has accepted it.
                             theParent.cur_pactware_modbus_id = newmodbusid;
+                            changedevicebox.Text = newmodbusid.ToString();
                         }
                         else if (curCommand == sfConfig.NCConfigCommand.NAK)
                         {

@@ -199,6 +199,12 @@ namespace SyreMex.Tests
                 Assert.Equal(12, n.Checker.cur_pactware_modbus_id);
                 n.Configure(12);
                 Assert.Equal("12", n.Row("Modbus ID"));
+
+                // An ID not accepted (the node checker is disconnected) does not reach the steps' ID box.
+                Ui.Call(n.Checker, "connectButton_Click");
+                n.SetText("modbusidbox", "13");
+                n.Press("setmodbusidBtn_Click");
+                Assert.Equal(new[] { "Timed out setting Modbus ID", "12" }, new[] { n.Status, n.Text("changedevicebox") });
             }
         }
 
