@@ -30,11 +30,11 @@ namespace SyreMex
 			seqnum++;
 			ota_frame frame = new ota_frame(seqnum, 0x11, 0x02, packet);
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
-			// Blocks for up to 5000 ms. The list, log and changeLog are updated only when a reply
-			// comes back.
+			// Blocks for up to 5000 ms. The list, log and changeLog are updated only when the node
+			// accepts the setting.
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting Comm Failsafe Timer";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				if (failsafetimer.Text == "Disabled") {
 					AddOrUpdateListViewItem("Relay Comm Failsafe", failsafetimer.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay Comm Failsafe Disabled", true);
@@ -70,7 +70,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting Mesg Failsafe Timer";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				if (failsafetimer2.Text == "Disabled") {
 					AddOrUpdateListViewItem("Relay Mesg Failsafe", failsafetimer2.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay Mesg Failsafe Disabled", true);
@@ -108,7 +108,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out clearing node name";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					// Row 8 of ncconfiglist is taken to be the node name row. Adding rows above it
 					// would break this.
 					ncconfiglist.Items[8].SubItems[1].Text = val;
@@ -139,7 +139,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting node name";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					ncconfiglist.Items[8].SubItems[1].Text = val;
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Node Name to " + val, true);
 					changeLog.Add("Set Node Name to " + val);
@@ -190,7 +190,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting radio mode";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				ncconfiglabel.Text = "Success";
 				AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
 				theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Radio Mode to " + radiomodebox.Text, true);
@@ -255,7 +255,7 @@ namespace SyreMex
 				curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting sensor on time";
-				} else {
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					// Always on is stored in sensorOnTime as 0, not as 3276.75.
 					sensorOnTime = val == 65535 / 20.0M ? 0.00M : val;
 					if (val == 65535/20.0M)
@@ -327,14 +327,16 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting sensor on time";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				sensorOnTimeB = val;
 				sensoronboxB.Text = val.ToString();
 					AddOrUpdateListViewItem("Sensor B On Time (sec)", val.ToString());
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Sensor B On Time to " + val.ToString() + " seconds", true);
 					changeLog.Add("Set Sensor B On Time to " + val.ToString() + " seconds");
 				// Setting B's time also clears the always-on state and the checkbox that sensor A
-				// uses.
+				// uses, and gives the power button back its handler.
+				if (alwaysOn)
+					sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
 				alwaysOn = sensorOn = alwaysonsensor.Checked = false;
 			}
 			UnlockButtonsForDeviceType(lastDevType);
@@ -377,10 +379,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting sensor power mode";
-			}
-			// Unlike the other handlers, the outcome is decided by curCommand, which is reset to
-			// SET_PARAM before the send.
-			if (curCommand != sfConfig.NCConfigCommand.NAK) {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
 					theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Sensor Power Mode to " + sensormodebox.Text, true);
 					changeLog.Add("Set Sensor Power Mode to " + sensormodebox.Text);
@@ -446,7 +445,7 @@ namespace SyreMex
 					// Wait for slave to respond, up to 5 seconds
 					if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 						ncconfiglabel.Text = "Timed out disabling scaling";
-					} else{
+					} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 						scalehighboxA.Text = "";
 						scalelowboxA.Text = "";
 						AddOrUpdateListViewItem("Scale A Type", "None");
@@ -480,7 +479,7 @@ namespace SyreMex
 					// Wait for slave to respond, up to 5 seconds
 					if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 						ncconfiglabel.Text = "Timed out setting sensor scaling";
-					} else{
+					} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 						AddOrUpdateListViewItem("Scale A Type", scaletypeboxA.Text);
 						AddOrUpdateListViewItem("Scale A Low Value", scalelowboxA.Text);
 						AddOrUpdateListViewItem("Scale A High Value", scalehighboxA.Text);
@@ -532,7 +531,7 @@ namespace SyreMex
 						// Wait for slave to respond, up to 5 seconds
 						if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 							ncconfiglabel.Text = "Timed out disabling scaling";
-						} else{
+						} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 							scalehighboxA.Text = "";
 							scalelowboxA.Text = "";
 							AddOrUpdateListViewItem("Scale A Type", "None");
@@ -572,7 +571,7 @@ namespace SyreMex
 						// Wait for slave to respond, up to 5 seconds
 						if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 							ncconfiglabel.Text = "Timed out setting sensor scaling";
-						} else{
+						} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 							AddOrUpdateListViewItem("Scale A Type", scaletypeboxA.Text);
 							AddOrUpdateListViewItem("Scale A Low Value", scalelowboxA.Text);
 							AddOrUpdateListViewItem("Scale A High Value", scalehighboxA.Text);
@@ -628,7 +627,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out disabling scaling";
-				} else{
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					scalehighboxB.Text = "";
 					scalelowboxB.Text = "";
 					AddOrUpdateListViewItem("Scale B Type", "None");
@@ -660,7 +659,7 @@ namespace SyreMex
 				// Wait for slave to respond, up to 5 seconds
 				if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 					ncconfiglabel.Text = "Timed out setting sensor scaling";
-				} else{
+				} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 					AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
 					AddOrUpdateListViewItem("Scale B Low Value", scalelowboxB.Text);
 					AddOrUpdateListViewItem("Scale B High Value", scalehighboxB.Text);
@@ -698,7 +697,7 @@ namespace SyreMex
 			curCommand = sfConfig.NCConfigCommand.SET_PARAM;
 			if (!theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000)) {
 				ncconfiglabel.Text = "Timed out setting state change checkin";
-			} else {
+			} else if (curCommand != sfConfig.NCConfigCommand.NAK) {
 				AddOrUpdateListViewItem("State Change Checkin", statechangebox.Text);
 				theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set State Change Checkin " + statechangebox.Text, true);
 				changeLog.Add("Set State Change Checkin " + statechangebox.Text);

@@ -120,7 +120,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = zerolabel.Text = "Zeroing Sensor Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     // zeroval was overwritten by the scaling step, so the log and change list
                     // record the number the user typed next to the units text.
@@ -247,7 +247,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = zerolabel.Text = "Erasing Zero Offset Failed";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Erased Zero Offset " + ((chAbutton.Checked) ? "A" : "B"), true);
                 this.changeLog.Add("Erased Zero Offset " + ((chAbutton.Checked) ? "A" : "B"));
@@ -294,7 +294,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Setting HART Polling Address Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Polling Address from " + from_short.ToString() + " to " + to_short.ToString(), true);
                     this.changeLog.Add("Set Polling Address from " + from_short.ToString() + " to " + to_short.ToString());
@@ -362,12 +362,12 @@ namespace SyreMex
                 LockButtons();
                 packet_mask_target = packet_mask = 0;
                 ncconfiglabel.Text = "Turning sensor power off...";
-                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000))
+                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000) && curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Turned Sensor Power Off", true);
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Timed out turning sensor power off";
                 }
@@ -381,12 +381,12 @@ namespace SyreMex
                 LockButtons();
                 packet_mask_target = packet_mask = 0;
                 ncconfiglabel.Text = "Turning sensor power on...";
-                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000))
+                if (theParent.sendreceive(frmNodeChecker.NCCommand.OTA_REQUEST, "o" + frame.ToString(), 5000) && curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Turned Sensor Power On", true);
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Timed out turning sensor power on";
                 }
@@ -407,10 +407,6 @@ namespace SyreMex
             // before anything is sent.
             if (byte.TryParse(this.modbusidbox.Text, out newmodbusid) && newmodbusid > 0 && newmodbusid <= 0xF0)
             {
-
-                // The target box is updated before the radio exchange, so it shows the new ID even
-                // if the request then times out or is refused.
-                changedevicebox.Text = newmodbusid.ToString();
 
                 Byte[] payload;
                 if (this.lastDevType == (byte)frmMain.DevType.DEV_SENTINEL_4)
@@ -473,9 +469,10 @@ namespace SyreMex
                             this.AddOrUpdateListViewItem("Modbus ID", newmodbusid.ToString());
                             theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Modbus ID to " + newmodbusid.ToString(), true);
                             this.changeLog.Add("Set Modbus ID to " + newmodbusid.ToString());
-                            // Later log lines and commands use the new ID only after the node has
-                            // accepted it.
+                            // Later log lines, commands and the steps' ID box use the new ID only
+                            // after the node has accepted it.
                             theParent.cur_pactware_modbus_id = newmodbusid;
+                            changedevicebox.Text = newmodbusid.ToString();
                         }
                         else if (curCommand == sfConfig.NCConfigCommand.NAK)
                         {
@@ -603,7 +600,7 @@ namespace SyreMex
 		        {
                     ncconfiglabel.Text = "Timed out setting checkin interval.";
 		        }
-		        else
+		        else if (curCommand != sfConfig.NCConfigCommand.NAK)
 		        {	
 			        ncconfiglabel.Text = "Success";
 			        // The cached interval and samples per check-in feed setCheckinBox and the
@@ -763,7 +760,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting channel 1 mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 // In Input mode the relay cannot be driven, so its state buttons are disabled and
                 // its state row is removed.
@@ -852,7 +849,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting channel 2 mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 if (this.relay2mode.Text == "Input")
                 {
@@ -893,7 +890,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 1 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 1 De-Energized", true);
                 this.changeLog.Add("Set Relay 1 De-Energized");
@@ -917,7 +914,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 1 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 1 Energized", true);
                 this.changeLog.Add("Set Relay 1 Energized");
@@ -941,7 +938,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 2 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 2 De-Energized", true);
                 this.changeLog.Add("Set Relay 2 De-Energized");
@@ -965,7 +962,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting relay 2 state";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 theParent.Configlog.AppendToLog("Configuration Modbus ID " + theParent.cur_pactware_modbus_id + ": Set Relay 2 Energized", true);
                 this.changeLog.Add("Set Relay 2 Energized");

@@ -211,6 +211,12 @@ namespace SyreMex.Tests
                 Assert.Equal(12, n.Checker.cur_pactware_modbus_id);
                 n.Configure(12);
                 Assert.Equal("12", n.Row("Modbus ID"));
+
+                // An ID not accepted (the node checker is disconnected) does not reach the steps' ID box.
+                Ui.Call(n.Checker, "connectButton_Click");
+                n.SetText("modbusidbox", "13");
+                n.Press("setmodbusidBtn_Click");
+                Assert.Equal(new[] { "Timed out setting Modbus ID", "12" }, new[] { n.Status, n.Text("changedevicebox") });
             }
         }
 
@@ -290,6 +296,30 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AlwaysOnIsKeptOnRefreshAndASensorBOnTimeLeavesThePowerButtonWorking()
+        {
+            using (NC n = new NC(HART))
+            {
+                // The HART node reports input B's on time after A's always-on.
+                n.Check("alwaysonsensor", true);
+                n.Click("setsensorontime");
+                n.Refresh();
+                Assert.True(n.Get<CheckBox>("alwaysonsensor").Checked);
+                Assert.Equal(new[] { "ALWAYS ON", "" }, new[] { n.Row("Sensor Power"), n.Text("sensoronbox") });
+
+                // The analog node, set always on elsewhere, takes an on time for B: the power
+                // button switches the sensor again.
+                n.Configure(ANALOG);
+                Assert.True(n.Config.sendConfigFrame(sfConfig.ACTION_SET_PARAM, sfConfig.NCConfigCommand.SET_PARAM, new byte[] { (byte)sfConfig.NCConfigTag.SENSOR_ON_A, 0xFF, 0xFF }));
+                n.Refresh();
+                n.SetText("sensoronboxB", "0.5");
+                n.Click("setsensorontimeB");
+                n.Click("sensorpower");
+                Assert.Equal(new[] { "ON", "Turn Off" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+            }
+        }
+
+        [Fact]
         public void SensorPowerModeIsSet()
         {
             using (NC n = new NC(HART))
@@ -298,6 +328,17 @@ namespace SyreMex.Tests
                 n.Press("setsensormode_Click");
                 n.Refresh();
                 Assert.Equal("LOW", n.Row("Sensor Power Mode"));
+
+                // Read by a new window, the mode comes before the power status: each has its own row.
+                n.Configure(HART);
+                Assert.Equal(new[] { "LOW", "OFF" }, new[] { n.Row("Sensor Power Mode"), n.Row("Sensor Power") });
+
+                // A timed-out set is not recorded (the node checker is disconnected).
+                Ui.Call(n.Checker, "connectButton_Click");
+                n.Select("sensormodebox", 0);
+                n.Press("setsensormode_Click");
+                Assert.Equal(new[] { "Timed out setting sensor power mode", "LOW" }, new[] { n.Status, n.Row("Sensor Power Mode") });
+                Assert.Empty(n.Config.changeLog);
             }
         }
 
@@ -421,6 +462,13 @@ namespace SyreMex.Tests
                 n.Press("scanHART_Click");
                 Assert.Equal("Found HART 3", n.Text("lblhartscansts"));
 
+                // No device at 7: the node refuses, and nothing is logged.
+                n.SetText("fromHART", "7");
+                n.SetText("toHART", "2");
+                n.Press("setHARTid_Click");
+                Assert.Equal(new[] { "No HART Found", "Request was not accepted" }, new[] { n.Text("lblhartsetstatus"), n.Status });
+                Assert.Equal("Set Polling Address from 0 to 3", n.LastChange);
+
                 // PACTware: the virtual COM port is made; PACTware is not installed here (Cancel).
                 n.Dialogs.Answers.Enqueue(DialogResult.Cancel);
                 n.Press("pactware_Click");
@@ -520,6 +568,33 @@ namespace SyreMex.Tests
                 n.Press("btnResetZero_Click");
                 n.Press("btnReadZero_Click");
                 Assert.Equal("Success. Zero Offset: 0", n.Text("lblOffset"));
+            }
+        }
+
+        [Fact]
+        public void ARefusedSettingIsShownAsFailedAndNotLogged()
+        {
+            using (NC n = new NC(PRESSURE_SCOUT))
+            {
+                // The node takes a name of ASCII characters only.
+                n.SetText("nodenamebox", "TANK\u00C9");
+                n.Press("setnodename_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Failed", "not set" }, new[] { n.Status, n.Get<ToolStripTextBox>("status").Text, n.Row("Node Name") });
+                Assert.Empty(n.Config.changeLog);
+
+                // Sampling every 15 s for a 10 s check-in leaves no sample per check-in, which the
+                // node refuses.
+                n.Select("checkinbox2", -1);
+                n.SetText("checkinbox2", "10");
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Success", n.Status);
+                int logged = n.Config.changeLog.Count;
+                n.Check("chkbxAlarmHi", true);
+                n.SetText("alarmHiVal", "90");
+                n.Select("samplebox", 1);
+                n.Press("btnSetAlarmSettings_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Disabled", "Disabled" }, new[] { n.Status, n.Row("Alarm High Threshold Interval"), n.Row("Sample Interval") });
+                Assert.Equal(logged, n.Config.changeLog.Count);
             }
         }
 
