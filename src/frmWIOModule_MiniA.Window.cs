@@ -309,14 +309,14 @@ namespace SyreMex
                     }
                     else if (parse[0].Contains("AP Firmware"))
                     {
-                        decimal.TryParse(parse[1].TrimStart('r'), out curAPversion);
+                        decimal.TryParse(parse[1].TrimStart('r'), NumberStyles.Number, CultureInfo.InvariantCulture, out curAPversion);
                         updateAvailable.Visible = frmMain.checkforMainboardUpdate(ToolkitLocale.FirmwareLocation_WirelessRSD, curAPversion, false);
                     }
                     else if (parse[0].Contains("Radio Firmware"))
                     {
                         // Sleeping radio firmware reports its version plus 128. The Radio
                         // Firmware line is the last one of the INFO reply.
-                        decimal.TryParse(parse[1].TrimStart('r'), out decimal d);
+                        decimal.TryParse(parse[1].TrimStart('r'), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d);
                         radioWarning.Visible = (d >= 128);
                         if (d >= 128) d -= 128;
                         encryption_supported = chkCryptoOn.Enabled = (d >= 2.5M);
@@ -460,8 +460,8 @@ namespace SyreMex
                         float high = 0f;
                         if (parse[2] != "Disabled" && parse.Length >= 4)
                         {
-                            float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out low);
-                            float.TryParse(parse[3].Substring(parse[3].IndexOf('=') + 1), out high);
+                            float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out low);
+                            float.TryParse(parse[3].Substring(parse[3].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out high);
                         }
                         curCheckinData.setAnalog_Scale_Low_Float(ch, low);
                         curCheckinData.setAnalog_Scale_High_Float(ch, high);
@@ -475,7 +475,7 @@ namespace SyreMex
                         // "SCALE_ADJ Ch=0 Adj=x"
                         parse = line.Split(delim1);
                         if (parse.Length < 3 || !byte.TryParse(parse[1].Substring(parse[1].IndexOf('=') + 1), out byte ch)) break;
-                        float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out float adj);
+                        float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float adj);
                         curCheckinData.setAnalog_Adjust_Float(ch, adj);
                         curCommand = WIOMCommand.NONE;
                     }
@@ -563,7 +563,7 @@ namespace SyreMex
                         parse = line.Split(delim1);
                         if (parse.Length == 3 && line.Contains("OFFS"))
                         {
-                            if (decimal.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out decimal offset))
+                            if (decimal.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal offset))
                             {
                                 zerofrm.lbloffset.Text = "Zero Offset: " + offset.ToString() + " " + zerofrm.unitslow.Text;
                                 if (decimal.TryParse(zerofrm.zeroval.Text, out decimal fulloffset))

@@ -422,6 +422,16 @@ namespace SyreMex
             return bReturn;
         }
 
+        /// <summary>
+        /// Reads a scale box as typed; an empty box, which FILL_ScaleValues and FILL_ScaleAdjust
+        /// show for 0, counts as 0. False for text that is not a number.
+        /// </summary>
+        private static bool TryParseScaleBox(TextBox box, out float value)
+        {
+            value = 0f;
+            return box.Text == "" || float.TryParse(box.Text, out value);
+        }
+
         private Boolean HASCHANGED_ScaleLow()
         {
             Boolean bReturn = false;
@@ -508,9 +518,9 @@ namespace SyreMex
                 }
                 else
                 {
-                    // Only analog channel 0 is set. The text is sent as typed, so both boxes
-                    // should already pass ISVALID_Scale.
-                    bReturn = mbcommand(WIOMCommand.SCALE, "scale 0 " + tbScaleLow.Text + " " + tbScaleHigh.Text, 5);
+                    // Only analog channel 0 is set, with the values in the invariant culture.
+                    bReturn = TryParseScaleBox(tbScaleLow, out float low) && TryParseScaleBox(tbScaleHigh, out float high)
+                        && mbcommand(WIOMCommand.SCALE, "scale 0 " + low.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + high.ToString(System.Globalization.CultureInfo.InvariantCulture), 5);
                 }
                 if (bReturn)
                 {
@@ -598,7 +608,8 @@ namespace SyreMex
                 }
                 else
                 {
-                    bReturn = mbcommand(WIOMCommand.SCALE_ADJ, "scale adjust 0 " + tbScaleAdj.Text, 5);
+                    bReturn = TryParseScaleBox(tbScaleAdj, out float adjust)
+                        && mbcommand(WIOMCommand.SCALE_ADJ, "scale adjust 0 " + adjust.ToString(System.Globalization.CultureInfo.InvariantCulture), 5);
                 }
                 if (bReturn)
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -223,6 +224,45 @@ namespace SyreMex.Tests
                 Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe1").Checked);
                 Assert.True(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
                 Assert.Equal(Wireless_IO_Data.RELAY2_FAILSAFE, w.curCheckinData.get_RLY_failmask());
+            });
+        }
+
+        [Fact]
+        public void ReadsAndWritesTheScaleAndZeroInACommaLocale()
+        {
+            With(w =>
+            {
+                frmWirelessIO_Module_analog_zero z = w.zerofrm;
+                // Opened again, the window reads the module's lines on a thread started in the user's culture.
+                Ui.Call(w, "btnClosePort_Click");
+                CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                Ui.Call(w, "btnOpenPort_Click");
+                using (Answer())
+                {
+                    Set(w, "tbScaleLow", "2");
+                    Set(w, "tbScaleHigh", "20,5");
+                    Set(w, "tbScaleAdj", "0,5");
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                }
+                string[] applied = { Status(w), Text(w, "tbScaleHigh"), Text(w, "tbScaleAdj") };
+                Set(z, "zeroval", "4,5");
+                Ui.Call(z, "setzero_Click");
+                string[] zeroed = { Cal(z), Text(z, "lbloffset") };
+                // Text that is not a number is refused, not sent.
+                Set(w, "tbScaleHigh", "1O0");
+                using (Answer())
+                {
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                }
+                string refused = Status(w);
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { "Success", "20,5", "0,5" }, applied);
+                Assert.Equal(new[] { "Success", "Zero Offset: 0,5 V" }, zeroed);
+                Assert.Equal("Timed out setting analog scaling", refused);
+                Assert.Equal(1.02m, Ui.Get<decimal>(w, "curAPversion"));
+                Assert.Equal(20.5f, w.curCheckinData.getAnalog_Scale_High_Float(0));
+                Assert.Equal(0.5f, w.curCheckinData.getAnalog_Adjust_Float(0));
             });
         }
 
