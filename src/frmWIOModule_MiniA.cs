@@ -195,8 +195,8 @@ namespace SyreMex
 
         private void FILL_Encryption()
         {
-            // Any value other than 0, including 0xFF, ticks the encryption checkbox.
-            if (curEncryptionEnabled != 0)
+            // Only 1 ticks the encryption checkbox; 0xFF (never read) leaves it clear.
+            if (curEncryptionEnabled == 1)
             {
                 chkCryptoOn.Checked = true;
             }
@@ -215,10 +215,9 @@ namespace SyreMex
                 cryptoHide.Checked = false;
             }
 
-            // The corporate ID is shown only when encryption and write-only are both 0; every
-            // other combination shows the stored key, so the last two branches give the same
-            // result.
-            if (curEncryptionEnabled == 0 && curCryptoHide == 0)
+            // The corporate ID is shown whenever encryption is not on; with encryption on the
+            // stored key is shown, so the last two branches give the same result.
+            if (curEncryptionEnabled != 1)
             {
                 tbPassphrase.Text = curCorpID.ToString();
             }

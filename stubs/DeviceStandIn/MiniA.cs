@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 
 namespace DeviceStandIn
@@ -6,7 +7,8 @@ namespace DeviceStandIn
     /// Stands in for a Wireless-IO Module Mini-A (wireless RSD module) on its serial console, as
     /// frmWIOModule_MiniA talks to it: the Wireless-IO Module's console (Wiom.cs) with one analog
     /// input, a radio mode, and state change latches that are set with a duration
-    /// ("program statelatch ch 0|1 seconds").
+    /// ("program statelatch ch 0|1 seconds"). An option gives the radio firmware version
+    /// ("minia_2.40": a radio before 2.5, which has no key).
     /// </summary>
     class MiniA : Wiom
     {
@@ -17,7 +19,8 @@ namespace DeviceStandIn
             channels = 1;
             modeMask = 0;
             input = new[] { 4000 };
-            fw = new Firmware("1.02", "2.60");
+            string kind = Environment.GetCommandLineArgs().Last();
+            fw = new Firmware("1.02", kind.Contains("_") ? kind.Substring(kind.IndexOf('_') + 1) : "2.60");
         }
 
         protected override string Info

@@ -184,6 +184,26 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void ARadioWithoutAKeyShowsTheCorporateId()
+        {
+            // Radio firmware before 2.5 has no key, which is then never read.
+            using (StandIn s = StandIn.Start("minia_2.40"))
+            {
+                frmWIOModule_MiniA w = Open(s);
+                try
+                {
+                    Assert.False(Ui.Get<CheckBox>(w, "chkCryptoOn").Checked);
+                    Assert.Equal("Corporate ID:", Text(w, "lblPassphrase"));
+                    Assert.Equal("1234", Text(w, "tbPassphrase"));
+                }
+                finally
+                {
+                    w.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void WritesTheScaleAndTheScaleAdjustment()
         {
             With(w =>
