@@ -295,7 +295,7 @@ namespace SyreMex
                                     if (offline || SET_NodeName())
                                     {
                                         bar.Value += stepSize;
-                                        cbCheckin.Text = XMLImporter.findElementGetChildText("checkin");
+                                        cbCheckin.ShowChoice(XMLImporter.findElementGetChildText("checkin"));
                                         if (offline || SET_CheckinInterval())
                                         {
                                             bar.Value += stepSize;

@@ -821,7 +821,7 @@ namespace SyreMex
             if (index >= 0)
                 cbCheckin.SelectedIndex = index;
             else if (unknown_uint != curCheckinIntSeconds)
-                cbCheckin.Text = curCheckinIntSeconds.ToString();
+                cbCheckin.ShowChoice(curCheckinIntSeconds.ToString());
             cbStateChange.Text = curStateChangeCheckin;
         }
 

@@ -391,6 +391,8 @@ namespace SyreMex.Tests
                         Assert.Contains("type=\"WIRELESS_RSD_MODULE\"", xml);
                         Assert.Contains("<modbusid>1</modbusid>", xml);
                         Assert.Contains("<latch2duration>30</latch2duration>", xml);
+                        // A check-in that is not a list entry is sent as saved.
+                        File.WriteAllText(path, xml.Replace("<checkin>1 minute</checkin>", "<checkin>300</checkin>"));
 
                         Set(w, "modbusidbox", "9");
                         Set(w, "tbNodeName", "Other");
@@ -404,6 +406,16 @@ namespace SyreMex.Tests
                     Assert.Equal("1", Text(w, "modbusidbox"));
                     Assert.Equal("", Text(w, "tbNodeName"));
                     Assert.Equal("100", Text(w, "tbScaleHigh"));
+                    Assert.Equal("300", Text(w, "cbCheckin"));
+
+                    // Read back while a list entry is selected, the 300 shown is what Apply sends.
+                    Ui.Get<ComboBox>(w, "cbCheckin").SelectedIndex = 3;
+                    using (Answer())
+                    {
+                        Ui.Call(w, "btnRefreshInfo_Click");
+                        Apply(w);
+                    }
+                    Assert.Equal("300", Text(w, "cbCheckin"));
                 });
             }
             finally
