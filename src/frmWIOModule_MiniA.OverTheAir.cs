@@ -951,15 +951,15 @@ namespace SyreMex
 
         /// <summary>
         /// Sends low and high together in one 10-byte payload: tag, four float bytes, tag, four
-        /// float bytes, in BitConverter byte order. If either text box does not parse as a float,
-        /// nothing is sent and the method returns false.
+        /// float bytes, in BitConverter byte order. An empty box counts as 0. If either text box
+        /// does not parse as a float, nothing is sent and the method returns false.
         /// </summary>
         private bool SET_RC_ScaleValues()
         {
             bool timeOut = false;
             float low;
             float high;
-            if (float.TryParse(tbScaleLow.Text, out low) && float.TryParse(tbScaleHigh.Text, out high))
+            if (TryParseScaleBox(tbScaleLow, out low) && TryParseScaleBox(tbScaleHigh, out high))
             {
                 int index = 0;
                 byte[] payload = new byte[10];
@@ -1009,8 +1009,9 @@ namespace SyreMex
             bool timeOut = false;
             float adjust;
 
-            // Text that does not parse as a float sends nothing and returns false.
-            if (float.TryParse(tbScaleAdj.Text, out adjust))
+            // An empty box counts as 0; text that does not parse as a float sends nothing and
+            // returns false.
+            if (TryParseScaleBox(tbScaleAdj, out adjust))
             {
                 int index = 0;
                 byte[] payload = new byte[5];

@@ -39,8 +39,7 @@ namespace DeviceStandIn
                     set(sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN, 0);
                     set(sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_LOW, BitConverter.GetBytes(0f));
                     set(sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_HIGH, BitConverter.GetBytes(100f));
-                    // An adjustment of 0 would show as an empty box, which a load from a file refuses to send
-                    set(sfConfig.NCConfigTag.MIOM_ADJUST1_FLOAT, BitConverter.GetBytes(0.25f));
+                    set(sfConfig.NCConfigTag.MIOM_ADJUST1_FLOAT, BitConverter.GetBytes(0f));
                     set(sfConfig.NCConfigTag.MIOM_COMM_TIMEOUT, 0);
                     set(sfConfig.NCConfigTag.MIOM_MESG_TIMEOUT, 0);
                     set(sfConfig.NCConfigTag.MIOM_FAILSAFE_ENABLE, 0);

@@ -218,7 +218,7 @@ namespace SyreMex.Tests
                     new[] { "comList", "btnOpenPort", "btnRefreshInfo", "btnApplyAllSettings" }.Select(b => Ui.Get<Control>(w, b).Enabled)
                     .Concat(new[] { w.debouncefrm.btnWrite.Enabled, w.stateLatchfrm.btnWrite.Enabled }));
                 string[] boxes = { "modbusidbox", "tbNodeName", "cbCheckin", "cbStateChange", "tbScaleLow", "tbScaleHigh", "tbScaleAdj", "cbCommFailSafeTime", "cbMsgFailSafeTime" };
-                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "0.25", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
+                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
                 Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
 
                 string[] values = { "25", "PUMP9", "1 minute", "ON", "4", "20", "0.5", "30", "240" };
@@ -302,16 +302,24 @@ namespace SyreMex.Tests
                     string xml = System.IO.File.ReadAllText(path);
                     Assert.Contains("<name>PUMP2</name>", xml);
                     Assert.Contains("<scalehigh>100</scalehigh>", xml);
-                    Assert.Contains("<scaleadj>0.25</scaleadj>", xml);
+                    // The adjustment of 0 is shown, saved and sent as an empty box.
+                    Assert.Contains("<scaleadj", xml);
+                    Assert.DoesNotContain("<scaleadj>0", xml);
 
                     Ui.Get<Control>(w, "tbNodeName").Text = "Other";
                     Ui.Get<Control>(w, "tbScaleHigh").Text = "50";
+                    Ui.Get<Control>(w, "cbCommFailSafeTime").Text = "30";
                     Ui.Call(w, "btnApplyAllSettings_Click");
+                    Assert.Equal("Success", MiniAStatus(w));
                     Assert.Equal("Other", Text(w, "tbNodeName"));
 
+                    // The load writes the settings after the adjustment too. A check-in that is not
+                    // a list entry is sent as saved.
+                    System.IO.File.WriteAllText(path, xml.Replace("<checkin>10 minutes</checkin>", "<checkin>300</checkin>"));
                     Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
                     Ui.Call(w, "btnRefreshInfo_Click");
-                    Assert.Equal(new[] { "PUMP2", "100" }, new[] { Text(w, "tbNodeName"), Text(w, "tbScaleHigh") });
+                    Assert.Equal(new[] { "PUMP2", "100", "Disabled", "300" },
+                        new[] { Text(w, "tbNodeName"), Text(w, "tbScaleHigh"), Text(w, "cbCommFailSafeTime"), Text(w, "cbCheckin") });
                 }
             }
             finally
