@@ -16,7 +16,8 @@ namespace SyreMex
     {
         /// <summary>
         /// Sends relay 2 to relayState, over the air through the gateway or locally over the serial
-        /// port. Returns true only when the command completed, despite the name timeOut. With
+        /// port. Returns true only when the command completed and was not refused, despite the
+        /// name timeOut. With
         /// neither link open it returns false and shows the timeout message.
         /// </summary>
         public bool setRelay2(int relayState)
@@ -43,7 +44,7 @@ namespace SyreMex
                 // Set before sending because ParseConfigResponse uses curCommandOTA to decide how
                 // to read the reply that arrives during mbcommand.
                 curCommandOTA = NCConfigCommand.RELAY2_CTRL;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
                 logMessage = "Failed setting relay 2";
             }
             else if (serialPort?.IsOpen == true)
@@ -198,7 +199,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.CLEAR_COUNTER,
                 payload);
             curCommandOTA = NCConfigCommand.CLEAR_COUNTER;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
             if (timeOut)
             {
@@ -216,12 +217,19 @@ namespace SyreMex
         /// </summary>
         private void RC_clearAllCounters()
         {
+            bool timeOut = false;
+
+            mbstatuslabel.Text = "Zeroing all counters...";
             if (RC_clearCounter(0))
             {
                 Application.DoEvents();
-                if (RC_clearCounter(1))
-                    Application.DoEvents();
-            }                        
+                timeOut = RC_clearCounter(1);
+            }
+
+            if (!timeOut)
+                mbstatuslabel.Text = "Timed out zeroing all counters";
+            else
+                mbstatuslabel.Text = "Success";
         }
         #region Helper Button Routines
 
@@ -667,7 +675,7 @@ namespace SyreMex
                         break;
                 }
                 // A NAK in reply to any command sets curCommandOTA to NAK instead of NONE.
-                // SET_RC_ModbusId reads this after its request returns.
+                // The requests read this after they return, so a refusal counts as a failure.
                 if (new_frame.command == (byte)NCConfigResponses.NAK)
                 {
                     mbstatuslabel.Text = "Request was not accepted";
@@ -800,7 +808,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.SET_PARAM,
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
 
             if (timeOut)
@@ -879,7 +887,7 @@ namespace SyreMex
                     (byte)sfConfig.NCConfigCommand.SET_PARAM,
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -905,7 +913,7 @@ namespace SyreMex
                     (byte)sfConfig.NCConfigCommand.SET_PARAM,
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -936,7 +944,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.SET_PARAM,
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
             if (timeOut)
             {
@@ -988,7 +996,7 @@ namespace SyreMex
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
                 packet_mask = packet_mask_target = 0;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -1032,7 +1040,7 @@ namespace SyreMex
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
                 packet_mask = packet_mask_target = 0;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -1065,7 +1073,7 @@ namespace SyreMex
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
             packet_mask = packet_mask_target = 0;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
             if (timeOut)
             {
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID "

@@ -1052,7 +1052,8 @@ namespace SyreMex
         #region RC specific setters
 
         /// <summary>
-        /// Sends one SET_PARAM payload to the remote node and, when it completes, logs the change.
+        /// Sends one SET_PARAM payload to the remote node and, when it completes unrefused, logs the
+        /// change.
         /// </summary>
         private bool SET_RC_Param(byte[] payload, string change)
         {
@@ -1060,7 +1061,7 @@ namespace SyreMex
             ota_frame new_frame = new ota_frame(seqnum, (byte)OTACommandId.NC_CONFIG_COMMAND, (byte)NCConfigCommand.SET_PARAM, payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
             packet_mask = packet_mask_target = 0;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
             if (timeOut)
             {
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice.ToString() + ": " + change, true);
@@ -1084,7 +1085,7 @@ namespace SyreMex
 
         /// <summary>
         /// A ZERO request on input 0 in 1-5 V mode: payload channel, mode and a float; the reply's
-        /// offset is shown by ParseConfigResponse.
+        /// offset is shown by ParseConfigResponse. A refusal (NAK) returns false.
         /// </summary>
         private bool RC_Zero(NCConfigMode mode, float zeroval)
         {
@@ -1096,7 +1097,8 @@ namespace SyreMex
             packet_mask = packet_mask_target = 0;
             ota_frame new_frame = new ota_frame(seqnum, (byte)OTACommandId.NC_CONFIG_COMMAND, (byte)NCConfigCommand.ZERO, payload);
             curCommandOTA = NCConfigCommand.ZERO;
-            return theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            return theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null)
+                && curCommandOTA != NCConfigCommand.NAK;
         }
 
         public bool RC_ZeroSet(float zeroval)

@@ -1259,7 +1259,7 @@ namespace SyreMex
 
                 ota_frame packet = new ota_frame(seqnum, (byte)17, (byte)10, payload);
                 curCommandOTA = sfConfig.NCConfigCommand.RELAY1_CTRL;
-                bReturn = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + packet.ToString(), 5, null);
+                bReturn = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + packet.ToString(), 5, null) && curCommandOTA != sfConfig.NCConfigCommand.NAK;
                 sStatus = "Failed setting relay 1";
             }
             else if (serialPort?.IsOpen == true)

@@ -10,7 +10,8 @@ namespace DeviceStandIn
     /// (the node checker's MINI_ANALOG tag node), Mini-A, Link Scout or Flow Totalizer. It answers
     /// as a TagNode (NodeChecker.cs), and also: the Pressure Scout's frames, which carry the request
     /// (SET_PARAM, ZERO) in the command byte and TAG_MODE as the action, answered as that action;
-    /// get-all sent as GET_ALL_PARAMS (the Mini-A); and on a Link Scout SCAN_HART_ID (a bitmap of
+    /// get-all sent as GET_ALL_PARAMS (the Mini-A), which refuses a scale whose high is not above
+    /// its low and a zero value outside 0-25; and on a Link Scout SCAN_HART_ID (a bitmap of
     /// the HART polling addresses) and SET_HART_ID (from, to).
     /// </summary>
     class RemoteNode : TagNode
@@ -82,6 +83,17 @@ namespace DeviceStandIn
                 {
                     case (byte)sfConfig.NCConfigCommand.GET_ALL_PARAMS:
                         return Split(request, values, 24);
+                    case sfConfig.ACTION_SET_PARAM:
+                        // The Mini-A refuses a scale whose high is not above its low (both 0 turn it off)
+                        if (Type == frmMain.DevType.WIO_MODULE_MINI_A && p.Length == 10 && p[0] == (byte)sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_LOW
+                            && BitConverter.ToSingle(p, 6) <= BitConverter.ToSingle(p, 1) && (BitConverter.ToSingle(p, 1) != 0 || BitConverter.ToSingle(p, 6) != 0))
+                            return One(Reply(request, false, null));
+                        break;
+                    case (byte)sfConfig.preable.ZERO_CMD:
+                        // and a zero value outside 0 to 25, as on its console (Wiom.cs)
+                        if (Type == frmMain.DevType.WIO_MODULE_MINI_A && p.Length >= 6 && (BitConverter.ToSingle(p, 2) < 0 || BitConverter.ToSingle(p, 2) > 25))
+                            return One(Reply(request, false, null));
+                        break;
                     case sfConfig.SCAN_HART_ID:
                         {
                             if (Type != frmMain.DevType.LINK_SCOUT)

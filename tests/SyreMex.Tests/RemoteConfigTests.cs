@@ -329,6 +329,32 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void MiniARefusalsAndFailuresAreNeitherSuccessNorLogged()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                // The node refuses a scale whose high is not above its low
+                Ui.Get<Control>(w, "tbScaleLow").Text = "50";
+                Ui.Get<Control>(w, "tbScaleHigh").Text = "10";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                string applied = MiniAStatus(w);
+                // and a zero outside 0 to 25 V
+                frmWirelessIO_Module_analog_zero z = w.zerofrm;
+                Ui.Get<Control>(z, "zeroval").Text = "99";
+                Ui.Call(z, "setzero_Click");
+                string zeroed = Ui.Get<ToolStripStatusLabel>(z, "calstatus").Text;
+                // With the gateway disconnected, clearing the counters fails
+                Ui.Call(r.Gateway, "connectButton_Click");
+                Ui.Call(w, "clearAllCountersToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Timed out setting analog scaling", "ERROR: Check Zero Value", "Timed out zeroing all counters" },
+                    new[] { applied, zeroed, MiniAStatus(w) });
+                Assert.DoesNotContain(Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>(), c => c.StartsWith("Set Scale") || c.StartsWith("Zeroed"));
+            }
+        }
+
+        [Fact]
         public void TheStatusLineShowsHowApplyEndedAndALongNameIsCutToTheNameField()
         {
             using (Remote r = new Remote())
