@@ -715,9 +715,10 @@ namespace SyreMex
                         curCheckinIntSeconds = checkinInt;
                     break;
                 case NCConfigTag.MODBUS_ID:
-                    // Only IDs 1 to 240 are accepted.
+                    // Only IDs 1 to 240 are accepted, but the byte still counts as used.
                     if (frame.payload[index] > 0 && frame.payload[index] < 241)
-                        curModbusId = frame.payload[index++];
+                        curModbusId = frame.payload[index];
+                    index++;
                     break;
                 case NCConfigTag.NAME:
                     // The name is a fixed 10-byte field padded with NULs, decoded with the system

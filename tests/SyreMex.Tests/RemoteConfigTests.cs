@@ -355,6 +355,27 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void MiniAReadsTheSettingsAfterAModbusIdItDoesNotTake()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                // A read-all reply from a node that holds Modbus ID 0, then its name.
+                byte seqnum = Ui.Get<byte>(w, "seqnum");
+                byte[] payload = new byte[2 + 1 + sfConfig.cNCCONFIG_TAG_NAME_LEN];
+                payload[0] = (byte)sfConfig.NCConfigTag.MODBUS_ID;
+                payload[2] = (byte)sfConfig.NCConfigTag.NAME;
+                System.Text.Encoding.Default.GetBytes("PUMP3").CopyTo(payload, 3);
+                ota_frame reply = new ota_frame(seqnum, (byte)sfConfig.NCConfigResponses.SUCCESSFUL, (byte)sfConfig.NCConfigCommand.GET_ALL_PARAMS, payload) { packet_index = 0x11 };
+                w.curCommandOTA = sfConfig.NCConfigCommand.GET_ALL_PARAMS;
+                w.ParseConfigResponse("OTA RSP " + reply.ToString());
+                Assert.Equal("PUMP3", Ui.Get<string>(w, "curNodeName"));
+                Assert.Equal("Success", MiniAStatus(w));
+            }
+        }
+
+        [Fact]
         public void TheStatusLineShowsHowApplyEndedAndALongNameIsCutToTheNameField()
         {
             using (Remote r = new Remote())
