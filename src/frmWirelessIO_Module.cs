@@ -103,7 +103,7 @@ namespace SyreMex
                         // Removes a leading 'r' so that, for example, "r0.15" parses as 0.15.
                         parse[1] = parse[1].TrimStart(new char[] { 'r' });
                         mbconfiglist.Items[4].SubItems[1].Text = parse[1];
-                        decimal.TryParse(parse[1], out decimal d);
+                        decimal.TryParse(parse[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal d);
                         curAPversion = d;
                         // Features are gated on AP firmware as follows: 0.03 for
                         // debounce/failsafe, 0.06 for float scaling and zero, 0.07 for scale
@@ -173,7 +173,7 @@ namespace SyreMex
                         parse[1] = parse[1].Trim();
                         parse[1] = parse[1].TrimStart(new char[] { 'r' });
                         decimal d = 0.00M;
-                        d = decimal.Parse(parse[1]);
+                        d = decimal.Parse(parse[1], System.Globalization.CultureInfo.InvariantCulture);
                         // Sleeping firmware reports its version plus 128; for example, 130.5 is
                         // shown as "2.5 (sleeping)". The encryption and update checks below use
                         // the reduced value. The warning is driven by the "(sleeping)" text.
@@ -701,7 +701,7 @@ namespace SyreMex
                             sections = parse[2].Split('=');
                             if (sections.Length >= 2)
                             {
-                                float.TryParse(sections[1], out adj);
+                                float.TryParse(sections[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out adj);
                             }
                             curCheckinData.setAnalog_Adjust_Float(ch, adj);
                         }
@@ -765,7 +765,7 @@ namespace SyreMex
                             {
                                 if (ScaleFloatandZeroSupported)
                                 {
-                                    float.TryParse(sections[1], out low_f);
+                                    float.TryParse(sections[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out low_f);
                                     curCheckinData.setAnalog_Scale_Low_Float(ch, low_f);
                                 }
                                 else
@@ -778,7 +778,7 @@ namespace SyreMex
                             if (sections.Length >= 2)
                                 if (ScaleFloatandZeroSupported)
                                 {
-                                    float.TryParse(sections[1], out high_f);
+                                    float.TryParse(sections[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out high_f);
                                     curCheckinData.setAnalog_Scale_High_Float(ch, high_f);
                                 }
                                 else
@@ -814,7 +814,7 @@ namespace SyreMex
                         if (parse.Length == 3 && line.Contains("OFFS"))
                         {
                             string[] timestamp = parse[2].Split('=');
-                            if (decimal.TryParse(timestamp[1], out decimal offset))
+                            if (decimal.TryParse(timestamp[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal offset))
                             {
                                 zero.lbloffset.Text = "Zero Offset: " + offset.ToString() + " " + zero.unitslow.Text;
                                 if (decimal.TryParse(zero.zeroval.Text, out decimal fulloffset))

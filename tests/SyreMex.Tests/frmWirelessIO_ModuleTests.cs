@@ -66,6 +66,19 @@ namespace SyreMex.Tests
             return Ui.Get<Control>(w, control).Text;
         }
 
+        /// <summary>
+        /// Closes the port and opens it again in the culture, which the thread reading the module's
+        /// lines then has; returns the culture before.
+        /// </summary>
+        static CultureInfo Reopen(frmWirelessIO_Module w, string culture)
+        {
+            Ui.Call(w, "mbcloseButton_Click");
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+            Ui.Call(w, "openButton_Click");
+            return before;
+        }
+
         /// <summary>Runs a test body on a connected window and closes the window afterwards.</summary>
         static void With(string kind, Action<frmWirelessIO_Module> body)
         {
@@ -335,6 +348,14 @@ namespace SyreMex.Tests
                 // AI2 reads 4 V, adjusted to 4.5 V: -5.5 + 3.5 / 4 * 255.5.
                 Ui.Call(w, "updateButton_Click");
                 Assert.Equal("218.0625", Reading(w, "reportlist_32bit", 1));
+
+                // In a comma locale the versions and the scaling are read as the module writes them.
+                CultureInfo culture = Reopen(w, "fr-FR");
+                Ui.Call(w, "mbconnect_Click");
+                string[] read = { Status(w), Row(w, 4), Row(w, 5), Text(w, "scalelow1"), Text(w, "adjust1") };
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { "Success", "0.15", "2.60", "-5,5", "0,5" }, read);
+                Assert.Equal(0.15m, Ui.Get<decimal>(w, "curAPversion"));
             });
         }
 
@@ -423,6 +444,13 @@ namespace SyreMex.Tests
 
                 Ui.Call(z, "readzero_Click");
                 Assert.StartsWith("Zero Offset: 0.5 ", Text(z, "lbloffset"));
+                // and read in one, the offset shows as 0,5.
+                culture = Reopen(w, "fr-FR");
+                Ui.Call(z, "readzero_Click");
+                string[] read = { Cal(z), Text(z, "lbloffset") };
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal("Success", read[0]);
+                Assert.StartsWith("Zero Offset: 0,5 ", read[1]);
                 Ui.Call(z, "resetzero_Click");
                 Assert.Equal("Success", Cal(z));
                 Assert.StartsWith("Zero Offset: 0 ", Text(z, "lbloffset"));
