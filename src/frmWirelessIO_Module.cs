@@ -242,7 +242,7 @@ namespace SyreMex
                     if (line.Contains("Radio group select"))
                     {
                         parse = line.Split(delim1);
-                        if(!int.TryParse(parse[3], out int groupval))
+                        if (parse.Length < 4 || !int.TryParse(parse[3], out int groupval))
                             break;
                         set_radiogroupbox(groupval);
                     }
@@ -254,7 +254,8 @@ namespace SyreMex
                         // The power is printed as an unsigned 16-bit number and cast back to
                         // signed. For example, 65516 becomes -20, which is the only value shown as
                         // Short Range. Every other value counts as Long Range.
-                        short powerval = (short)ushort.Parse(parse[1]);
+                        if (!ushort.TryParse(parse[1], out ushort power)) break;
+                        short powerval = (short)power;
                         mbconfiglist.Items[11].SubItems[1].Text = powerval.ToString();
                         if (powerval == -20)
                         {
@@ -331,11 +332,9 @@ namespace SyreMex
                 case WIOMCommand.RADIO_CORPID:
                     if(line.Contains("----corporate ID ="))
                     {
-                        // These fixed offsets depend on the exact reply layout. The first 19
-                        // characters are "----corporate ID = " and the last four characters are
-                        // dropped.
-                        string corpId = line.Substring(19);
-                        corpId = corpId.Substring(0, corpId.Length - 4);
+                        // "----corporate ID = <id>----": the first 19 characters and the
+                        // trailing dashes are dropped.
+                        string corpId = line.Substring(19).TrimEnd('-').Trim();
                         if (mbconfiglist.Items[7].SubItems[1].Text != "<Encrypted>")
                         {
                             mbconfiglist.Items[7].SubItems[1].Text = corpId;

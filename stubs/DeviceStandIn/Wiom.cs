@@ -198,7 +198,8 @@ namespace DeviceStandIn
                 case "corpid":
                     if (int.TryParse(arg, out n))
                         corpId = n;
-                    return "----corporate ID = " + corpId + "----";
+                    // Padded with dashes to 27 characters: four for a four-digit ID.
+                    return ("----corporate ID = " + corpId).PadRight(27, '-');
                 case "key":
                     // "radio key" reads; "e" erases; "r<key>" sets a readable and "w<key>" a
                     // write-only key.

@@ -408,6 +408,12 @@ namespace SyreMex.Tests
                 Connect(w);
                 Assert.Equal("4321", Row(w, 7));
                 Assert.False(Ui.Get<CheckBox>(w, "cryptoOn").Checked);
+
+                // The reply pads the ID with dashes to a fixed width: five digits get three.
+                Set(w, "cryptoKey", "12345");
+                Ui.Call(w, "cryptoSet_Click");
+                Assert.Equal("Success", Status(w));
+                Assert.Equal("12345", Row(w, 7));
             });
         }
 
