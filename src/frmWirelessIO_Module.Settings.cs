@@ -850,7 +850,7 @@ namespace SyreMex
                             // The controls are already locked at this point, so this path has to
                             // unlock them itself before returning.
                             checkinbox.Text = "";
-                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 3600sec)";
+                            mbstatuslabel.Text = "Enter checkin interval in seconds (5sec - 7200sec)";
                             unlockButtons();
                             return false;
                         }

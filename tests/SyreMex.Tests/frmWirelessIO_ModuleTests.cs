@@ -229,6 +229,11 @@ namespace SyreMex.Tests
                 Assert.Equal("Success", Status(w));
                 Assert.Equal("5 seconds", Row(w, 13));
 
+                Ui.Get<ComboBox>(w, "checkinbox").SelectedIndex = -1;
+                Set(w, "checkinbox", "7201");
+                Ui.Call(w, "setcheckininterval_Click");
+                Assert.Equal("Enter checkin interval in seconds (5sec - 7200sec)", Status(w));
+
                 // Typing a number leaves no list entry selected.
                 Ui.Get<ComboBox>(w, "checkinbox").SelectedIndex = -1;
                 Set(w, "checkinbox", "300");
