@@ -16,7 +16,8 @@ namespace SyreMex
     {
         /// <summary>
         /// Sends relay 2 to relayState, over the air through the gateway or locally over the serial
-        /// port. Returns true only when the command completed, despite the name timeOut. With
+        /// port. Returns true only when the command completed and was not refused, despite the
+        /// name timeOut. With
         /// neither link open it returns false and shows the timeout message.
         /// </summary>
         public bool setRelay2(int relayState)
@@ -43,7 +44,7 @@ namespace SyreMex
                 // Set before sending because ParseConfigResponse uses curCommandOTA to decide how
                 // to read the reply that arrives during mbcommand.
                 curCommandOTA = NCConfigCommand.RELAY2_CTRL;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
                 logMessage = "Failed setting relay 2";
             }
             else if (serialPort?.IsOpen == true)
@@ -198,7 +199,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.CLEAR_COUNTER,
                 payload);
             curCommandOTA = NCConfigCommand.CLEAR_COUNTER;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
             if (timeOut)
             {
@@ -216,12 +217,19 @@ namespace SyreMex
         /// </summary>
         private void RC_clearAllCounters()
         {
+            bool timeOut = false;
+
+            mbstatuslabel.Text = "Zeroing all counters...";
             if (RC_clearCounter(0))
             {
                 Application.DoEvents();
-                if (RC_clearCounter(1))
-                    Application.DoEvents();
-            }                        
+                timeOut = RC_clearCounter(1);
+            }
+
+            if (!timeOut)
+                mbstatuslabel.Text = "Timed out zeroing all counters";
+            else
+                mbstatuslabel.Text = "Success";
         }
         #region Helper Button Routines
 
@@ -295,7 +303,7 @@ namespace SyreMex
                                     if (offline || SET_NodeName())
                                     {
                                         bar.Value += stepSize;
-                                        cbCheckin.Text = XMLImporter.findElementGetChildText("checkin");
+                                        cbCheckin.ShowChoice(XMLImporter.findElementGetChildText("checkin"));
                                         if (offline || SET_CheckinInterval())
                                         {
                                             bar.Value += stepSize;
@@ -667,7 +675,7 @@ namespace SyreMex
                         break;
                 }
                 // A NAK in reply to any command sets curCommandOTA to NAK instead of NONE.
-                // SET_RC_ModbusId reads this after its request returns.
+                // The requests read this after they return, so a refusal counts as a failure.
                 if (new_frame.command == (byte)NCConfigResponses.NAK)
                 {
                     mbstatuslabel.Text = "Request was not accepted";
@@ -707,9 +715,10 @@ namespace SyreMex
                         curCheckinIntSeconds = checkinInt;
                     break;
                 case NCConfigTag.MODBUS_ID:
-                    // Only IDs 1 to 240 are accepted.
+                    // Only IDs 1 to 240 are accepted, but the byte still counts as used.
                     if (frame.payload[index] > 0 && frame.payload[index] < 241)
-                        curModbusId = frame.payload[index++];
+                        curModbusId = frame.payload[index];
+                    index++;
                     break;
                 case NCConfigTag.NAME:
                     // The name is a fixed 10-byte field padded with NULs, decoded with the system
@@ -800,7 +809,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.SET_PARAM,
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
 
             if (timeOut)
@@ -879,7 +888,7 @@ namespace SyreMex
                     (byte)sfConfig.NCConfigCommand.SET_PARAM,
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -905,7 +914,7 @@ namespace SyreMex
                     (byte)sfConfig.NCConfigCommand.SET_PARAM,
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -936,7 +945,7 @@ namespace SyreMex
                 (byte)sfConfig.NCConfigCommand.SET_PARAM,
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
             if (timeOut)
             {
@@ -951,15 +960,15 @@ namespace SyreMex
 
         /// <summary>
         /// Sends low and high together in one 10-byte payload: tag, four float bytes, tag, four
-        /// float bytes, in BitConverter byte order. If either text box does not parse as a float,
-        /// nothing is sent and the method returns false.
+        /// float bytes, in BitConverter byte order. An empty box counts as 0. If either text box
+        /// does not parse as a float, nothing is sent and the method returns false.
         /// </summary>
         private bool SET_RC_ScaleValues()
         {
             bool timeOut = false;
             float low;
             float high;
-            if (float.TryParse(tbScaleLow.Text, out low) && float.TryParse(tbScaleHigh.Text, out high))
+            if (TryParseScaleBox(tbScaleLow, out low) && TryParseScaleBox(tbScaleHigh, out high))
             {
                 int index = 0;
                 byte[] payload = new byte[10];
@@ -988,7 +997,7 @@ namespace SyreMex
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
                 packet_mask = packet_mask_target = 0;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -1009,8 +1018,9 @@ namespace SyreMex
             bool timeOut = false;
             float adjust;
 
-            // Text that does not parse as a float sends nothing and returns false.
-            if (float.TryParse(tbScaleAdj.Text, out adjust))
+            // An empty box counts as 0; text that does not parse as a float sends nothing and
+            // returns false.
+            if (TryParseScaleBox(tbScaleAdj, out adjust))
             {
                 int index = 0;
                 byte[] payload = new byte[5];
@@ -1031,7 +1041,7 @@ namespace SyreMex
                     payload);
                 curCommandOTA = NCConfigCommand.SET_PARAM;
                 packet_mask = packet_mask_target = 0;
-                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+                timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
 
                 if (timeOut)
                 {
@@ -1064,7 +1074,7 @@ namespace SyreMex
                 payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
             packet_mask = packet_mask_target = 0;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
             if (timeOut)
             {
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID "

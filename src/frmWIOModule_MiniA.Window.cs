@@ -309,14 +309,14 @@ namespace SyreMex
                     }
                     else if (parse[0].Contains("AP Firmware"))
                     {
-                        decimal.TryParse(parse[1].TrimStart('r'), out curAPversion);
+                        decimal.TryParse(parse[1].TrimStart('r'), NumberStyles.Number, CultureInfo.InvariantCulture, out curAPversion);
                         updateAvailable.Visible = frmMain.checkforMainboardUpdate(ToolkitLocale.FirmwareLocation_WirelessRSD, curAPversion, false);
                     }
                     else if (parse[0].Contains("Radio Firmware"))
                     {
                         // Sleeping radio firmware reports its version plus 128. The Radio
                         // Firmware line is the last one of the INFO reply.
-                        decimal.TryParse(parse[1].TrimStart('r'), out decimal d);
+                        decimal.TryParse(parse[1].TrimStart('r'), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d);
                         radioWarning.Visible = (d >= 128);
                         if (d >= 128) d -= 128;
                         encryption_supported = chkCryptoOn.Enabled = (d >= 2.5M);
@@ -460,8 +460,8 @@ namespace SyreMex
                         float high = 0f;
                         if (parse[2] != "Disabled" && parse.Length >= 4)
                         {
-                            float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out low);
-                            float.TryParse(parse[3].Substring(parse[3].IndexOf('=') + 1), out high);
+                            float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out low);
+                            float.TryParse(parse[3].Substring(parse[3].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out high);
                         }
                         curCheckinData.setAnalog_Scale_Low_Float(ch, low);
                         curCheckinData.setAnalog_Scale_High_Float(ch, high);
@@ -475,7 +475,7 @@ namespace SyreMex
                         // "SCALE_ADJ Ch=0 Adj=x"
                         parse = line.Split(delim1);
                         if (parse.Length < 3 || !byte.TryParse(parse[1].Substring(parse[1].IndexOf('=') + 1), out byte ch)) break;
-                        float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out float adj);
+                        float.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float adj);
                         curCheckinData.setAnalog_Adjust_Float(ch, adj);
                         curCommand = WIOMCommand.NONE;
                     }
@@ -563,7 +563,7 @@ namespace SyreMex
                         parse = line.Split(delim1);
                         if (parse.Length == 3 && line.Contains("OFFS"))
                         {
-                            if (decimal.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), out decimal offset))
+                            if (decimal.TryParse(parse[2].Substring(parse[2].IndexOf('=') + 1), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal offset))
                             {
                                 zerofrm.lbloffset.Text = "Zero Offset: " + offset.ToString() + " " + zerofrm.unitslow.Text;
                                 if (decimal.TryParse(zerofrm.zeroval.Text, out decimal fulloffset))
@@ -821,7 +821,7 @@ namespace SyreMex
             if (index >= 0)
                 cbCheckin.SelectedIndex = index;
             else if (unknown_uint != curCheckinIntSeconds)
-                cbCheckin.Text = curCheckinIntSeconds.ToString();
+                cbCheckin.ShowChoice(curCheckinIntSeconds.ToString());
             cbStateChange.Text = curStateChangeCheckin;
         }
 
@@ -1052,7 +1052,8 @@ namespace SyreMex
         #region RC specific setters
 
         /// <summary>
-        /// Sends one SET_PARAM payload to the remote node and, when it completes, logs the change.
+        /// Sends one SET_PARAM payload to the remote node and, when it completes unrefused, logs the
+        /// change.
         /// </summary>
         private bool SET_RC_Param(byte[] payload, string change)
         {
@@ -1060,7 +1061,7 @@ namespace SyreMex
             ota_frame new_frame = new ota_frame(seqnum, (byte)OTACommandId.NC_CONFIG_COMMAND, (byte)NCConfigCommand.SET_PARAM, payload);
             curCommandOTA = NCConfigCommand.SET_PARAM;
             packet_mask = packet_mask_target = 0;
-            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            bool timeOut = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null) && curCommandOTA != NCConfigCommand.NAK;
             if (timeOut)
             {
                 theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + theParent.configModbusDevice.ToString() + ": " + change, true);
@@ -1084,7 +1085,7 @@ namespace SyreMex
 
         /// <summary>
         /// A ZERO request on input 0 in 1-5 V mode: payload channel, mode and a float; the reply's
-        /// offset is shown by ParseConfigResponse.
+        /// offset is shown by ParseConfigResponse. A refusal (NAK) returns false.
         /// </summary>
         private bool RC_Zero(NCConfigMode mode, float zeroval)
         {
@@ -1096,7 +1097,8 @@ namespace SyreMex
             packet_mask = packet_mask_target = 0;
             ota_frame new_frame = new ota_frame(seqnum, (byte)OTACommandId.NC_CONFIG_COMMAND, (byte)NCConfigCommand.ZERO, payload);
             curCommandOTA = NCConfigCommand.ZERO;
-            return theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null);
+            return theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + new_frame.ToString(), 5, null)
+                && curCommandOTA != NCConfigCommand.NAK;
         }
 
         public bool RC_ZeroSet(float zeroval)

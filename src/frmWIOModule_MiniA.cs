@@ -195,8 +195,8 @@ namespace SyreMex
 
         private void FILL_Encryption()
         {
-            // Any value other than 0, including 0xFF, ticks the encryption checkbox.
-            if (curEncryptionEnabled != 0)
+            // Only 1 ticks the encryption checkbox; 0xFF (never read) leaves it clear.
+            if (curEncryptionEnabled == 1)
             {
                 chkCryptoOn.Checked = true;
             }
@@ -215,10 +215,9 @@ namespace SyreMex
                 cryptoHide.Checked = false;
             }
 
-            // The corporate ID is shown only when encryption and write-only are both 0; every
-            // other combination shows the stored key, so the last two branches give the same
-            // result.
-            if (curEncryptionEnabled == 0 && curCryptoHide == 0)
+            // The corporate ID is shown whenever encryption is not on; with encryption on the
+            // stored key is shown, so the last two branches give the same result.
+            if (curEncryptionEnabled != 1)
             {
                 tbPassphrase.Text = curCorpID.ToString();
             }
@@ -422,6 +421,16 @@ namespace SyreMex
             return bReturn;
         }
 
+        /// <summary>
+        /// Reads a scale box as typed; an empty box, which FILL_ScaleValues and FILL_ScaleAdjust
+        /// show for 0, counts as 0. False for text that is not a number.
+        /// </summary>
+        private static bool TryParseScaleBox(TextBox box, out float value)
+        {
+            value = 0f;
+            return box.Text == "" || float.TryParse(box.Text, out value);
+        }
+
         private Boolean HASCHANGED_ScaleLow()
         {
             Boolean bReturn = false;
@@ -508,9 +517,9 @@ namespace SyreMex
                 }
                 else
                 {
-                    // Only analog channel 0 is set. The text is sent as typed, so both boxes
-                    // should already pass ISVALID_Scale.
-                    bReturn = mbcommand(WIOMCommand.SCALE, "scale 0 " + tbScaleLow.Text + " " + tbScaleHigh.Text, 5);
+                    // Only analog channel 0 is set, with the values in the invariant culture.
+                    bReturn = TryParseScaleBox(tbScaleLow, out float low) && TryParseScaleBox(tbScaleHigh, out float high)
+                        && mbcommand(WIOMCommand.SCALE, "scale 0 " + low.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + high.ToString(System.Globalization.CultureInfo.InvariantCulture), 5);
                 }
                 if (bReturn)
                 {
@@ -598,7 +607,8 @@ namespace SyreMex
                 }
                 else
                 {
-                    bReturn = mbcommand(WIOMCommand.SCALE_ADJ, "scale adjust 0 " + tbScaleAdj.Text, 5);
+                    bReturn = TryParseScaleBox(tbScaleAdj, out float adjust)
+                        && mbcommand(WIOMCommand.SCALE_ADJ, "scale adjust 0 " + adjust.ToString(System.Globalization.CultureInfo.InvariantCulture), 5);
                 }
                 if (bReturn)
                 {
@@ -1249,7 +1259,7 @@ namespace SyreMex
 
                 ota_frame packet = new ota_frame(seqnum, (byte)17, (byte)10, payload);
                 curCommandOTA = sfConfig.NCConfigCommand.RELAY1_CTRL;
-                bReturn = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + packet.ToString(), 5, null);
+                bReturn = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + packet.ToString(), 5, null) && curCommandOTA != sfConfig.NCConfigCommand.NAK;
                 sStatus = "Failed setting relay 1";
             }
             else if (serialPort?.IsOpen == true)

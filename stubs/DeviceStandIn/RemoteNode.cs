@@ -11,7 +11,8 @@ namespace DeviceStandIn
     /// as a TagNode (NodeChecker.cs), and also: the Pressure Scout's frames, which carry the request
     /// (SET_PARAM, ZERO) in the command byte and TAG_MODE as the action, answered as that action (a
     /// scale whose low is above its high refused);
-    /// get-all sent as GET_ALL_PARAMS (the Mini-A); and on a Link Scout SCAN_HART_ID (a bitmap of
+    /// get-all sent as GET_ALL_PARAMS (the Mini-A), which refuses a scale whose high is not above
+    /// its low and a zero value outside 0-25; and on a Link Scout SCAN_HART_ID (a bitmap of
     /// the HART polling addresses) and SET_HART_ID (from, to).
     /// </summary>
     class RemoteNode : TagNode
@@ -45,8 +46,7 @@ namespace DeviceStandIn
                     set(sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN, 0);
                     set(sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_LOW, BitConverter.GetBytes(0f));
                     set(sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_HIGH, BitConverter.GetBytes(100f));
-                    // An adjustment of 0 would show as an empty box, which a load from a file refuses to send
-                    set(sfConfig.NCConfigTag.MIOM_ADJUST1_FLOAT, BitConverter.GetBytes(0.25f));
+                    set(sfConfig.NCConfigTag.MIOM_ADJUST1_FLOAT, BitConverter.GetBytes(0f));
                     set(sfConfig.NCConfigTag.MIOM_COMM_TIMEOUT, 0);
                     set(sfConfig.NCConfigTag.MIOM_MESG_TIMEOUT, 0);
                     set(sfConfig.NCConfigTag.MIOM_FAILSAFE_ENABLE, 0);
@@ -89,6 +89,20 @@ namespace DeviceStandIn
                 {
                     case (byte)sfConfig.NCConfigCommand.GET_ALL_PARAMS:
                         return Split(request, values, 24);
+                    case sfConfig.ACTION_SET_PARAM:
+                        // The Mini-A refuses a scale whose high is not above its low (both 0 turn it off);
+                        // a Pressure Scout's scale (low, high, offset) runs from its low up to its high.
+                        if (Type == frmMain.DevType.WIO_MODULE_MINI_A && p.Length == 10 && p[0] == (byte)sfConfig.NCConfigTag.MIOM_SCALE1_FLOAT_LOW
+                            && BitConverter.ToSingle(p, 6) <= BitConverter.ToSingle(p, 1) && (BitConverter.ToSingle(p, 1) != 0 || BitConverter.ToSingle(p, 6) != 0))
+                            return One(Reply(request, false, null));
+                        if (p.Length >= 10 && p[0] == (byte)sfConfig.NCConfigTag.SENSOR_SCALE2_LOW && BitConverter.ToSingle(p, 1) > BitConverter.ToSingle(p, 6))
+                            return One(Reply(request, false, null));
+                        break;
+                    case (byte)sfConfig.preable.ZERO_CMD:
+                        // and a zero value outside 0 to 25, as on its console (Wiom.cs)
+                        if (Type == frmMain.DevType.WIO_MODULE_MINI_A && p.Length >= 6 && (BitConverter.ToSingle(p, 2) < 0 || BitConverter.ToSingle(p, 2) > 25))
+                            return One(Reply(request, false, null));
+                        break;
                     case sfConfig.SCAN_HART_ID:
                         {
                             if (Type != frmMain.DevType.LINK_SCOUT)
@@ -105,11 +119,6 @@ namespace DeviceStandIn
                             hartAddresses[hartAddresses.IndexOf(p[0])] = p[1];
                             return One(Reply(request, true, null));
                         }
-                    case sfConfig.ACTION_SET_PARAM:
-                        // A Pressure Scout's scale (low, high, offset) runs from its low up to its high.
-                        if (p.Length >= 10 && p[0] == (byte)sfConfig.NCConfigTag.SENSOR_SCALE2_LOW && BitConverter.ToSingle(p, 1) > BitConverter.ToSingle(p, 6))
-                            return One(Reply(request, false, null));
-                        break;
                 }
             }
             return base.Answer(request);

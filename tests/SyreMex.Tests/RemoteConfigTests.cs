@@ -253,7 +253,7 @@ namespace SyreMex.Tests
                     new[] { "comList", "btnOpenPort", "btnRefreshInfo", "btnApplyAllSettings" }.Select(b => Ui.Get<Control>(w, b).Enabled)
                     .Concat(new[] { w.debouncefrm.btnWrite.Enabled, w.stateLatchfrm.btnWrite.Enabled }));
                 string[] boxes = { "modbusidbox", "tbNodeName", "cbCheckin", "cbStateChange", "tbScaleLow", "tbScaleHigh", "tbScaleAdj", "cbCommFailSafeTime", "cbMsgFailSafeTime" };
-                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "0.25", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
+                Assert.Equal(new[] { "21", "PUMP2", "10 minutes", "OFF", "0", "100", "", "Disabled", "Disabled" }, boxes.Select(b => Text(w, b)));
                 Assert.False(Ui.Get<CheckBox>(w, "chkFailsafe2").Checked);
 
                 string[] values = { "25", "PUMP9", "1 minute", "ON", "4", "20", "0.5", "30", "240" };
@@ -337,21 +337,76 @@ namespace SyreMex.Tests
                     string xml = System.IO.File.ReadAllText(path);
                     Assert.Contains("<name>PUMP2</name>", xml);
                     Assert.Contains("<scalehigh>100</scalehigh>", xml);
-                    Assert.Contains("<scaleadj>0.25</scaleadj>", xml);
+                    // The adjustment of 0 is shown, saved and sent as an empty box.
+                    Assert.Contains("<scaleadj", xml);
+                    Assert.DoesNotContain("<scaleadj>0", xml);
 
                     Ui.Get<Control>(w, "tbNodeName").Text = "Other";
                     Ui.Get<Control>(w, "tbScaleHigh").Text = "50";
+                    Ui.Get<Control>(w, "cbCommFailSafeTime").Text = "30";
                     Ui.Call(w, "btnApplyAllSettings_Click");
+                    Assert.Equal("Success", MiniAStatus(w));
                     Assert.Equal("Other", Text(w, "tbNodeName"));
 
+                    // The load writes the settings after the adjustment too. A check-in that is not
+                    // a list entry is sent as saved.
+                    System.IO.File.WriteAllText(path, xml.Replace("<checkin>10 minutes</checkin>", "<checkin>300</checkin>"));
                     Ui.Call(w, "loadSettingsFromFileToolStripMenuItem_Click");
                     Ui.Call(w, "btnRefreshInfo_Click");
-                    Assert.Equal(new[] { "PUMP2", "100" }, new[] { Text(w, "tbNodeName"), Text(w, "tbScaleHigh") });
+                    Assert.Equal(new[] { "PUMP2", "100", "Disabled", "300" },
+                        new[] { Text(w, "tbNodeName"), Text(w, "tbScaleHigh"), Text(w, "cbCommFailSafeTime"), Text(w, "cbCheckin") });
                 }
             }
             finally
             {
                 System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void MiniARefusalsAndFailuresAreNeitherSuccessNorLogged()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                // The node refuses a scale whose high is not above its low
+                Ui.Get<Control>(w, "tbScaleLow").Text = "50";
+                Ui.Get<Control>(w, "tbScaleHigh").Text = "10";
+                Ui.Call(w, "btnApplyAllSettings_Click");
+                string applied = MiniAStatus(w);
+                // and a zero outside 0 to 25 V
+                frmWirelessIO_Module_analog_zero z = w.zerofrm;
+                Ui.Get<Control>(z, "zeroval").Text = "99";
+                Ui.Call(z, "setzero_Click");
+                string zeroed = Ui.Get<ToolStripStatusLabel>(z, "calstatus").Text;
+                // With the gateway disconnected, clearing the counters fails
+                Ui.Call(r.Gateway, "connectButton_Click");
+                Ui.Call(w, "clearAllCountersToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Timed out setting analog scaling", "ERROR: Check Zero Value", "Timed out zeroing all counters" },
+                    new[] { applied, zeroed, MiniAStatus(w) });
+                Assert.DoesNotContain(Ui.Get<System.Collections.ArrayList>(w, "changeLog").Cast<string>(), c => c.StartsWith("Set Scale") || c.StartsWith("Zeroed"));
+            }
+        }
+
+        [Fact]
+        public void MiniAReadsTheSettingsAfterAModbusIdItDoesNotTake()
+        {
+            using (Remote r = new Remote())
+            using (Dialogs d = Ui.Dialogs())
+            {
+                frmWIOModule_MiniA w = MiniA(r, d);
+                // A read-all reply from a node that holds Modbus ID 0, then its name.
+                byte seqnum = Ui.Get<byte>(w, "seqnum");
+                byte[] payload = new byte[2 + 1 + sfConfig.cNCCONFIG_TAG_NAME_LEN];
+                payload[0] = (byte)sfConfig.NCConfigTag.MODBUS_ID;
+                payload[2] = (byte)sfConfig.NCConfigTag.NAME;
+                System.Text.Encoding.Default.GetBytes("PUMP3").CopyTo(payload, 3);
+                ota_frame reply = new ota_frame(seqnum, (byte)sfConfig.NCConfigResponses.SUCCESSFUL, (byte)sfConfig.NCConfigCommand.GET_ALL_PARAMS, payload) { packet_index = 0x11 };
+                w.curCommandOTA = sfConfig.NCConfigCommand.GET_ALL_PARAMS;
+                w.ParseConfigResponse("OTA RSP " + reply.ToString());
+                Assert.Equal("PUMP3", Ui.Get<string>(w, "curNodeName"));
+                Assert.Equal("Success", MiniAStatus(w));
             }
         }
 
