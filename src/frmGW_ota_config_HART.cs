@@ -1230,16 +1230,10 @@ namespace SyreMex
                                     }
                                     else if (rxframe.command == 0xFE)
                                     {
-                                        // A refused address change is shown only in the HART
-                                        // status label. Returning here stops the block after the
-                                        // switch from replacing "Success" and setting NAK.
+                                        // A refused address change is also shown in the HART
+                                        // status label. The block after the switch reports the
+                                        // refusal and sets NAK.
                                         lblhartsetstatus.Text = "Failed to set HART ID";
-                                        ncconfiglabel.Text = "Success";
-
-                                        // reset command
-                                        theParent.curCommand = frmGW.GWCommand.NONE;
-                                        this.curCommand = sfConfig.NCConfigCommand.NONE;
-                                        return;
                                     }
                                     break;
                                 }
@@ -1923,7 +1917,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Setting HART Polling Address Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Polling Address from " + fromParameter.ToString() + " to " + toParameter.ToString(), true);
                     changeLog.Add("Set Polling Address from " + fromParameter.ToString() + " to " + toParameter.ToString());

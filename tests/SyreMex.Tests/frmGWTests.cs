@@ -300,6 +300,9 @@ namespace SyreMex.Tests
                 n.SetText("toHART", "3");
                 n.Press("setHARTid_Click");
                 Assert.Equal("Failed to set HART ID", n.Text("lblhartsetstatus"));
+                // The refusal is a failure and no change is logged.
+                Assert.Equal(new[] { "Request was not accepted", "Failed" }, new[] { n.Status, n.Get<ToolStripTextBox>("status").Text });
+                Assert.Equal(new[] { "Set Polling Address from 0 to 2" }, n.Hart.changeLog.Cast<string>());
             }
         }
 
