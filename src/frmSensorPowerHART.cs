@@ -443,7 +443,7 @@ namespace SyreMex
                         else if (s2.Contains("Failed"))
                         {
                             lblHartSetStatus.Text = "Failed to set HART ID";
-                            curCommand = SENSORCommand.NONE;
+                            curCommand = SENSORCommand.ABORT;
                         }
                     }
                     break;

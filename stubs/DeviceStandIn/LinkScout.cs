@@ -11,11 +11,12 @@ namespace DeviceStandIn
     /// </summary>
     class LinkScout : Scout
     {
-        /// <summary>HART devices by polling address: manufacturer, type, device id, PV.</summary>
+        /// <summary>HART devices by polling address: manufacturer, type, device id, PV and write
+        /// protection (1: the device refuses a new polling address).</summary>
         readonly SortedDictionary<int, int[]> devices = new SortedDictionary<int, int[]>
         {
-            { 0, new[] { 38, 12, 123456, 1250 } },
-            { 3, new[] { 81, 7, 654321, 4420 } },
+            { 0, new[] { 38, 12, 123456, 1250, 1 } },
+            { 3, new[] { 81, 7, 654321, 4420, 0 } },
         };
         int select = 0x0009;
 
@@ -58,7 +59,7 @@ namespace DeviceStandIn
                 case "hart find":
                     return string.Join("", devices.Keys.Select(x => "Found HART " + x + "\n")) + "All HART Devices Found";
                 case "hart addr":
-                    if (args.Length == 2 && int.TryParse(args[0], out a) && int.TryParse(args[1], out b) && devices.ContainsKey(a) && !devices.ContainsKey(b))
+                    if (args.Length == 2 && int.TryParse(args[0], out a) && int.TryParse(args[1], out b) && devices.ContainsKey(a) && !devices.ContainsKey(b) && devices[a][4] == 0)
                     {
                         devices[b] = devices[a];
                         devices.Remove(a);

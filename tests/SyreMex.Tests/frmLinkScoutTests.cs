@@ -345,7 +345,7 @@ namespace SyreMex.Tests
         {
             Run((w, s) =>
             {
-                string found = null, set = null;
+                string found = null, set = null, refused = null;
                 using (Dialogs d = Ui.Dialogs())
                 {
                     d.OnForm = f =>
@@ -356,6 +356,11 @@ namespace SyreMex.Tests
                         Ui.Get<Control>(f, "toHART").Text = "5";
                         Ui.Call(f, "setHARTid_Click");
                         set = Text(f, "lblHartSetStatus");
+                        // The device at 0 is write-protected: the Link Scout answers "Failed".
+                        Ui.Get<Control>(f, "fromHART").Text = "0";
+                        Ui.Get<Control>(f, "toHART").Text = "1";
+                        Ui.Call(f, "setHARTid_Click");
+                        refused = Text(f, "lblHartSetStatus") + " / " + Ui.Get<ToolStripItem>(f, "statuslabel").Text;
                         return DialogResult.Cancel;
                     };
                     Ui.Call(w, "hartAddressingToolStripMenuItem_Click");
@@ -363,6 +368,7 @@ namespace SyreMex.Tests
                 }
                 Assert.Equal("Found HART 0, 3", found);
                 Assert.Equal("HART ID 3 set to ID 5", set);
+                Assert.Equal("Failed to set HART ID / Timed out setting HART ID", refused);
 
                 // The window reads its port again: in the next check-in report HART3, still
                 // selected, is no longer found.
