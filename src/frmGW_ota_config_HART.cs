@@ -1469,9 +1469,10 @@ namespace SyreMex
                                 }
                                 else
                                 {
-                                    sensoronbox.Text = onTime.ToString();
                                     AddOrUpdateListViewItem("Sensor A On Time (sec)", onTime.ToString());
                                     alwaysonsensor.Checked = false;
+                                    // Written after unticking, whose handler fills in 2 s.
+                                    sensoronbox.Text = onTime.ToString();
                                     if (alwaysOn == true)
                                     {
                                         this.sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
@@ -1487,12 +1488,10 @@ namespace SyreMex
                                 index += 2;
                                 decimal onTimeB = val2;
                                 // Channel B uses the same 1/20 s units as A, so a raw 100 means 5
-                                // s. Receiving a channel B time clears the always-on state.
+                                // s. Only the channel A time decides the always-on state.
                                 sensorOnTimeB = onTimeB / 20m;
                                 sensoronboxB.Text = sensorOnTimeB.ToString();
                                 AddOrUpdateListViewItem("Sensor B On Time (sec)", sensorOnTimeB.ToString());
-                                alwaysOn = alwaysonsensor.Checked = false;
-                                disableHartAlarmSettings();
                                 return index - startindex;
                             }
                         case sfConfig.NCConfigTag.SCALE_TYPE_B:
@@ -2353,15 +2352,30 @@ namespace SyreMex
             }
             else if ((int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
             {
+                // Stored and shown as parseTag does for the always-on marker.
+                sensorOnTime = 0;
+                AddOrUpdateListViewItem("Sensor A On Time (sec)", "Always On");
                 AddOrUpdateListViewItem("Sensor Power", "ALWAYS ON");
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor Power Always On", true);
                 changeLog.Add("Set Sensor Power Always On");
+                if (alwaysOn == false)
+                {
+                    this.sensorpower.Click -= new System.EventHandler(this.sensorpower_Click);
+                }
+                alwaysOn = sensorOn = true;
             }
             else
             {
+                sensorOnTime = duration;
+                AddOrUpdateListViewItem("Sensor A On Time (sec)", duration.ToString());
                 AddOrUpdateListViewItem("Sensor Power", "OFF");
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor On Time to " + duration.ToString() + " seconds", true);
                 changeLog.Add("Set Sensor On Time to " + duration.ToString() + " seconds");
+                if (alwaysOn == true)
+                {
+                    this.sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
+                }
+                alwaysOn = sensorOn = false;
             }
             UnlockButtonsForDeviceType(lastDevType);
         }

@@ -206,6 +206,36 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void AlwaysOnIsReadBackAndLeftByAnOnTime()
+        {
+            using (Node n = new Node(2))
+            {
+                n.Refresh();
+                n.Get<CheckBox>("alwaysonsensor").Checked = true;
+                n.Press("setsensorontime_Click");
+                // The Sentinel 4-20 also reports a channel B on time: always-on stays as A reads it.
+                n.Refresh();
+                Assert.True(n.Get<CheckBox>("alwaysonsensor").Checked);
+                Assert.False(n.Get<Control>("sensoronbox").Enabled);
+                Assert.Equal(new[] { "ALWAYS ON", "Always On" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+
+                // Leaving always-on by an on time frees the box and the power button at once.
+                n.Get<CheckBox>("alwaysonsensor").Checked = false;
+                n.SetText("sensoronbox", "3");
+                n.Press("setsensorontime_Click");
+                Assert.True(n.Get<Control>("sensoronbox").Enabled);
+                Assert.Equal(new[] { "3", "Turn On" }, new[] { n.Row("Sensor A On Time (sec)"), n.Text("sensorpower") });
+                n.Get<Button>("sensorpower").PerformClick();
+                Assert.Equal("ON", n.Row("Sensor Power"));
+
+                // An on time read while the box is ticked shows in the box, not the 2 s default.
+                n.Get<CheckBox>("alwaysonsensor").Checked = true;
+                n.Refresh();
+                Assert.Equal("3", n.Text("sensoronbox"));
+            }
+        }
+
+        [Fact]
         public void SetSensorBOnTime()
         {
             using (Node n = new Node(2))
