@@ -2067,15 +2067,15 @@ namespace SyreMex
             else
             {
                 byte[] payload;
-                // Sentinel types take the interval in seconds (CHECKIN_SENT, 2 bytes
-                // little-endian). Other types take the preset index (CHECKIN_STICK). The case
-                // indices here have to follow checkinbox's item order, getCheckinIntSeconds and
-                // parseTag.
-                if (frmMain.isSentinel((frmMain.DevType)lastDevType))
+                // Sentinel types, and text typed in the Kingfisher's box, take the interval in
+                // seconds (CHECKIN_SENT, 2 bytes little-endian). Other types take the preset index
+                // (CHECKIN_STICK). The case indices here have to follow checkinbox's item order,
+                // getCheckinIntSeconds and parseTag.
+                if (frmMain.isSentinel((frmMain.DevType)lastDevType) || !checkinbox.Items.Contains(checkinbox.Text))
                 {
                     payload = new byte[3];
                     ushort sleeptime;
-                    switch (checkinbox.SelectedIndex)
+                    switch (checkinbox.Items.IndexOf(checkinbox.Text))
                     {
                         case 0:
                             {
@@ -2145,8 +2145,7 @@ namespace SyreMex
                 else
                 {
                     payload = new byte[2];
-                    // An index outside 0..7, such as -1 for typed text, falls back to the first
-                    // preset, 1 minute.
+                    // An index outside 0..7 falls back to the first preset, 1 minute.
                     if (checkinbox.SelectedIndex < 0 || checkinbox.SelectedIndex > 7)
                     {
                         checkinbox.SelectedIndex = 0;

@@ -200,8 +200,13 @@ namespace DeviceStandIn
                         if (!sentinel)
                         {
                             int index = Array.IndexOf(CheckinSeconds, BitConverter.ToUInt16(pair.Value, 0));
-                            set(sfConfig.NCConfigTag.CHECKIN_STICK, (byte)Math.Max(index, 0));
-                            continue;
+                            if (index >= 0)
+                            {
+                                set(sfConfig.NCConfigTag.CHECKIN_STICK, (byte)index);
+                                continue;
+                            }
+                            // Other seconds are kept as they are, in place of a preset.
+                            values.Remove((byte)sfConfig.NCConfigTag.CHECKIN_STICK);
                         }
                         break;
                     case sfConfig.NCConfigTag.SENSOR_ON_A:

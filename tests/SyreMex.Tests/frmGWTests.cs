@@ -148,6 +148,15 @@ namespace SyreMex.Tests
                 n.Select("checkinbox", 3);
                 n.Refresh();
                 Assert.Equal("1 minute", n.Row("Checkin Interval"));
+
+                // The Kingfisher takes a typed interval in seconds, and other text is refused.
+                n.SetText("checkinbox", "90");
+                n.Press("setcheckininterval_Click");
+                n.Refresh();
+                Assert.Equal("90 seconds", n.Row("Checkin Interval"));
+                n.SetText("checkinbox", "ninety");
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Enter checkin interval in seconds (5sec - 7200sec)", n.Status);
             }
         }
 
