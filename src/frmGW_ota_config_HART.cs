@@ -2018,14 +2018,14 @@ namespace SyreMex
                 LockButtons();
                 packet_mask = packet_mask_target = 0;
                 ncconfiglabel.Text = "Turning sensor power off...";
-                if (theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                if (!theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                {
+                    ncconfiglabel.Text = "Timed out turning sensor power off";
+                }
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Turned Sensor Power Off", true);
-                }
-                else
-                {
-                    ncconfiglabel.Text = "Timed out turning sensor power off";
                 }
             }
             else
@@ -2036,14 +2036,14 @@ namespace SyreMex
                 LockButtons();
                 packet_mask = packet_mask_target = 0;
                 ncconfiglabel.Text = "Turning sensor power on...";
-                if (theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                if (!theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                {
+                    ncconfiglabel.Text = "Timed out turning sensor power on";
+                }
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Turned Sensor Power On", true);
-                }
-                else
-                {
-                    ncconfiglabel.Text = "Timed out turning sensor power on";
                 }
             }
             UnlockButtonsForDeviceType(lastDevType);
@@ -2206,7 +2206,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out clearing node name";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglist.Items[7].SubItems[1].Text = parameter;
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Cleared Node Name", true);
@@ -2239,7 +2239,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting node name";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglist.Items[7].SubItems[1].Text = parameter;
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Node Name to " + parameter, true);
@@ -2290,7 +2290,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting radio mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Radio Mode to " + radiomodebox.Text, true);
@@ -2349,7 +2349,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting sensor on time";
             }
-            else if ((int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
+            else if (curCommand != sfConfig.NCConfigCommand.NAK && (int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
             {
                 // Stored and shown as parseTag does for the always-on marker.
                 sensorOnTime = 0;
@@ -2363,7 +2363,7 @@ namespace SyreMex
                 }
                 alwaysOn = sensorOn = true;
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 sensorOnTime = duration;
                 AddOrUpdateListViewItem("Sensor A On Time (sec)", duration.ToString());
@@ -2410,7 +2410,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting sensor on time";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     sensorOnTimeB = duration;
                     sensoronboxB.Text = duration.ToString();
@@ -2464,7 +2464,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting sensor power mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor Power Mode to " + sensormodebox.Text, true);
@@ -2517,7 +2517,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out disabling scaling";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     scalehighboxB.Text = "";
                     scalelowboxB.Text = "";
@@ -2557,7 +2557,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting sensor scaling";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
                     AddOrUpdateListViewItem("Scale B Low Value", scalelowboxB.Text);
@@ -2593,7 +2593,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting state change checkin";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("State Change Checkin", statechangebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set State Change Checkin " + statechangebox.Text, true);
@@ -2655,7 +2655,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = zerolabel.Text = "Zeroing Sensor Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Zeroed Sensor B at " + zeroVal.ToString() + (btn420.Checked ? " mA" : " V"), true);
                     changeLog.Add("Zeroed Sensor B at " + zeroVal.ToString() + (btn420.Checked ? " mA" : " V"));
@@ -2711,7 +2711,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = zerolabel.Text = "Erasing Zero Offset Failed";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Erased Zero Offset B", true);
                 changeLog.Add("Erased Zero Offset B");
@@ -3126,7 +3126,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting alarm values.";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 ncconfiglabel.Text = "Success";
                 // Alarms count as enabled when either threshold is non-zero.
@@ -3286,7 +3286,8 @@ namespace SyreMex
             ota_frame txframe = new ota_frame(seqnum, sfConfig.OTA_config_command, sfConfig.ACTION_SET_PARAM, bytes);
             curCommand = sfConfig.NCConfigCommand.SET_PARAM;
             LockButtons();
-            bool success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null);
+            bool success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null)
+                && curCommand != sfConfig.NCConfigCommand.NAK;
             UnlockButtonsForDeviceType(lastDevType);
             if (success)
             {

@@ -8,7 +8,9 @@ namespace DeviceStandIn
     /// An emulated HART/analog node (Kingfisher HART, Sentinel 4-20, Sentinel HART) behind the
     /// gateway: its configuration parameters by tag (sfConfig.NCConfigTag, answered in tag order)
     /// and the HART devices on its sensor loop. A node whose switches set the Modbus ID and
-    /// check-in interval refuses (0xFE) requests that set them.
+    /// check-in interval refuses (0xFE) requests that set them. Every node refuses a name that is
+    /// not printable ASCII, and an alarm interval of its own (5 or 15 s) unless its sensor is
+    /// always on.
     /// </summary>
     class HartNode : Node
     {
@@ -163,8 +165,8 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair, or for
-        /// a setting the node's switches make.
+        /// Stores each tag/value pair; false (nothing stored) for an unknown or short pair, for
+        /// a setting the node's switches make, or for a name or alarm interval it refuses.
         /// </summary>
         bool setParameters(byte[] p)
         {
@@ -179,6 +181,10 @@ namespace DeviceStandIn
                     return false;
                 byte[] value = new byte[length];
                 Array.Copy(p, i + 1, value, 0, length);
+                if (tag == sfConfig.NCConfigTag.NAME && Array.Exists(value, b => b != 0 && (b < 0x20 || b > 0x7E)))
+                    return false;
+                if (tag == sfConfig.NCConfigTag.ALARM_INTERVAL && BitConverter.ToUInt16(value, 0) != 0 && BitConverter.ToUInt16(values[(byte)sfConfig.NCConfigTag.SENSOR_ON_A], 0) != 0xFFFF)
+                    return false;
                 pairs.Add(new KeyValuePair<byte, byte[]>(p[i], value));
                 i += 1 + length;
             }

@@ -391,6 +391,28 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void RefusedSettingsAreNeitherShownAsDoneNorLogged()
+        {
+            using (Node n = new Node(1))
+            {
+                n.Refresh();
+                // The node keeps its name in printable ASCII.
+                n.SetText("nodenamebox", "PUMP\u00DC");
+                n.Press("setnodename_Click");
+                Assert.Equal(new[] { "Request was not accepted", "not set" }, new[] { n.Status, n.Row("Node Name") });
+
+                // A 5 s alarm interval needs the sensor always on, which it is not.
+                n.Get<CheckBox>("chkbxAlarmHi").Checked = true;
+                n.SetText("alarmHiVal", "80");
+                n.Select("cbAlarmInterval", 1);
+                n.Press("btnSetHartAlarmSettings_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Disabled" }, new[] { n.Status, n.Row("Alarm High Threshold") });
+                Assert.False(n.Hart.b_alarms_enabled);
+                Assert.Empty(n.Hart.changeLog);
+            }
+        }
+
+        [Fact]
         public void SetRadioStats()
         {
             using (Node n = new Node(1))
