@@ -1230,16 +1230,10 @@ namespace SyreMex
                                     }
                                     else if (rxframe.command == 0xFE)
                                     {
-                                        // A refused address change is shown only in the HART
-                                        // status label. Returning here stops the block after the
-                                        // switch from replacing "Success" and setting NAK.
+                                        // A refused address change is also shown in the HART
+                                        // status label. The block after the switch reports the
+                                        // refusal and sets NAK.
                                         lblhartsetstatus.Text = "Failed to set HART ID";
-                                        ncconfiglabel.Text = "Success";
-
-                                        // reset command
-                                        theParent.curCommand = frmGW.GWCommand.NONE;
-                                        this.curCommand = sfConfig.NCConfigCommand.NONE;
-                                        return;
                                     }
                                     break;
                                 }
@@ -1475,9 +1469,10 @@ namespace SyreMex
                                 }
                                 else
                                 {
-                                    sensoronbox.Text = onTime.ToString();
                                     AddOrUpdateListViewItem("Sensor A On Time (sec)", onTime.ToString());
                                     alwaysonsensor.Checked = false;
+                                    // Written after unticking, whose handler fills in 2 s.
+                                    sensoronbox.Text = onTime.ToString();
                                     if (alwaysOn == true)
                                     {
                                         this.sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
@@ -1493,12 +1488,10 @@ namespace SyreMex
                                 index += 2;
                                 decimal onTimeB = val2;
                                 // Channel B uses the same 1/20 s units as A, so a raw 100 means 5
-                                // s. Receiving a channel B time clears the always-on state.
+                                // s. Only the channel A time decides the always-on state.
                                 sensorOnTimeB = onTimeB / 20m;
                                 sensoronboxB.Text = sensorOnTimeB.ToString();
                                 AddOrUpdateListViewItem("Sensor B On Time (sec)", sensorOnTimeB.ToString());
-                                alwaysOn = alwaysonsensor.Checked = false;
-                                disableHartAlarmSettings();
                                 return index - startindex;
                             }
                         case sfConfig.NCConfigTag.SCALE_TYPE_B:
@@ -1923,7 +1916,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Setting HART Polling Address Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Polling Address from " + fromParameter.ToString() + " to " + toParameter.ToString(), true);
                     changeLog.Add("Set Polling Address from " + fromParameter.ToString() + " to " + toParameter.ToString());
@@ -2025,14 +2018,14 @@ namespace SyreMex
                 LockButtons();
                 packet_mask = packet_mask_target = 0;
                 ncconfiglabel.Text = "Turning sensor power off...";
-                if (theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                if (!theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                {
+                    ncconfiglabel.Text = "Timed out turning sensor power off";
+                }
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Turned Sensor Power Off", true);
-                }
-                else
-                {
-                    ncconfiglabel.Text = "Timed out turning sensor power off";
                 }
             }
             else
@@ -2043,14 +2036,14 @@ namespace SyreMex
                 LockButtons();
                 packet_mask = packet_mask_target = 0;
                 ncconfiglabel.Text = "Turning sensor power on...";
-                if (theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                if (!theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null))
+                {
+                    ncconfiglabel.Text = "Timed out turning sensor power on";
+                }
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglabel.Text = "Success";
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Turned Sensor Power On", true);
-                }
-                else
-                {
-                    ncconfiglabel.Text = "Timed out turning sensor power on";
                 }
             }
             UnlockButtonsForDeviceType(lastDevType);
@@ -2074,15 +2067,15 @@ namespace SyreMex
             else
             {
                 byte[] payload;
-                // Sentinel types take the interval in seconds (CHECKIN_SENT, 2 bytes
-                // little-endian). Other types take the preset index (CHECKIN_STICK). The case
-                // indices here have to follow checkinbox's item order, getCheckinIntSeconds and
-                // parseTag.
-                if (frmMain.isSentinel((frmMain.DevType)lastDevType))
+                // Sentinel types, and text typed in the Kingfisher's box, take the interval in
+                // seconds (CHECKIN_SENT, 2 bytes little-endian). Other types take the preset index
+                // (CHECKIN_STICK). The case indices here have to follow checkinbox's item order,
+                // getCheckinIntSeconds and parseTag.
+                if (frmMain.isSentinel((frmMain.DevType)lastDevType) || !checkinbox.Items.Contains(checkinbox.Text))
                 {
                     payload = new byte[3];
                     ushort sleeptime;
-                    switch (checkinbox.SelectedIndex)
+                    switch (checkinbox.Items.IndexOf(checkinbox.Text))
                     {
                         case 0:
                             {
@@ -2152,8 +2145,7 @@ namespace SyreMex
                 else
                 {
                     payload = new byte[2];
-                    // An index outside 0..7, such as -1 for typed text, falls back to the first
-                    // preset, 1 minute.
+                    // An index outside 0..7 falls back to the first preset, 1 minute.
                     if (checkinbox.SelectedIndex < 0 || checkinbox.SelectedIndex > 7)
                     {
                         checkinbox.SelectedIndex = 0;
@@ -2214,7 +2206,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out clearing node name";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglist.Items[7].SubItems[1].Text = parameter;
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Cleared Node Name", true);
@@ -2247,7 +2239,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting node name";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     ncconfiglist.Items[7].SubItems[1].Text = parameter;
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Node Name to " + parameter, true);
@@ -2298,7 +2290,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting radio mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("Radio Mode", radiomodebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Radio Mode to " + radiomodebox.Text, true);
@@ -2357,17 +2349,32 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting sensor on time";
             }
-            else if ((int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
+            else if (curCommand != sfConfig.NCConfigCommand.NAK && (int)SENSOR_ALWAYS_ON_WAIT_TIME == parameter)
             {
+                // Stored and shown as parseTag does for the always-on marker.
+                sensorOnTime = 0;
+                AddOrUpdateListViewItem("Sensor A On Time (sec)", "Always On");
                 AddOrUpdateListViewItem("Sensor Power", "ALWAYS ON");
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor Power Always On", true);
                 changeLog.Add("Set Sensor Power Always On");
+                if (alwaysOn == false)
+                {
+                    this.sensorpower.Click -= new System.EventHandler(this.sensorpower_Click);
+                }
+                alwaysOn = sensorOn = true;
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
+                sensorOnTime = duration;
+                AddOrUpdateListViewItem("Sensor A On Time (sec)", duration.ToString());
                 AddOrUpdateListViewItem("Sensor Power", "OFF");
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor On Time to " + duration.ToString() + " seconds", true);
                 changeLog.Add("Set Sensor On Time to " + duration.ToString() + " seconds");
+                if (alwaysOn == true)
+                {
+                    this.sensorpower.Click += new System.EventHandler(this.sensorpower_Click);
+                }
+                alwaysOn = sensorOn = false;
             }
             UnlockButtonsForDeviceType(lastDevType);
         }
@@ -2403,7 +2410,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting sensor on time";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     sensorOnTimeB = duration;
                     sensoronboxB.Text = duration.ToString();
@@ -2457,7 +2464,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting sensor power mode";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("Sensor Power Mode", sensormodebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set Sensor Power Mode to " + sensormodebox.Text, true);
@@ -2510,7 +2517,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out disabling scaling";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     scalehighboxB.Text = "";
                     scalelowboxB.Text = "";
@@ -2550,7 +2557,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = "Timed out setting sensor scaling";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     AddOrUpdateListViewItem("Scale B Type", scaletypeboxB.Text);
                     AddOrUpdateListViewItem("Scale B Low Value", scalelowboxB.Text);
@@ -2586,7 +2593,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting state change checkin";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 AddOrUpdateListViewItem("State Change Checkin", statechangebox.Text);
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Set State Change Checkin " + statechangebox.Text, true);
@@ -2648,7 +2655,7 @@ namespace SyreMex
                 {
                     ncconfiglabel.Text = zerolabel.Text = "Zeroing Sensor Failed";
                 }
-                else
+                else if (curCommand != sfConfig.NCConfigCommand.NAK)
                 {
                     this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Zeroed Sensor B at " + zeroVal.ToString() + (btn420.Checked ? " mA" : " V"), true);
                     changeLog.Add("Zeroed Sensor B at " + zeroVal.ToString() + (btn420.Checked ? " mA" : " V"));
@@ -2704,7 +2711,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = zerolabel.Text = "Erasing Zero Offset Failed";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 this.theParent.GWConfiglog.AppendToLog("Configuration Modbus ID " + this.theParent.configModbusDevice + ": Erased Zero Offset B", true);
                 changeLog.Add("Erased Zero Offset B");
@@ -3119,7 +3126,7 @@ namespace SyreMex
             {
                 ncconfiglabel.Text = "Timed out setting alarm values.";
             }
-            else
+            else if (curCommand != sfConfig.NCConfigCommand.NAK)
             {
                 ncconfiglabel.Text = "Success";
                 // Alarms count as enabled when either threshold is non-zero.
@@ -3279,7 +3286,8 @@ namespace SyreMex
             ota_frame txframe = new ota_frame(seqnum, sfConfig.OTA_config_command, sfConfig.ACTION_SET_PARAM, bytes);
             curCommand = sfConfig.NCConfigCommand.SET_PARAM;
             LockButtons();
-            bool success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null);
+            bool success = theParent.mbcommand(frmGW.GWCommand.OTA_REQUEST, "radio ota pkt " + txframe.ToString(), sfConfig.OTA_TIMEOUT, null)
+                && curCommand != sfConfig.NCConfigCommand.NAK;
             UnlockButtonsForDeviceType(lastDevType);
             if (success)
             {

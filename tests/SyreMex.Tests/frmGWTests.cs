@@ -148,6 +148,15 @@ namespace SyreMex.Tests
                 n.Select("checkinbox", 3);
                 n.Refresh();
                 Assert.Equal("1 minute", n.Row("Checkin Interval"));
+
+                // The Kingfisher takes a typed interval in seconds, and other text is refused.
+                n.SetText("checkinbox", "90");
+                n.Press("setcheckininterval_Click");
+                n.Refresh();
+                Assert.Equal("90 seconds", n.Row("Checkin Interval"));
+                n.SetText("checkinbox", "ninety");
+                n.Press("setcheckininterval_Click");
+                Assert.Equal("Enter checkin interval in seconds (5sec - 7200sec)", n.Status);
             }
         }
 
@@ -202,6 +211,36 @@ namespace SyreMex.Tests
                 Assert.Equal("Set Sensor Power Always On", n.Hart.changeLog[1]);
                 n.Refresh();
                 Assert.Equal(new[] { "Always On", "ALWAYS ON" }, new[] { n.Row("Sensor A On Time (sec)"), n.Row("Sensor Power") });
+            }
+        }
+
+        [Fact]
+        public void AlwaysOnIsReadBackAndLeftByAnOnTime()
+        {
+            using (Node n = new Node(2))
+            {
+                n.Refresh();
+                n.Get<CheckBox>("alwaysonsensor").Checked = true;
+                n.Press("setsensorontime_Click");
+                // The Sentinel 4-20 also reports a channel B on time: always-on stays as A reads it.
+                n.Refresh();
+                Assert.True(n.Get<CheckBox>("alwaysonsensor").Checked);
+                Assert.False(n.Get<Control>("sensoronbox").Enabled);
+                Assert.Equal(new[] { "ALWAYS ON", "Always On" }, new[] { n.Row("Sensor Power"), n.Text("sensorpower") });
+
+                // Leaving always-on by an on time frees the box and the power button at once.
+                n.Get<CheckBox>("alwaysonsensor").Checked = false;
+                n.SetText("sensoronbox", "3");
+                n.Press("setsensorontime_Click");
+                Assert.True(n.Get<Control>("sensoronbox").Enabled);
+                Assert.Equal(new[] { "3", "Turn On" }, new[] { n.Row("Sensor A On Time (sec)"), n.Text("sensorpower") });
+                n.Get<Button>("sensorpower").PerformClick();
+                Assert.Equal("ON", n.Row("Sensor Power"));
+
+                // An on time read while the box is ticked shows in the box, not the 2 s default.
+                n.Get<CheckBox>("alwaysonsensor").Checked = true;
+                n.Refresh();
+                Assert.Equal("3", n.Text("sensoronbox"));
             }
         }
 
@@ -300,6 +339,9 @@ namespace SyreMex.Tests
                 n.SetText("toHART", "3");
                 n.Press("setHARTid_Click");
                 Assert.Equal("Failed to set HART ID", n.Text("lblhartsetstatus"));
+                // The refusal is a failure and no change is logged.
+                Assert.Equal(new[] { "Request was not accepted", "Failed" }, new[] { n.Status, n.Get<ToolStripTextBox>("status").Text });
+                Assert.Equal(new[] { "Set Polling Address from 0 to 2" }, n.Hart.changeLog.Cast<string>());
             }
         }
 
@@ -345,6 +387,28 @@ namespace SyreMex.Tests
                 Assert.Equal("Success", n.Status);
                 n.Refresh();
                 Assert.Equal(new[] { "80", "10", "Checkin Interval", "SV" }, new[] { n.Row("Alarm High Threshold"), n.Row("Alarm Low Threshold"), n.Row("HART Alarm Interval"), n.Row("HART Alarm Source") });
+            }
+        }
+
+        [Fact]
+        public void RefusedSettingsAreNeitherShownAsDoneNorLogged()
+        {
+            using (Node n = new Node(1))
+            {
+                n.Refresh();
+                // The node keeps its name in printable ASCII.
+                n.SetText("nodenamebox", "PUMP\u00DC");
+                n.Press("setnodename_Click");
+                Assert.Equal(new[] { "Request was not accepted", "not set" }, new[] { n.Status, n.Row("Node Name") });
+
+                // A 5 s alarm interval needs the sensor always on, which it is not.
+                n.Get<CheckBox>("chkbxAlarmHi").Checked = true;
+                n.SetText("alarmHiVal", "80");
+                n.Select("cbAlarmInterval", 1);
+                n.Press("btnSetHartAlarmSettings_Click");
+                Assert.Equal(new[] { "Request was not accepted", "Disabled" }, new[] { n.Status, n.Row("Alarm High Threshold") });
+                Assert.False(n.Hart.b_alarms_enabled);
+                Assert.Empty(n.Hart.changeLog);
             }
         }
 
