@@ -170,7 +170,7 @@ namespace SyreMex
                         // Only flags the running command. Whatever is waiting on curCommand is
                         // expected to see ABORT and stop.
                         curCommand = SerialCommand.ABORT;
-                        btnUpdateRegisters.Text = "Update Reported Sensor Values";
+                        btnUpdateRegisters.Text = "Update Reported HART Values";
                     }
                 }
             }

@@ -124,6 +124,11 @@ namespace SyreMex.Tests
                 Ui.Call(debug, "btnSend_Click");
                 Assert.True(Ui.WaitUntil(() => Register(w, 0) == "12000"));
                 Assert.Equal(new[] { "3.3v", "3600" }, new[] { Register(w, 27), Register(w, 28) });
+
+                // Pressed while a report runs, the button cancels it and gets its own caption back.
+                w.SetCurrentSerialCommand(SerialCommand.HART_SHOW);
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Update Reported HART Values", Text(w, "btnUpdateRegisters"));
                 Assert.Equal(Color.LawnGreen, Hart(w, 0).BackColor);
                 Assert.Contains("Loop Current = 12000 uA", Ui.Get<TextBox>(debug, "debugterminal").Text);
             });
