@@ -974,9 +974,14 @@ namespace SyreMex
                     {
                         String[] deadbands;
                         deadbands = s.Split(' ');
-                        // The reply has two tokens, and the second is the deadband. A matching
-                        // line ends the command even if the value fails to parse.
-                        if (deadbands.Length == 2)
+                        // A refusal ("Deadband: ERROR") aborts. Otherwise the reply has two
+                        // tokens, and the second is the deadband; a matching line ends the command
+                        // even if the value fails to parse.
+                        if (s.Contains("ERROR"))
+                        {
+                            curCommand = SerialCommand.ABORT;
+                        }
+                        else if (deadbands.Length == 2)
                         {
                             uint value;
                             if (uint.TryParse(deadbands[1], out value))
@@ -985,10 +990,6 @@ namespace SyreMex
                             }
 
                             curCommand = SerialCommand.NONE;
-                        }
-                        else if (s.Contains("ERROR"))
-                        {
-                            curCommand = SerialCommand.ABORT;
                         }
                     }
                     break;

@@ -117,8 +117,13 @@ namespace DeviceStandIn
                         return "ZERO: ERROR bad value";
                     return "ZERO: A2 OFFS=" + zeroOffset.ToString(Inv);
                 case "sensor deadband":
-                    if (arg != null && !int.TryParse(arg, out deadband))
-                        return "Deadband: ERROR bad value";
+                    // A deadband wider than the sensor's span is refused.
+                    if (arg != null)
+                    {
+                        if (!int.TryParse(arg, out n) || n > span)
+                            return "Deadband: ERROR";
+                        deadband = n;
+                    }
                     return "Deadband: " + deadband;
                 case "sensor on":
                     return "CHECKINS HAVE BEEN DISABLED";

@@ -332,6 +332,10 @@ namespace SyreMex.Tests
                     Assert.StartsWith("Battery life will be less than 1 month.", d.Last);
                     Assert.Equal("2.6", Config(w, 2));
                     // The node now sleeps: the next refresh shows it and asks nothing.
+                // The node refuses a deadband wider than its span.
+                Set(zero, "deadbandval", "500");
+                Ui.Call(zero, "setdeadband_Click");
+                Assert.Equal("Failed: Setting Deadband", Text(zero, "zerostatus"));
                     Ui.Call(w, "btnRefreshInfo_Click");
                     Assert.Single(d.Messages);
                 }
