@@ -1096,8 +1096,8 @@ namespace SyreMex
                         }
                         else if (subTokens[0].Contains("battery"))
                         {
-                            // The last two characters of the value are dropped before display.
-                            this.a2registerlist.Items[13].SubItems[2].Text = subTokens[1].Substring(0, subTokens[1].Length - 2);
+                            // The "mV" unit is dropped before display.
+                            this.a2registerlist.Items[13].SubItems[2].Text = subTokens[1].Replace("mV", "");
                         }
                     }
                     else
