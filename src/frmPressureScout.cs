@@ -552,8 +552,8 @@ namespace SyreMex
                         subTokens = s.Split(t1);
                         // A linear reply has 8 tokens, with low, high and offset at tokens 3, 5
                         // and 7 followed by commas. When low and high are textually equal, the
-                        // scaling is treated as the default type 0 and the stored values are left
-                        // unchanged.
+                        // scaling is treated as the default type 0 and the stored values are
+                        // cleared, as for the 2PS or PST form.
                         if (subTokens.Length == 8) // linear scaling
                         {
                             tempScaleLow = subTokens[3].TrimEnd(t3);
@@ -603,11 +603,13 @@ namespace SyreMex
                             {
                                 currentScaleTypeIndex = 0;
                             }
+                                currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                         }
                         else if (subTokens.Length == 4) // 2PS or PST scaling
                         {
                             currentScaleTypeIndex = 0;
                         }
+                            currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
 
                         // Any "A2" line ends the command, even when its token count matches
                         // neither form.

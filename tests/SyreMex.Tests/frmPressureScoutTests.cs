@@ -157,6 +157,12 @@ namespace SyreMex.Tests
                 // 52.34 PSI of the 100 PSI span on 0 to 300, plus 1.5.
                 Ui.Call(w, "btnUpdateRegisters_Click");
                 Assert.Equal(new[] { "52.34", "158.52" }, new[] { Register(w, 8), Register(w, 9) });
+
+                // Scaling turned off at the node: the boxes come up empty, as on a first refresh.
+                Set(w, "txtScaleHigh", "0");
+                Set(w, "txtScaleOffset", "0");
+                Apply(w);
+                Assert.Equal(new[] { "", "", "" }, new[] { Text(w, "txtScaleLow"), Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset") });
             });
         }
 
