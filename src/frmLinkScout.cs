@@ -243,6 +243,10 @@ namespace SyreMex
                         {
                             curCommand = SerialCommand.NONE;
                         }
+                        else if (true == st.Contains("Invalid Modbus address needs to be in the range of 1-240"))
+                        {
+                            curCommand = SerialCommand.ABORT;
+                        }
                         break;
                     }
                 #endregion

@@ -263,6 +263,8 @@ namespace SyreMex
                 case SerialCommand.ID:
                     if (s.Contains("Modbus ID set to"))
                         curCommand = SerialCommand.NONE;
+                    else if (s.Contains("Invalid Modbus ID needs to be in the range of 1-240"))
+                        curCommand = SerialCommand.ABORT;
 
                     break;
 

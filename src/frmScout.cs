@@ -260,16 +260,22 @@ namespace SyreMex
         // Send a command out, while keeping an eye out for a busy-wait dialog that aborted the update attempt
         public bool SendCommand(SerialCommand cmd, String cmdstring, int timeout)
         {
-            // While the busy-wait dialog is visible, a command is retried until it succeeds, the
-            // dialog is cancelled or disposed, or the port is closed. Otherwise it is tried once.
-            // A failure resets curCommand so that late reply lines are parsed as unsolicited data
-            // rather than as this command.
+            // While the busy-wait dialog is visible, a command that timed out is retried until it
+            // succeeds, the dialog is cancelled or disposed, or the port is closed; one the parser
+            // ended with ABORT (a refusal or a device type conflict) fails at once and leaves ABORT
+            // for the caller to see. Otherwise it is tried once. Any other failure resets
+            // curCommand so that late reply lines are parsed as unsolicited data rather than as
+            // this command.
             bool result = true;
 
             if (null != busyWait && busyWait.Visible)
             {
                 while (!SendCommand1(cmd, cmdstring, timeout))
                 {
+                    if (SerialCommand.ABORT == curCommand)
+                    {
+                        return false;
+                    }
                     // Each failed attempt is reported to the dialog before the cancel check, so
                     // the dialog gets a chance to cancel after every timeout.
                     busyWait.HandleTimeout();
@@ -291,7 +297,7 @@ namespace SyreMex
                 }
             }
 
-            // The status label is cleared on every return except the cancel path.
+            // The status label is cleared on every return except the cancel and abort paths.
             statuslabel.Text = "";
 
             return result;

@@ -162,6 +162,29 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void ARefusedModbusIdEndsTheApplyWithoutResendingIt()
+        {
+            Run((w, s) =>
+            {
+                Ui.Get<Control>(w, "modbusidbox").Text = "300";
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    // Were the refusal resent, Cancel would end the retries after 6 s.
+                    d.OnForm = f =>
+                    {
+                        System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 6000 };
+                        cancel.Tick += (o, e) => { cancel.Stop(); Ui.Call(f, "btnCancel_Click"); };
+                        cancel.Start();
+                        return DialogResult.None;
+                    };
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                }
+                string terminal = Text(Ui.Get<frmDebug>(w, "debug"), "debugterminal");
+                Assert.Single(terminal.Split('\n'), l => l.StartsWith("Invalid Modbus address"));
+            });
+        }
+
+        [Fact]
         public void SettingsSavedToAFileLoadBackIntoTheNode()
         {
             Run((w, s) =>
