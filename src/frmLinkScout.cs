@@ -176,7 +176,7 @@ namespace SyreMex
                                 configlist.Items[(int)LINKSCOUT_CONFIG_ITEMS.CONFIG_FIRMWARE].SubItems[1].Text = substrings[1];  //Fill out Link Scout Row
 
                                 decimal apVer;
-                                if (true == decimal.TryParse(substrings[1], out apVer))
+                                if (true == decimal.TryParse(substrings[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out apVer))
                                 {
                                     // The engineering revision is reset to 0 with each AP firmware
                                     // line, so a revision from an earlier read never sticks to a
@@ -196,7 +196,7 @@ namespace SyreMex
                                 // line must come first. Example: "r2.15" then "3" shows "2.15.3".
                                 configlist.Items[(int)LINKSCOUT_CONFIG_ITEMS.CONFIG_FIRMWARE].SubItems[1].Text += "." + substrings[1];
                                 decimal engrVer;
-                                if (true == decimal.TryParse(substrings[1], out engrVer))
+                                if (true == decimal.TryParse(substrings[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out engrVer))
                                     curEngrRevison = engrVer;
                             }
                         }
@@ -210,7 +210,7 @@ namespace SyreMex
 
                                 Decimal radio_version;
                                 radio_version = 0.0m;
-                                radio_version = Decimal.Parse(substrings[1]);
+                                radio_version = Decimal.Parse(substrings[1], System.Globalization.CultureInfo.InvariantCulture);
 
                                 // A radio version of 128 or more is shown with 128 subtracted and
                                 // the "(sleeping)" suffix. Example: "r130" is displayed as "2

@@ -362,16 +362,16 @@ namespace SyreMex
                 && SET_nodeName()
                 && SendCommand(SerialCommand.PROGRAM_SAMPLECOUNT, "program samplecount " + count, 5)
                 && SET_checkinInterval((1 == count) ? checkin : sample)
-                && SendCommand(SerialCommand.SCALE, "scale 0 " + txtScaleLow.Text + " " + txtScaleHigh.Text + " " + txtScaleOffset.Text, 5)
-                && SendCommand(SerialCommand.SENSOR_ALARM1, "sensor alarm1 " + (chkbxAlarmHi.Checked ? alarmHiVal.Text : "off"), 5)
-                && SendCommand(SerialCommand.SENSOR_ALARM2, "sensor alarm2 " + (chkbxAlarmLo.Checked ? alarmLoVal.Text : "off"), 5)
+                && SendCommand(SerialCommand.SCALE, "scale 0 " + deviceNumber(txtScaleLow.Text) + " " + deviceNumber(txtScaleHigh.Text) + " " + deviceNumber(txtScaleOffset.Text), 5)
+                && SendCommand(SerialCommand.SENSOR_ALARM1, "sensor alarm1 " + (chkbxAlarmHi.Checked ? deviceNumber(alarmHiVal.Text) : "off"), 5)
+                && SendCommand(SerialCommand.SENSOR_ALARM2, "sensor alarm2 " + (chkbxAlarmLo.Checked ? deviceNumber(alarmLoVal.Text) : "off"), 5)
                 && RefreshInfo();
         }
 
         private void btnSetGain_Click(object sender, EventArgs e)
         {
             statuslabel.Text = "Setting gain factor...";
-            if (SendCommand(SerialCommand.PROGRAM_GAIN, "program gain " + txtGain.Text, 5))
+            if (SendCommand(SerialCommand.PROGRAM_GAIN, "program gain " + deviceNumber(txtGain.Text), 5))
             {
                 FILL_gain();
             }

@@ -189,7 +189,7 @@ namespace SyreMex
 
                             this.a2configlist.Items[1].SubItems[1].Text = subTokens[1];
                             decimal myDec;
-                            bool bRet = decimal.TryParse(subTokens[1], out myDec);
+                            bool bRet = decimal.TryParse(subTokens[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out myDec);
                             if (true == bRet)
                             {
                                 curAPversion = myDec;
@@ -211,7 +211,7 @@ namespace SyreMex
                             // first in the same reply.
                             this.a2configlist.Items[1].SubItems[1].Text += "." + subTokens[1];
                             decimal myDec;
-                            bool bRet = decimal.TryParse(subTokens[1], out myDec);
+                            bool bRet = decimal.TryParse(subTokens[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out myDec);
                             if (true == bRet)
                             {
                                 curEngrRevison = myDec;
@@ -228,7 +228,7 @@ namespace SyreMex
 
                             // Handle asleep radio display here to see it earlier
                             decimal dec = new decimal();
-                            dec = decimal.Parse(subTokens[1]);
+                            dec = decimal.Parse(subTokens[1], System.Globalization.CultureInfo.InvariantCulture);
                             // A value of 128 or more carries a sleeping indication on top of the
                             // version. For example, 130.5 is shown as "2.5 (sleeping)". The
                             // subtraction happens before the encryption check, so a sleeping radio
@@ -569,7 +569,7 @@ namespace SyreMex
                                 float floatResult = unknown_float;
 
 
-                                if (float.TryParse(subTokens[3].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[3].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleLow = floatResult;
                                 }
@@ -579,7 +579,7 @@ namespace SyreMex
                                 }
 
                                 floatResult = unknown_float;
-                                if (float.TryParse(subTokens[5].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[5].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleHigh = floatResult;
                                 }
@@ -589,7 +589,7 @@ namespace SyreMex
                                 }
 
                                 floatResult = unknown_float;
-                                if (float.TryParse(subTokens[7].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[7].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleOffset = floatResult;
                                 }
@@ -603,15 +603,15 @@ namespace SyreMex
 
                             } else
                             {
+                                currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                                 currentScaleTypeIndex = 0;
                             }
-                                currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                         }
                         else if (subTokens.Length == 4) // 2PS or PST scaling
                         {
+                            currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                             currentScaleTypeIndex = 0;
                         }
-                            currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
 
                         // Any "A2" line ends the command, even when its token count matches
                         // neither form.
@@ -625,7 +625,7 @@ namespace SyreMex
                     {
                         subTokens = s.Split(t1);
                         float sg;
-                        if (float.TryParse(subTokens[subTokens.Length-1], out sg))
+                        if (float.TryParse(subTokens[subTokens.Length-1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out sg))
                         {
                             // The command completes only while the specific gravity form exists.
                             // Otherwise the wait runs to its timeout. Values outside 0.1 to 2
@@ -702,7 +702,7 @@ namespace SyreMex
                             float setting;
 
                             // An offset of 8 is the length of "Alarm1: ".
-                            if (float.TryParse(s.Substring(8), out setting))
+                            if (float.TryParse(s.Substring(8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out setting))
                             {
                                 currentAlarmHiVal = setting;
                                 currentAlarmHighOn = 1;
@@ -732,7 +732,7 @@ namespace SyreMex
                             float setting;
 
                             // An offset of 8 is the length of "Alarm2: ".
-                            if (float.TryParse(s.Substring(8), out setting))
+                            if (float.TryParse(s.Substring(8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out setting))
                             {
                                 currentAlarmLowVal = setting;
                                 currentAlarmLowOn = 1;
@@ -851,7 +851,7 @@ namespace SyreMex
                             float _gain;
                             // A value that does not parse leaves gain_factor unchanged but still
                             // ends the command. A rejected value also ends it.
-                            if (float.TryParse(subTokens[1], out _gain))
+                            if (float.TryParse(subTokens[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _gain))
                                 gain_factor = _gain;
                             curCommand = SerialCommand.NONE;
                         }
@@ -880,7 +880,7 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[3].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 calfrm.updateCalLowDisplay(value);
                             }
@@ -912,7 +912,7 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[3].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 if (s.Contains("CL"))
                                     calfrm.updateCalLowDisplay(value);
@@ -925,11 +925,11 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[2].Split('=');
                             decimal scale;
-                            if (decimal.TryParse(vals[1], out scale))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out scale))
                             {
                                 vals = cals[3].Split('=');
                                 decimal offset;
-                                if (decimal.TryParse(vals[1], out offset))
+                                if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out offset))
                                 {
                                     // The command completes only when both scale and offset parse.
                                     calfrm.updateCalScaleOffset(scale, offset);
@@ -959,7 +959,7 @@ namespace SyreMex
                             String[] vals;
                             vals = zeros[2].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 zerofrm.updateZeroOffset(value);
                             }
@@ -1068,7 +1068,7 @@ namespace SyreMex
                             this.a2registerlist.Items[8].SubItems[2].Text = subTokens[1];
                             float _val;
                             // A value that does not parse leaves pressure_reading unchanged.
-                            if (!float.TryParse(subTokens[1], out _val))
+                            if (!float.TryParse(subTokens[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _val))
                                 break;
                             
                             pressure_reading = _val;

@@ -467,6 +467,16 @@ namespace SyreMex
             return SendCommand(SerialCommand.CHECKIN_INTERVAL, "program checkin " + setCheckinIntSeconds.ToString(), 5);
         }
 
+        /// <summary>
+        /// A number the user typed, read in the user's culture, as a device command takes it (with a
+        /// point); text that is no number goes as typed.
+        /// </summary>
+        protected static string deviceNumber(string typed)
+        {
+            decimal value;
+            return decimal.TryParse(typed, out value) ? value.ToString(System.Globalization.CultureInfo.InvariantCulture) : typed;
+        }
+
         protected bool SET_modbusId()
         {
             return SendCommand(SerialCommand.ID, "program id " + modbusidbox.Text, 5);

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -88,6 +90,18 @@ namespace SyreMex.Tests
                     new[] { regs.Items[1].SubItems[1].Text, regs.Items[13].SubItems[1].Text, regs.Items[14].SubItems[1].Text });
                 // 5 minute check-ins with 2 devices have no table entry: 10+ years.
                 Assert.Equal("10+ years", Text(w, "lblBattLifeBox"));
+
+                // The node's versions read with their point in a comma locale (the port's reader
+                // takes the culture it is opened in).
+                Ui.Call(w, "closeButton_Click");
+                Ui.Pump(100);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Ui.Call(w, "openButton_Click");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal("2,6 (sleeping)", Config(w, 2));
+                Assert.Equal(1.02m, Ui.Get<decimal>(w, "curAPversion"));
             });
         }
 
@@ -110,6 +124,11 @@ namespace SyreMex.Tests
 
                 BindingList<HARTDevice> sink = Ui.Get<frmHARTDetails>(w, "hartDetails").hartSink;
                 Assert.Equal(new uint[] { 123456, 654321 }, sink.Select(d => d.DeviceID));
+
+                // Pressed while a report runs, the button cancels it and gets its own caption back.
+                w.SetCurrentSerialCommand(SerialCommand.HART_SHOW);
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Update Reported HART Values", Text(w, "btnUpdateRegisters"));
             });
         }
 
@@ -124,11 +143,6 @@ namespace SyreMex.Tests
                 Ui.Call(debug, "btnSend_Click");
                 Assert.True(Ui.WaitUntil(() => Register(w, 0) == "12000"));
                 Assert.Equal(new[] { "3.3v", "3600" }, new[] { Register(w, 27), Register(w, 28) });
-
-                // Pressed while a report runs, the button cancels it and gets its own caption back.
-                w.SetCurrentSerialCommand(SerialCommand.HART_SHOW);
-                Ui.Call(w, "btnForceCheckin_Click");
-                Assert.Equal("Update Reported HART Values", Text(w, "btnUpdateRegisters"));
                 Assert.Equal(Color.LawnGreen, Hart(w, 0).BackColor);
                 Assert.Contains("Loop Current = 12000 uA", Ui.Get<TextBox>(debug, "debugterminal").Text);
             });

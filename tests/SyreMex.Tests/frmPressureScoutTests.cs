@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -167,6 +169,37 @@ namespace SyreMex.Tests
         }
 
         [Fact]
+        public void DeviceNumbersAreReadAndWrittenWithAPointInACommaLocale()
+        {
+            Run(w =>
+            {
+                Set(w, "txtScaleLow", "0");
+                Set(w, "txtScaleHigh", "300");
+                Set(w, "txtScaleOffset", "1.5");
+                Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
+                Set(w, "alarmLoVal", "10.5");
+                Apply(w);
+
+                // The node's 1.5 shows as 1,5 to a German user, and Apply sends it back as 1.5 (the
+                // port's reader takes the culture it is opened in).
+                Ui.Call(w, "closeButton_Click");
+                Ui.Pump(100);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Ui.Call(w, "openButton_Click");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                string[] shown = { Config(w, 2), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain") };
+                Apply(w);
+                Set(w, "txtGain", "1,02");
+                Ui.Call(w, "btnSetGain_Click");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { "2,6 (sleeping)", "1,5", "10,5", "1,000" }, shown);
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(new[] { "300", "1.5", "10.5", "1.020" }, new[] { Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain") });
+            });
+        }
+
+        [Fact]
         public void SpecificGravityIsSetFromItsWindowAndReadByTheRefresh()
         {
             Run(w =>
@@ -301,6 +334,10 @@ namespace SyreMex.Tests
                 Set(zero, "deadbandval", "");
                 Ui.Call(zero, "readdeadband_Click");
                 Assert.Equal(new[] { "Success", "5" }, new[] { Text(zero, "zerostatus"), Text(zero, "deadbandval") });
+                // The node refuses a deadband wider than its span.
+                Set(zero, "deadbandval", "500");
+                Ui.Call(zero, "setdeadband_Click");
+                Assert.Equal("Failed: Setting Deadband", Text(zero, "zerostatus"));
             }, false);
         }
 
@@ -361,10 +398,6 @@ namespace SyreMex.Tests
                     Assert.StartsWith("Battery life will be less than 1 month.", d.Last);
                     Assert.Equal("2.6", Config(w, 2));
                     // The node now sleeps: the next refresh shows it and asks nothing.
-                // The node refuses a deadband wider than its span.
-                Set(zero, "deadbandval", "500");
-                Ui.Call(zero, "setdeadband_Click");
-                Assert.Equal("Failed: Setting Deadband", Text(zero, "zerostatus"));
                     Ui.Call(w, "btnRefreshInfo_Click");
                     Assert.Single(d.Messages);
                 }
