@@ -21,9 +21,9 @@ namespace SyreMex.Tests
         /// Starts the stand-in, opens the window as the main window does, picks and opens the port
         /// and (by default) presses Refresh; closes all at the end.
         /// </summary>
-        static void Run(Action<frmLinkScout, StandIn> test, bool refresh = true, bool open = true)
+        static void Run(Action<frmLinkScout, StandIn> test, bool refresh = true, bool open = true, string kind = "linkscout")
         {
-            using (StandIn s = StandIn.Start("linkscout"))
+            using (StandIn s = StandIn.Start(kind))
             {
                 frmLinkScout w;
                 using (frmMain main = new frmMain())
@@ -69,6 +69,21 @@ namespace SyreMex.Tests
         static CheckBox Hart(Form w, int n)
         {
             return Ui.Get<CheckBox>(w, "hart" + n);
+        }
+
+        /// <summary>
+        /// Presses Cancel on the busy dialog 6 s after it shows, so that a command resent after its
+        /// failure stops retrying.
+        /// </summary>
+        static void CancelAfterRetries(Dialogs d)
+        {
+            d.OnForm = f =>
+            {
+                System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 6000 };
+                cancel.Tick += (o, e) => { cancel.Stop(); Ui.Call(f, "btnCancel_Click"); };
+                cancel.Start();
+                return DialogResult.None;
+            };
         }
         #endregion
 
@@ -183,19 +198,27 @@ namespace SyreMex.Tests
                 Ui.Get<Control>(w, "modbusidbox").Text = "300";
                 using (Dialogs d = Ui.Dialogs())
                 {
-                    // Were the refusal resent, Cancel would end the retries after 6 s.
-                    d.OnForm = f =>
-                    {
-                        System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 6000 };
-                        cancel.Tick += (o, e) => { cancel.Stop(); Ui.Call(f, "btnCancel_Click"); };
-                        cancel.Start();
-                        return DialogResult.None;
-                    };
+                    CancelAfterRetries(d);
                     Ui.Call(w, "btnApplyAllSettings_Click");
                 }
                 string terminal = Text(Ui.Get<frmDebug>(w, "debug"), "debugterminal");
                 Assert.Single(terminal.Split('\n'), l => l.StartsWith("Invalid Modbus address"));
             });
+        }
+
+        [Fact]
+        public void AnotherDeviceTypeEndsTheRefreshAsAborted()
+        {
+            Run((w, s) =>
+            {
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    CancelAfterRetries(d);
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                    Assert.Single(d.Messages);
+                }
+                Assert.Equal("Failed: Process was aborted", Ui.Get<ToolStripStatusLabel>(w, "statuslabel").Text);
+            }, false, true, "totalizer");
         }
 
         [Fact]
