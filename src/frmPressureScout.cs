@@ -189,7 +189,7 @@ namespace SyreMex
 
                             this.a2configlist.Items[1].SubItems[1].Text = subTokens[1];
                             decimal myDec;
-                            bool bRet = decimal.TryParse(subTokens[1], out myDec);
+                            bool bRet = decimal.TryParse(subTokens[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out myDec);
                             if (true == bRet)
                             {
                                 curAPversion = myDec;
@@ -211,7 +211,7 @@ namespace SyreMex
                             // first in the same reply.
                             this.a2configlist.Items[1].SubItems[1].Text += "." + subTokens[1];
                             decimal myDec;
-                            bool bRet = decimal.TryParse(subTokens[1], out myDec);
+                            bool bRet = decimal.TryParse(subTokens[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out myDec);
                             if (true == bRet)
                             {
                                 curEngrRevison = myDec;
@@ -228,7 +228,7 @@ namespace SyreMex
 
                             // Handle asleep radio display here to see it earlier
                             decimal dec = new decimal();
-                            dec = decimal.Parse(subTokens[1]);
+                            dec = decimal.Parse(subTokens[1], System.Globalization.CultureInfo.InvariantCulture);
                             // A value of 128 or more carries a sleeping indication on top of the
                             // version. For example, 130.5 is shown as "2.5 (sleeping)". The
                             // subtraction happens before the encryption check, so a sleeping radio
@@ -263,6 +263,8 @@ namespace SyreMex
                 case SerialCommand.ID:
                     if (s.Contains("Modbus ID set to"))
                         curCommand = SerialCommand.NONE;
+                    else if (s.Contains("Invalid Modbus ID needs to be in the range of 1-240"))
+                        curCommand = SerialCommand.ABORT;
 
                     break;
 
@@ -552,8 +554,8 @@ namespace SyreMex
                         subTokens = s.Split(t1);
                         // A linear reply has 8 tokens, with low, high and offset at tokens 3, 5
                         // and 7 followed by commas. When low and high are textually equal, the
-                        // scaling is treated as the default type 0 and the stored values are left
-                        // unchanged.
+                        // scaling is treated as the default type 0 and the stored values are
+                        // cleared, as for the 2PS or PST form.
                         if (subTokens.Length == 8) // linear scaling
                         {
                             tempScaleLow = subTokens[3].TrimEnd(t3);
@@ -567,7 +569,7 @@ namespace SyreMex
                                 float floatResult = unknown_float;
 
 
-                                if (float.TryParse(subTokens[3].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[3].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleLow = floatResult;
                                 }
@@ -577,7 +579,7 @@ namespace SyreMex
                                 }
 
                                 floatResult = unknown_float;
-                                if (float.TryParse(subTokens[5].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[5].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleHigh = floatResult;
                                 }
@@ -587,7 +589,7 @@ namespace SyreMex
                                 }
 
                                 floatResult = unknown_float;
-                                if (float.TryParse(subTokens[7].TrimEnd(t3), out floatResult))
+                                if (float.TryParse(subTokens[7].TrimEnd(t3), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatResult))
                                 {
                                     currentScaleOffset = floatResult;
                                 }
@@ -601,11 +603,13 @@ namespace SyreMex
 
                             } else
                             {
+                                currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                                 currentScaleTypeIndex = 0;
                             }
                         }
                         else if (subTokens.Length == 4) // 2PS or PST scaling
                         {
+                            currentScaleLow = currentScaleHigh = currentScaleOffset = unknown_float;
                             currentScaleTypeIndex = 0;
                         }
 
@@ -621,7 +625,7 @@ namespace SyreMex
                     {
                         subTokens = s.Split(t1);
                         float sg;
-                        if (float.TryParse(subTokens[subTokens.Length-1], out sg))
+                        if (float.TryParse(subTokens[subTokens.Length-1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out sg))
                         {
                             // The command completes only while the specific gravity form exists.
                             // Otherwise the wait runs to its timeout. Values outside 0.1 to 2
@@ -698,7 +702,7 @@ namespace SyreMex
                             float setting;
 
                             // An offset of 8 is the length of "Alarm1: ".
-                            if (float.TryParse(s.Substring(8), out setting))
+                            if (float.TryParse(s.Substring(8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out setting))
                             {
                                 currentAlarmHiVal = setting;
                                 currentAlarmHighOn = 1;
@@ -728,7 +732,7 @@ namespace SyreMex
                             float setting;
 
                             // An offset of 8 is the length of "Alarm2: ".
-                            if (float.TryParse(s.Substring(8), out setting))
+                            if (float.TryParse(s.Substring(8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out setting))
                             {
                                 currentAlarmLowVal = setting;
                                 currentAlarmLowOn = 1;
@@ -847,7 +851,7 @@ namespace SyreMex
                             float _gain;
                             // A value that does not parse leaves gain_factor unchanged but still
                             // ends the command. A rejected value also ends it.
-                            if (float.TryParse(subTokens[1], out _gain))
+                            if (float.TryParse(subTokens[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _gain))
                                 gain_factor = _gain;
                             curCommand = SerialCommand.NONE;
                         }
@@ -876,7 +880,7 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[3].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 calfrm.updateCalLowDisplay(value);
                             }
@@ -908,7 +912,7 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[3].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 if (s.Contains("CL"))
                                     calfrm.updateCalLowDisplay(value);
@@ -921,11 +925,11 @@ namespace SyreMex
                             String[] vals;
                             vals = cals[2].Split('=');
                             decimal scale;
-                            if (decimal.TryParse(vals[1], out scale))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out scale))
                             {
                                 vals = cals[3].Split('=');
                                 decimal offset;
-                                if (decimal.TryParse(vals[1], out offset))
+                                if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out offset))
                                 {
                                     // The command completes only when both scale and offset parse.
                                     calfrm.updateCalScaleOffset(scale, offset);
@@ -955,7 +959,7 @@ namespace SyreMex
                             String[] vals;
                             vals = zeros[2].Split('=');
                             decimal value;
-                            if (decimal.TryParse(vals[1], out value))
+                            if (decimal.TryParse(vals[1], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
                             {
                                 zerofrm.updateZeroOffset(value);
                             }
@@ -974,9 +978,14 @@ namespace SyreMex
                     {
                         String[] deadbands;
                         deadbands = s.Split(' ');
-                        // The reply has two tokens, and the second is the deadband. A matching
-                        // line ends the command even if the value fails to parse.
-                        if (deadbands.Length == 2)
+                        // A refusal ("Deadband: ERROR") aborts. Otherwise the reply has two
+                        // tokens, and the second is the deadband; a matching line ends the command
+                        // even if the value fails to parse.
+                        if (s.Contains("ERROR"))
+                        {
+                            curCommand = SerialCommand.ABORT;
+                        }
+                        else if (deadbands.Length == 2)
                         {
                             uint value;
                             if (uint.TryParse(deadbands[1], out value))
@@ -985,10 +994,6 @@ namespace SyreMex
                             }
 
                             curCommand = SerialCommand.NONE;
-                        }
-                        else if (s.Contains("ERROR"))
-                        {
-                            curCommand = SerialCommand.ABORT;
                         }
                     }
                     break;
@@ -1063,7 +1068,7 @@ namespace SyreMex
                             this.a2registerlist.Items[8].SubItems[2].Text = subTokens[1];
                             float _val;
                             // A value that does not parse leaves pressure_reading unchanged.
-                            if (!float.TryParse(subTokens[1], out _val))
+                            if (!float.TryParse(subTokens[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _val))
                                 break;
                             
                             pressure_reading = _val;
@@ -1095,8 +1100,8 @@ namespace SyreMex
                         }
                         else if (subTokens[0].Contains("battery"))
                         {
-                            // The last two characters of the value are dropped before display.
-                            this.a2registerlist.Items[13].SubItems[2].Text = subTokens[1].Substring(0, subTokens[1].Length - 2);
+                            // The "mV" unit is dropped before display.
+                            this.a2registerlist.Items[13].SubItems[2].Text = subTokens[1].Replace("mV", "");
                         }
                     }
                     else

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,9 +21,9 @@ namespace SyreMex.Tests
         /// Starts the stand-in, opens the window as the main window does, picks and opens the port
         /// and (by default) presses Refresh; closes all at the end.
         /// </summary>
-        static void Run(Action<frmLinkScout, StandIn> test, bool refresh = true, bool open = true)
+        static void Run(Action<frmLinkScout, StandIn> test, bool refresh = true, bool open = true, string kind = "linkscout")
         {
-            using (StandIn s = StandIn.Start("linkscout"))
+            using (StandIn s = StandIn.Start(kind))
             {
                 frmLinkScout w;
                 using (frmMain main = new frmMain())
@@ -68,6 +70,21 @@ namespace SyreMex.Tests
         {
             return Ui.Get<CheckBox>(w, "hart" + n);
         }
+
+        /// <summary>
+        /// Presses Cancel on the busy dialog 6 s after it shows, so that a command resent after its
+        /// failure stops retrying.
+        /// </summary>
+        static void CancelAfterRetries(Dialogs d)
+        {
+            d.OnForm = f =>
+            {
+                System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 6000 };
+                cancel.Tick += (o, e) => { cancel.Stop(); Ui.Call(f, "btnCancel_Click"); };
+                cancel.Start();
+                return DialogResult.None;
+            };
+        }
         #endregion
 
         [Fact]
@@ -88,6 +105,18 @@ namespace SyreMex.Tests
                     new[] { regs.Items[1].SubItems[1].Text, regs.Items[13].SubItems[1].Text, regs.Items[14].SubItems[1].Text });
                 // 5 minute check-ins with 2 devices have no table entry: 10+ years.
                 Assert.Equal("10+ years", Text(w, "lblBattLifeBox"));
+
+                // The node's versions read with their point in a comma locale (the port's reader
+                // takes the culture it is opened in).
+                Ui.Call(w, "closeButton_Click");
+                Ui.Pump(100);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Ui.Call(w, "openButton_Click");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal("2,6 (sleeping)", Config(w, 2));
+                Assert.Equal(1.02m, Ui.Get<decimal>(w, "curAPversion"));
             });
         }
 
@@ -110,6 +139,11 @@ namespace SyreMex.Tests
 
                 BindingList<HARTDevice> sink = Ui.Get<frmHARTDetails>(w, "hartDetails").hartSink;
                 Assert.Equal(new uint[] { 123456, 654321 }, sink.Select(d => d.DeviceID));
+
+                // Pressed while a report runs, the button cancels it and gets its own caption back.
+                w.SetCurrentSerialCommand(SerialCommand.HART_SHOW);
+                Ui.Call(w, "btnForceCheckin_Click");
+                Assert.Equal("Update Reported HART Values", Text(w, "btnUpdateRegisters"));
             });
         }
 
@@ -154,6 +188,37 @@ namespace SyreMex.Tests
                 Assert.Equal("123456", Register(w, 3));
                 Assert.Equal("8.3 years", Text(w, "lblBattLifeBox"));
             });
+        }
+
+        [Fact]
+        public void ARefusedModbusIdEndsTheApplyWithoutResendingIt()
+        {
+            Run((w, s) =>
+            {
+                Ui.Get<Control>(w, "modbusidbox").Text = "300";
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    CancelAfterRetries(d);
+                    Ui.Call(w, "btnApplyAllSettings_Click");
+                }
+                string terminal = Text(Ui.Get<frmDebug>(w, "debug"), "debugterminal");
+                Assert.Single(terminal.Split('\n'), l => l.StartsWith("Invalid Modbus address"));
+            });
+        }
+
+        [Fact]
+        public void AnotherDeviceTypeEndsTheRefreshAsAborted()
+        {
+            Run((w, s) =>
+            {
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    CancelAfterRetries(d);
+                    Ui.Call(w, "btnRefreshInfo_Click");
+                    Assert.Single(d.Messages);
+                }
+                Assert.Equal("Failed: Process was aborted", Ui.Get<ToolStripStatusLabel>(w, "statuslabel").Text);
+            }, false, true, "totalizer");
         }
 
         [Fact]

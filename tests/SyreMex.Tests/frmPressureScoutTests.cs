@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -157,6 +159,43 @@ namespace SyreMex.Tests
                 // 52.34 PSI of the 100 PSI span on 0 to 300, plus 1.5.
                 Ui.Call(w, "btnUpdateRegisters_Click");
                 Assert.Equal(new[] { "52.34", "158.52" }, new[] { Register(w, 8), Register(w, 9) });
+
+                // Scaling turned off at the node: the boxes come up empty, as on a first refresh.
+                Set(w, "txtScaleHigh", "0");
+                Set(w, "txtScaleOffset", "0");
+                Apply(w);
+                Assert.Equal(new[] { "", "", "" }, new[] { Text(w, "txtScaleLow"), Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset") });
+            });
+        }
+
+        [Fact]
+        public void DeviceNumbersAreReadAndWrittenWithAPointInACommaLocale()
+        {
+            Run(w =>
+            {
+                Set(w, "txtScaleLow", "0");
+                Set(w, "txtScaleHigh", "300");
+                Set(w, "txtScaleOffset", "1.5");
+                Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked = true;
+                Set(w, "alarmLoVal", "10.5");
+                Apply(w);
+
+                // The node's 1.5 shows as 1,5 to a German user, and Apply sends it back as 1.5 (the
+                // port's reader takes the culture it is opened in).
+                Ui.Call(w, "closeButton_Click");
+                Ui.Pump(100);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Ui.Call(w, "openButton_Click");
+                Ui.Call(w, "btnRefreshInfo_Click");
+                string[] shown = { Config(w, 2), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain") };
+                Apply(w);
+                Set(w, "txtGain", "1,02");
+                Ui.Call(w, "btnSetGain_Click");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { "2,6 (sleeping)", "1,5", "10,5", "1,000" }, shown);
+                Ui.Call(w, "btnRefreshInfo_Click");
+                Assert.Equal(new[] { "300", "1.5", "10.5", "1.020" }, new[] { Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain") });
             });
         }
 
@@ -192,6 +231,29 @@ namespace SyreMex.Tests
                 Assert.True(Ui.Get<CheckBox>(w, "chkbxAlarmLo").Checked);
                 Ui.Call(w, "btnUpdateRegisters_Click");
                 Assert.Equal(new[] { "90", "10.5" }, new[] { Register(w, 10), Register(w, 11) });
+            });
+        }
+
+        [Fact]
+        public void ARefusedModbusIdEndsTheApplyWithoutResendingIt()
+        {
+            Run(w =>
+            {
+                Set(w, "modbusidbox", "300");
+                using (Dialogs d = Ui.Dialogs())
+                {
+                    // Were the refusal resent, Cancel would end the retries after 6 s.
+                    d.OnForm = f =>
+                    {
+                        System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 6000 };
+                        cancel.Tick += (o, e) => { cancel.Stop(); Ui.Call(f, "btnCancel_Click"); };
+                        cancel.Start();
+                        return DialogResult.None;
+                    };
+                    Apply(w);
+                }
+                string terminal = Text(Ui.Get<frmDebug>(w, "debug"), "debugterminal");
+                Assert.Single(terminal.Split('\n'), l => l.StartsWith("Invalid Modbus ID"));
             });
         }
 
@@ -272,6 +334,10 @@ namespace SyreMex.Tests
                 Set(zero, "deadbandval", "");
                 Ui.Call(zero, "readdeadband_Click");
                 Assert.Equal(new[] { "Success", "5" }, new[] { Text(zero, "zerostatus"), Text(zero, "deadbandval") });
+                // The node refuses a deadband wider than its span.
+                Set(zero, "deadbandval", "500");
+                Ui.Call(zero, "setdeadband_Click");
+                Assert.Equal("Failed: Setting Deadband", Text(zero, "zerostatus"));
             }, false);
         }
 
