@@ -373,13 +373,18 @@ namespace SyreMex
 
         /// <summary>
         /// Runs work behind the busy dialog and returns whether it succeeded. The status line,
-        /// hidden while the dialog is up, shows the work's last message again afterwards.
+        /// hidden while the dialog is up, shows the work's last message again afterwards, and a
+        /// command the work left aborted is over.
         /// </summary>
         protected bool ShowBusyWait(Func<bool> work)
         {
             busyWait = new frmBusyWait(this, work);
             busyWait.ShowDialog();
             statuslabel.Visible = true;
+            if (SerialCommand.ABORT == curCommand)
+            {
+                curCommand = SerialCommand.NONE;
+            }
             return busyWait.WasSuccessful;
         }
 

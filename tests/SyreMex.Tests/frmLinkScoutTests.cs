@@ -218,6 +218,7 @@ namespace SyreMex.Tests
                     Assert.Single(d.Messages);
                 }
                 Assert.Equal("Failed: Process was aborted", Ui.Get<ToolStripStatusLabel>(w, "statuslabel").Text);
+                Assert.Equal(SerialCommand.NONE, w.curCommand);
             }, false, true, "totalizer");
         }
 
