@@ -52,7 +52,7 @@ namespace SyreMex
                 sgstatus.Text = "Invalid Specific Gravity: 0.100 to 2.000";
                 return;
             }
-            runCommand("program specgrav " + value.ToString("0.000"), "Setting Specific Gravity...");
+            runCommand("program specgrav " + value.ToString("0.000", System.Globalization.CultureInfo.InvariantCulture), "Setting Specific Gravity...");
         }
 
         /// <summary>

@@ -192,10 +192,14 @@ namespace SyreMex.Tests
                 Apply(w);
                 Set(w, "txtGain", "1,02");
                 Ui.Call(w, "btnSetGain_Click");
+                Ui.Call(w, "specGravityToolStripMenuItem_Click");
+                frmSpecGravity sg = Ui.Get<frmSpecGravity>(w, "specGravity");
+                Set(sg, "specGravbox", "0,85");
+                Ui.Call(sg, "btnSetSG_Click");
                 Thread.CurrentThread.CurrentCulture = culture;
                 Assert.Equal(new[] { "2,6 (sleeping)", "1,5", "10,5", "1,000" }, shown);
                 Ui.Call(w, "btnRefreshInfo_Click");
-                Assert.Equal(new[] { "300", "1.5", "10.5", "1.020" }, new[] { Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain") });
+                Assert.Equal(new[] { "300", "1.5", "10.5", "1.020", "0,850" }, new[] { Text(w, "txtScaleHigh"), Text(w, "txtScaleOffset"), Text(w, "alarmLoVal"), Text(w, "txtGain"), Text(sg, "specGravbox") });
             });
         }
 
