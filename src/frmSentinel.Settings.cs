@@ -415,14 +415,14 @@ namespace SyreMex
             CheckBox loOn = hart ? chkbxAlarmLo2 : chkbxAlarmLo;
             TextBox hi = hart ? alarmHiVal2 : alarmHiVal;
             TextBox lo = hart ? alarmLoVal2 : alarmLoVal;
-            float val;
-            if ((hiOn.Checked && !float.TryParse(hi.Text, out val)) || (loOn.Checked && !float.TryParse(lo.Text, out val)))
+            float hiVal = 0, loVal = 0;
+            if ((hiOn.Checked && !float.TryParse(hi.Text, out hiVal)) || (loOn.Checked && !float.TryParse(lo.Text, out loVal)))
             {
                 statuslabel.Text = "Invalid alarm threshold";
                 return;
             }
-            if (!setSetting(SerialCommand.SENSOR_ALARM1, "sensor alarm1 " + (hiOn.Checked ? hi.Text : "off"), "Setting high alarm...", SerialCommand.NONE, null)) return;
-            if (!setSetting(SerialCommand.SENSOR_ALARM2, "sensor alarm2 " + (loOn.Checked ? lo.Text : "off"), "Setting low alarm...", SerialCommand.NONE, null)) return;
+            if (!setSetting(SerialCommand.SENSOR_ALARM1, "sensor alarm1 " + (hiOn.Checked ? hiVal.ToString(System.Globalization.CultureInfo.InvariantCulture) : "off"), "Setting high alarm...", SerialCommand.NONE, null)) return;
+            if (!setSetting(SerialCommand.SENSOR_ALARM2, "sensor alarm2 " + (loOn.Checked ? loVal.ToString(System.Globalization.CultureInfo.InvariantCulture) : "off"), "Setting low alarm...", SerialCommand.NONE, null)) return;
             if (cbAlarmInterval.SelectedIndex >= 0
                 && !setSetting(SerialCommand.PROGRAM_ALARM_INTERVAL, "program alarm interval " + alarmIntervals[cbAlarmInterval.SelectedIndex].ToString(), "Setting alarm interval...", SerialCommand.NONE, null)) return;
             if (hart && cbHartSource.SelectedIndex >= 0)

@@ -748,6 +748,10 @@ namespace SyreMex.Tests
                     Assert.Equal("1,500", s.Config(18));
                     s.Press("btnSetScale_Click");
                     Assert.Equal("1,500", s.Config(18));
+                    s.Get<CheckBox>("chkbxAlarmLo").Checked = true;
+                    Set(s.Get<TextBox>("alarmLoVal"), "4500,5");
+                    s.Press("btnSetAlarms_Click");
+                    Assert.Equal("4500,5", s.Config(20));
 
                     frmSensorCal cal = s.Child<frmSensorCal>("calibrationToolStripMenuItem_Click", "cal");
                     Set(Ui.Get<TextBox>(cal, "calLowVal"), "4,5");
