@@ -386,12 +386,11 @@ namespace SyreMex
                             }
                             return index - j;
                         }
-                    // SENSOR_ON_C and SCALE_TYPE_C fall out of the switch, so the method returns
-                    // 0.
+                    // SENSOR_ON_C and SCALE_TYPE_C have no box here; their value is skipped.
                     case NCConfigTag.SENSOR_ON_C:
-                        break;
+                        return taglength + 1;
                     case NCConfigTag.SCALE_TYPE_C:
-                        break;
+                        return taglength + 1;
                     case NCConfigTag.SCALE_LOW_C:
                         var fscaleL = BitConverter.ToSingle(frame.payload, index);
                         index += 4;

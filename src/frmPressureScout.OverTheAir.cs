@@ -517,8 +517,8 @@ namespace SyreMex
 
         /// <summary>
         /// Decodes one tag and its value starting at index and returns how many bytes were used,
-        /// tag byte included. A return of 0 means stop: an overrun, an unlisted tag, or a tag this
-        /// form does not accept. Example: a 4-byte float tag returns 5.
+        /// tag byte included. A return of 0 means stop: an overrun or an unlisted tag. Example: a
+        /// 4-byte float tag returns 5.
         /// </summary>
         public int parseTag(ota_frame frame, int index)
         {
@@ -731,12 +731,11 @@ namespace SyreMex
                     return tag_length + 1;
                 }
 
-                // These tags return 0, so in GET_ALL_PARAMS they end parsing of the rest of the
-                // frame.
+                // This form does not use these tags; their value is skipped.
                 case sfConfig.NCConfigTag.SENSOR_ON_C:
                 case sfConfig.NCConfigTag.SCALE_TYPE_C:
                 {
-                   return 0;
+                   return tag_length + 1;
                 }
 
                 case sfConfig.NCConfigTag.STATE_CHANGE_CHECKIN:
