@@ -388,7 +388,6 @@ namespace SyreMex
                         }
                     // SENSOR_ON_C and SCALE_TYPE_C have no box here; their value is skipped.
                     case NCConfigTag.SENSOR_ON_C:
-                        return taglength + 1;
                     case NCConfigTag.SCALE_TYPE_C:
                         return taglength + 1;
                     case NCConfigTag.SCALE_LOW_C:

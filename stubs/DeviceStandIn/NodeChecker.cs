@@ -22,9 +22,9 @@ namespace DeviceStandIn
     /// Scout (RemoteNode.cs), 5 a two-input analog node (SOURCFF: sensor on times, scaling and zero
     /// of inputs A and B, state latch, debounce, counters), 6 a turbine flow meter (TURBIN_BIPHASE:
     /// K-factor, total volume), 7 a Modbus master (TASK_1: program steps and their serial
-    /// settings), 8 a Float Scout (FLOATSCOUT: level input C, level zero and level cutoffs), 9 a specific
-    /// gravity node (SG_SCOUT: analog input A and specific gravity), 10 a Prosonix flow meter
-    /// (PROSONIX_FLOW: check-in in seconds) and 11 a Modbus master (GALAXY: as TASK_1).
+    /// settings), 8 a Float Scout (FLOATSCOUT: level input C, level zero and level cutoffs), 9 a
+    /// specific gravity node (SG_SCOUT: analog input A and specific gravity), 10 a Prosonix flow
+    /// meter (PROSONIX_FLOW: check-in in seconds) and 11 a Modbus master (GALAXY: as TASK_1).
     /// </summary>
     class NodeChecker : Device
     {
@@ -181,7 +181,8 @@ namespace DeviceStandIn
                     set(sfConfig.NCConfigTag.MODBUS_TIMEOUT, 20);
                     break;
                 case frmMain.DevType.FLOATSCOUT:
-                    // Level input C on time 1 s, then the product and interface level cutoffs, inches.
+                    // Level input C on time 1 s, then the product and interface level cutoffs,
+                    // inches.
                     set(sfConfig.NCConfigTag.SENSOR_ON_C, BitConverter.GetBytes((ushort)20));
                     set(sfConfig.NCConfigTag.SCALE_LOW_C, BitConverter.GetBytes(6f));
                     set(sfConfig.NCConfigTag.SCALE_HIGH_C, BitConverter.GetBytes(3f));
